@@ -1,0 +1,417 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Threading;
+using System.Text.RegularExpressions;
+using System.Data;
+using BetterComboBox;
+using System.ServiceModel;
+using ZENLAVEL.ServiceReference2;
+
+namespace ONVIF_GETSET
+{
+    public partial class frmOnvif : Form
+    {
+        #region メソッド
+        /// <summary>
+        /// ビデオエンコーダコンフィギュレーションの編集部分の設定
+        /// </summary>
+        private void BB()
+        {
+            this.ejd.Items.Clear();
+            // Only the profile's current resolution, encoding and H.264 profile are offered, so
+            // each combo holds exactly one item and index 0 always selects it.
+            this.ejd.Items.Add(Convert.ToString(this.egn[this.eha].Item2.Resolution.Width) + "x" + Convert.ToString(this.egn[this.eha].Item2.Resolution.Height));
+            this.ejd.SelectedIndex = 0;
+            this.ekh.Items.Clear();
+            this.ekh.Items.Add(Convert.ToString(this.egn[this.eha].Item2.Encoding));
+            this.ekh.SelectedIndex = 0;
+            this.eji.Items.Clear();
+            this.eji.Items.Add(Convert.ToString(this.egn[this.eha].Item2.H264.H264Profile));
+            this.eji.SelectedIndex = 0;
+            // Decimal casts assigned to NumericUpDown.Value throw ArgumentOutOfRangeException if
+            // the camera reports a value outside the control's Minimum..Maximum.
+            this.eiw.Value = (Decimal)this.egn[this.eha].Item2.RateControl.BitrateLimit;
+            this.eiy.Value = (Decimal)this.egn[this.eha].Item2.RateControl.FrameRateLimit;
+            this.eiv.Value = (Decimal)this.egn[this.eha].Item2.H264.GovLength;
+            this.ejf.Value = Convert.ToInt32(this.egn[this.eha].Item2.Quality);
+            // Multicast and its Address must be non-null in the profile, or this throws
+            // NullReferenceException.
+            this.eir.Text = this.egn[this.eha].Item2.Multicast.Address.IPv4Address;
+            if (this.eir.Text != "0.0.0.0")
+            {
+                this.emh.Checked = true;
+            }
+            if (this.eir.Text == "0.0.0.0")
+            {
+                this.emh.Checked = false;
+            }
+            this.ekg.Value = (Decimal)this.egn[this.eha].Item2.Multicast.Port;
+            this.ein.Value = (Decimal)this.egn[this.eha].Item2.Multicast.TTL;
+        }
+
+        /// <summary>
+        /// ビデオエンコーダコンフィギュレーションの編集部分をクリア
+        /// </summary>
+        private void Bb()
+        {
+            this.ekh.SelectedIndex = -1;
+            this.ejd.SelectedIndex = -1;
+            this.eji.SelectedIndex = -1;
+            // Reset values of 1 rather than 0 for these spin boxes.
+            this.eiw.Value = (Decimal)1;
+            this.eiy.Value = (Decimal)1;
+            this.eiv.Value = (Decimal)1;
+            this.emm.Value = (Decimal)1;
+            this.ejf.Value = 0;
+            this.eir.Text = "0.0.0.0";
+            this.ekg.Value = (Decimal)0;
+            this.ein.Value = (Decimal)0;
+        }
+
+        /// <summary>
+        /// アンドオーディオコンフィギュレーションの編集部分の設定
+        /// </summary>
+        private void BC()
+        {
+            this.elr.SelectedItem = (object)this.egn[this.eha].Item4.Name;
+            this.enm.SelectedItem = (object)this.egn[this.eha].Item4.Name;
+            if (this.egm[this.eha].Item1 != null)
+            {
+                this.enh.DataSource = (object)this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>();
+                // IndexOf returns -1 when the profile's encoding is not among the options; the
+                // next two lines then index the option list with -1 and throw
+                // ArgumentOutOfRangeException.
+                this.enh.SelectedIndex = this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>().IndexOf(this.egn[this.eha].Item4.Encoding);
+                // The bitrate and sample-rate lists are taken from the option at the same index as
+                // the selected encoding, so the options list order and the encoding combo order
+                // must stay in step.
+                this.enj.DataSource = (object)this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.BitrateList.Items)).ToList<int[]>()[this.enh.SelectedIndex];
+                this.enc.DataSource = (object)this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.SampleRateList.Items)).ToList<int[]>()[this.enh.SelectedIndex];
+                this.enb.Text = this.egn[this.eha].Item4.Multicast.Address.IPv4Address;
+                if (this.enb.Text != "0.0.0.0")
+                {
+                    this.emv.Checked = true;
+                }
+                if (this.enb.Text == "0.0.0.0")
+                {
+                    this.emv.Checked = false;
+                }
+                this.emw.Value = (Decimal)this.egn[this.eha].Item4.Multicast.Port;
+                this.emx.Value = (Decimal)this.egn[this.eha].Item4.Multicast.TTL;
+            }
+            else
+            {
+                this.enh.Items.Clear();
+                this.enh.Items.Add(Convert.ToString(this.egn[this.eha].Item4.Encoding));
+                this.enh.SelectedIndex = 0;
+                this.enj.Items.Clear();
+                this.enj.Items.Add(Convert.ToString(this.egn[this.eha].Item4.Bitrate));
+                this.enj.SelectedIndex = 0;
+                this.enc.Items.Clear();
+                this.enc.Items.Add(Convert.ToString(this.egn[this.eha].Item4.SampleRate));
+                this.enc.SelectedIndex = 0;
+                // Each combo had one item added above, so these branches only run if Items.Add did
+                // not take effect.
+                if (this.enh.Items.Count == 0)
+                {
+                    this.enh.SelectedIndex = -1;
+                }
+                if (this.enj.Items.Count == 0)
+                {
+                    this.enj.SelectedIndex = -1;
+                }
+                if (this.enc.Items.Count == 0)
+                {
+                    this.enc.SelectedIndex = -1;
+                }
+            }
+        }
+
+        /// <summary>
+        /// オーディオコンフィギュレーションの編集部分のソースをクリア
+        /// </summary>
+        private void Bc()
+        {
+            this.enm.SelectedIndex = -1;
+            // Clearing either audio part disables emt.
+            this.emt.Enabled = false;
+        }
+
+        /// <summary>
+        /// オーディオコンフィギュレーションの編集部分のエンコーダをクリア
+        /// </summary>
+        private void BD()
+        {
+            this.enn.SelectedIndex = -1;
+            this.emt.Enabled = false;
+        }
+
+        /// <summary>
+        /// アンドオーディオコンフィギュレーションの編集部分の設定
+        /// </summary>
+        private void Bd()
+        {
+            this.els.SelectedItem = (object)this.egn[this.eha].Item3.Name;
+            this.enn.SelectedItem = (object)this.egn[this.eha].Item3.Name;
+        }
+
+        /// <summary>
+        /// アンドオーディオコンフィギュレーションの編集部分の設定
+        /// </summary>
+        private void BE()
+        {
+            this.elr.SelectedItem = (object)this.egn[this.eha].Item4.Name;
+            this.enm.SelectedItem = (object)this.egn[this.eha].Item4.Name;
+            if (this.egm[this.eha].Item1 != null)
+            {
+                this.enh.DataSource = (object)this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>();
+                this.enh.SelectedIndex = this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>().IndexOf(this.egn[this.eha].Item4.Encoding);
+                // Same index dependency as the encoding list: the bitrate list belongs to the
+                // option whose encoding is selected, and a -1 selection throws here.
+                List<int> list1 = this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.BitrateList.Items)).ToList<int[]>()[this.enh.SelectedIndex].ToList<int>();
+                this.enj.DataSource = (object)list1;
+                // IndexOf gives -1 when the current bitrate is not offered, which leaves the combo
+                // with no selection rather than failing.
+                this.enj.SelectedIndex = list1.IndexOf(this.egn[this.eha].Item4.Bitrate);
+                List<int> list2 = this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.SampleRateList.Items)).ToList<int[]>()[this.enh.SelectedIndex].ToList<int>();
+                this.enc.DataSource = (object)list2;
+                this.enc.SelectedIndex = list2.IndexOf(this.egn[this.eha].Item4.SampleRate);
+                this.enb.Text = this.egn[this.eha].Item4.Multicast.Address.IPv4Address;
+                if (this.enb.Text != "0.0.0.0")
+                {
+                    this.emv.Checked = true;
+                }
+                if (this.enb.Text == "0.0.0.0")
+                {
+                    this.emv.Checked = false;
+                }
+                this.emw.Value = (Decimal)this.egn[this.eha].Item4.Multicast.Port;
+                this.emx.Value = (Decimal)this.egn[this.eha].Item4.Multicast.TTL;
+            }
+            else
+            {
+                // With no option list and no audio encoder configuration in the profile, the
+                // combos are left unchanged.
+                if (this.egn[this.eha].Item4 == null)
+                    return;
+                this.enh.DataSource = (object)new string[1]
+                {
+          this.egn[this.eha].Item4.Encoding.ToString()
+                };
+                this.enj.DataSource = (object)new string[1]
+                {
+          this.egn[this.eha].Item4.Bitrate.ToString()
+                };
+                this.enc.DataSource = (object)new string[1]
+                {
+          this.egn[this.eha].Item4.SampleRate.ToString()
+                };
+            }
+        }
+
+        /// <summary>
+        /// オーディオコンフィギュレーションの編集部分のソースにカメラ登録されていいるプロファイル名をセットする
+        /// </summary>
+        private void Be()
+        {
+            // The source combo's first entry is selected only when the profile list has
+            // configurations; otherwise nothing is selected.
+            if (this.ego.Item4 != null && this.ego.Item4.Configurations != null)
+            {
+                // "なし" means none; selecting it by value requires that exact string to be an item
+                // of the combo.
+                this.els.SelectedItem = (object)"なし";
+                this.enm.SelectedIndex = 0;
+            }
+            else
+            {
+                this.enm.SelectedIndex = -1;
+            }
+            this.emt.Enabled = false;
+        }
+
+        /// <summary>
+        /// オーディオコンフィギュレーションの編集部分のエンコーダにカメラ登録されていいるプロファイル名をセットする
+        /// </summary>
+        private void BF()
+        {
+            if (this.ego.Item3 != null)
+            {
+                this.elr.SelectedItem = (object)"なし";
+                this.enn.SelectedIndex = 0;
+            }
+            else
+            {
+                this.enn.SelectedIndex = -1;
+            }
+            this.emt.Enabled = false;
+        }
+
+        /// <summary>
+        /// アンドオーディオコンフィギュレーションの編集部分の設定
+        /// </summary>
+        private void Bf()
+        {
+            this.els.SelectedItem = (object)this.egn[this.eha].Item3.Name;
+            this.enn.SelectedItem = (object)this.egn[this.eha].Item3.Name;
+        }
+
+        /// <summary>
+        /// オーディオエンコーダコンフィギュレーションの編集部分をクリア
+        /// </summary>
+        private void BG()
+        {
+            this.enh.SelectedIndex = -1;
+            this.enj.SelectedIndex = -1;
+            this.enc.SelectedIndex = -1;
+        }
+
+        /// <summary>
+        /// カメラ登録テキストボックスにOPTから取得したカメラ名を自動セットする
+        /// </summary>
+        private void Bg()
+        {
+            this.txbFact.Text = this.cmbPtzmlist.Text;
+        }
+
+        /// <summary>
+        /// 実行ボタンを押したときONVIF設定以外にWEBを実行するとき
+        /// </summary>
+        private void BH()
+        {
+            try
+            {
+                string address = "";
+                // The inner catch rethrows only the message, dropping the original exception type
+                // and stack, so the outer catch sees a plain Exception.
+                try
+                {
+                    address = string.Format("http://{0}/cgi-bin/{1}{2}", (object)this.txbIP.Text, (object)"Set?", (object)"Func=BackLight&Kind=1&Data=1");
+                    this.A(address, this.txbUSER.Text, this.txbPASS.Text);
+                    // Both flags are set on success and on failure so the progress display always
+                    // ends.
+                    Thread.Sleep(200);
+                    this.bolProgressEnd = true;
+                    this.bolfp = true;
+                    return;
+                }
+                catch (Exception ex)
+                {
+                    throw new Exception(ex.Message);
+                }
+            }
+            catch (Exception ex)
+            {
+                // Flags are set before the error box and again after it, so progress waits stop
+                // even while the box is open.
+                Thread.Sleep(200);
+                this.bolProgressEnd = true;
+                this.bolfp = true;
+                Thread.Sleep(300);
+
+                // Invoke marshals the message box and the follow-up call onto the UI thread, since
+                // this method can run off it.
+                this.Invoke(new Action(() =>
+                {
+                    CenterMessageBox.Show(
+                        this,
+                        ex.Message,
+                        "エラー",
+                        MessageBoxButtons.OK,
+                        MessageBoxIcon.Hand);
+                }));
+
+                this.Invoke(new Action(Bh));
+                this.bolProgressEnd = true;
+                this.bolfp = true;
+            }
+        }
+
+        /// <summary>
+        /// ONVIFカメラの設定null 以外の実行時の後の処理
+        /// </summary>
+        private void Bh()
+        {
+            this.D();
+        }
+
+        /// <summary>
+        /// IPアドレステキストボックスに検索で見つかったIPアドレスを自動セット
+        /// </summary>
+        private void BI()
+        {
+            // eee is incremented and recorded in eed on every call.
+            ++this.eee;
+            this.eed.Add(this.eee);
+            //見つけたDeviceserviceアドレスを「//」「:」「/」で分割して取得したIPアドレスONVIFのIPアドレスに登録する
+            DataGridViewRowCollection rows = this.eou.Rows;
+            foreach (string[] strArray in this.ehc.Select<string, string[]>((Func<string, string[]>)(serviceAddress => Regex.Split(serviceAddress, "//\\:|:|/"))).ToArray<string[]>())
+                rows.Add((object)"", (object)strArray[0], (object)strArray[1]);
+            // Clearing the current cell leaves no row highlighted after the grid is filled.
+            this.eou.CurrentCell = (DataGridViewCell)null;
+        }
+
+        /// <summary>
+        /// ONVIFカメラを検索できた後のデータグリッドビューを整える
+        /// </summary>
+        private void Bi()
+        {
+            this.H();
+        }
+
+        /// <summary>
+        /// ONVIFカメラが見つからなかったときの通知
+        /// </summary>
+        private void BJ()
+        {
+            // This call is not wrapped in Invoke, unlike the two below, so it must already run on
+            // the UI thread.
+            CenterMessageBox.Show(
+                this,
+                "接続されいるカメラはありませんでした。\nネットワークの確認をして下さい。",
+                "確認",
+                MessageBoxButtons.OK,
+                MessageBoxIcon.Asterisk);
+            this.Invoke(new Action(Bj));
+            this.Invoke(new Action(BK));
+        }
+
+        /// <summary>
+        /// ONVIFカメラのグループ名に台数を表示する
+        /// </summary>
+        private void Bj()
+        {
+            // Rows.Count includes the new-row placeholder when AllowUserToAddRows is on, so the
+            // shown count can be one more than the cameras.
+            this.eos.Text = string.Format("●ONVIFカメラ（{0}）", (object)this.eou.Rows.Count);
+        }
+
+        /// <summary>
+        /// データグリッドビューの列幅を整える
+        /// </summary>
+        private void BK()
+        {
+            this.eou.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+        }
+
+        /// <summary>
+        /// ONVIFカメラのグループ名に台数を表示する
+        /// </summary>
+        private void Bk()
+        {
+            this.eos.Text = string.Format("●ONVIFカメラ（{0}）", (object)this.eou.Rows.Count);
+        }
+
+        /// <summary>
+        /// データグリッドビューの列幅を整える
+        /// </summary>
+        private void BL()
+        {
+            this.eou.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,428 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Threading;
+using A;
+using System.Net.NetworkInformation;
+using System.Xml.Serialization;
+using ZENLAVEL;
+using ONVIF_GETSET;
+
+namespace ONVIF_GETSET
+{
+    public partial class frmOnvif : Form
+    {
+        /// <summary>
+        /// Handles settings retrieval and re-enables controls depending on which button raised it.
+        /// The cast assumes the sender is always a Button. Control work goes through Invoke so it
+        /// runs on the UI thread.
+        /// </summary>
+        private void btnGetSettings_Click(object sender, EventArgs e)
+        {
+            Button button = (Button)sender;
+            try
+            {
+                Thread.Sleep(500);
+                // bolProgressEnd stays false while settings load and C() runs. It turns true only
+                // after the drop-down widths are refreshed.
+                this.bolProgressEnd = false;
+                this.SetScheduledDelay(this.eeb);
+                this.C();
+                Invoke(new Action(() =>
+                {
+                    this.elr.UpdateDropDownWidth();
+                    this.els.UpdateDropDownWidth();
+                    this.elq.UpdateDropDownWidth();
+                    this.elp.UpdateDropDownWidth();
+                    this.elo.UpdateDropDownWidth();
+                    this.ejb.UpdateDropDownWidth();
+                    this.elt.UpdateDropDownWidth();
+                    this.ejd.UpdateDropDownWidth();
+                    this.ekh.UpdateDropDownWidth();
+                    this.emg.UpdateDropDownWidth();
+                    this.enm.UpdateDropDownWidth();
+                    this.enn.UpdateDropDownWidth();
+                }));
+                this.bolProgressEnd = true;
+
+                // After a profile is created or deleted, the grid row saved in eeg is selected
+                // again. This only happens when the grid has rows.
+                if (button.Name == "btnCreateProfile" || button.Name == "btnDeleteProfile")
+                {
+                    if (this.emk.Rows.Count != 0)
+                    {
+                        if (this.eeg != 0)
+                        {
+                            Invoke(new Action(() => this.emk[0, this.eeg].Selected = true));
+                        }
+                        else
+                        {
+                            Invoke(new Action(() => this.emk[0, this.eeg].Selected = true));
+                        }
+                    }
+                }
+
+                // eeh lets the next btnSet_Click or btnMulUpdate_Click capture the current grid
+                // row into eeg once.
+                this.eeh = true;
+                // Which controls get enabled depends on whether egn has entries. With entries, the
+                // enabled set also depends on the button that was pressed.
+                if (this.egn.Count > 0)
+                {
+                    Invoke(new Action(() => this.D()));
+                    if (button == this.eiz)
+                    {
+                        Invoke(new Action(() =>
+                        {
+                            this.eis.Enabled = true;
+                            this.eim.Enabled = true;
+                            this.emj.Enabled = false;
+                        }));
+                    }
+                    else if (button == this.eno)
+                    {
+                        Invoke(new Action(() =>
+                        {
+                            this.emt.Enabled = true;
+                            this.enk.Enabled = false;
+                        }));
+                    }
+                }
+                else
+                {
+                    Invoke(new Action(() =>
+                    {
+                        this.eln.Enabled = true;
+                        this.elv.Enabled = true;
+                    }));
+                }
+            }
+            catch (Exception ex)
+            {
+                // A camera that reports this optional action as not implemented is not treated as
+                // a failure. The follow-up step runs and the error box is skipped.
+                if (ex.Message == "Optional Action Not Implemented")
+                {
+                    this.e(sender, e);
+                    return;
+                }
+                // Both progress flags are set before the message box. The pause gives anything
+                // watching those flags time to finish before the dialog appears.
+                bolProgressEnd = true;
+                bolfp = true;
+
+                Thread.Sleep(500);
+                Invoke(new Action(() => CenterMessageBox.Show(this, "ONVIFの設定を取得できません。\nユーザー名/パスワードを確認して下さい。\n\n※設定変更後の再取得の場合は、\n設定の変更がカメラに反映されていないため取得に時間がかかる場合があります。\n少し時間を置いてもう一度設定を取得して下さい。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error)));
+
+            }
+        }
+
+        private void btnDeleteProfile_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // This message is always shown, and e() always runs afterwards.
+                Invoke(new Action(() => CenterMessageBox.Show(this, "削除できないプロファイルです。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1)));
+                this.e(sender, e);
+            }
+            catch (Exception ex)
+            {
+                Invoke(new Action(() => CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error)));
+            }
+        }
+
+        /// <summary>
+        /// Writes the selected encoder configuration back to the camera, then runs the shared
+        /// follow-up e().
+        /// </summary>
+        private void btnSet_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The selected row is captured only on the first call after a settings load. Later
+                // calls keep using the same eeg.
+                if (this.eeh == true)
+                {
+                    this.eeh = false;
+                    Invoke(new Action(() => this.eeg = this.emk.CurrentCell.RowIndex));
+                }
+                this.A();
+
+
+                try
+                {
+                    // The client is built once, the device clock is read and passed to eef, and
+                    // then the client is built again. If any of these steps throws, egq stays
+                    // true, g() runs, and efs is not recreated, so the previous efs is used.
+                    this.egq = false;
+                    this.eef = new e();
+                    this.efp = eef.a();
+                    this.efn = eef.A(this.deviceUrl, this.edv, this.edw, this.efp);
+                    this.deviceDateTime = this.efn.GetSystemDateAndTime();
+                    this.eef.A(this.deviceDateTime);
+                    this.efn = eef.A(this.deviceUrl, this.edv, this.edw, this.efp);
+                }
+                catch (Exception)
+                {
+                    this.egq = true;
+                    this.g();
+                }
+
+                if (this.egq == false)
+                {
+                    this.efs = eef.A(this.edv, this.edw, this.efp, this.efq);
+                }
+
+                // Profile is the drop-down index, and it is used directly as an index into
+                // ego.Item2.Configurations.
+                int Profile = 0;
+                Invoke(new Action(() => Profile = this.ejb.SelectedIndex));
+                ZENLAVEL.ServiceReference2.VideoEncoding Encoding = ZENLAVEL.ServiceReference2.VideoEncoding.H264;
+                string encode = "";
+                Invoke(new Action(() => encode = (string)this.ekh.SelectedItem));
+                // Any encoding other than "JPEG" is written as H264.
+                if (encode == "JPEG")
+                {
+                    Encoding = ZENLAVEL.ServiceReference2.VideoEncoding.JPEG;
+                }
+
+                string Resolution = "";
+                Invoke(new Action(() => Resolution = (string)this.ejd.SelectedItem));
+                // Resolution text is split at the first "x". For example, "1920x1080" has the "x"
+                // at index 4. Width is the text before it (1920), and height is the 4 characters
+                // after it (9 - 5 = 4, giving 1080).
+                this.ego.Item2.Configurations[Profile].Resolution.Width = int.Parse(Resolution.Substring(0, Resolution.IndexOf("x")));
+                this.ego.Item2.Configurations[Profile].Resolution.Height = int.Parse(Resolution.Substring(Resolution.IndexOf("x") + 1, Resolution.Length - (Resolution.IndexOf("x") + 1)));
+                if (Encoding == ZENLAVEL.ServiceReference2.VideoEncoding.H264)
+                {
+                    // A new H264Configuration is created before GovLength and H264Profile are set
+                    // on it. Any H264 values read from the camera are not carried over.
+                    this.ego.Item2.Configurations[Profile].H264 = new ZENLAVEL.ServiceReference2.H264Configuration();
+                    this.ego.Item2.Configurations[Profile].Encoding = ZENLAVEL.ServiceReference2.VideoEncoding.H264;
+
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].Quality = this.ejf.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.FrameRateLimit = (int)this.eiy.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.BitrateLimit = (int)this.eiw.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].H264.GovLength = (int)this.eiv.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.EncodingInterval = (int)this.emm.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].H264.H264Profile = (ZENLAVEL.ServiceReference2.H264Profile)this.eji.SelectedValue));
+
+                    if (this.emh.Checked == true)
+                    {
+                        this.ego.Item2.Configurations[Profile].Multicast.Address.Type = ZENLAVEL.ServiceReference2.IPType.IPv4;
+                        this.ego.Item2.Configurations[Profile].Multicast.Address.IPv4Address = this.eir.Text;
+                        this.ego.Item2.Configurations[Profile].Multicast.Port = int.Parse(this.ekg.Text);
+                        this.ego.Item2.Configurations[Profile].Multicast.TTL = int.Parse(this.ein.Text);
+                    }
+                    else
+                    {
+                        this.ego.Item2.Configurations[Profile].Multicast.Address.IPv4Address = "0.0.0.0";
+                    }
+
+                    // If the set call throws, the configuration token is added to profile eha
+                    // instead. An exception from the add call reaches the outer handler.
+                    try
+                    {
+                        this.efs.SetVideoEncoderConfiguration(this.ego.Item2.Configurations[Profile], true);
+                    }
+                    catch (Exception)
+                    {
+                        this.efs.AddVideoEncoderConfiguration(this.efu.Profiles[this.eha].token, this.ego.Item2.Configurations[Profile].token);
+                    }
+                }
+                else
+                {
+                    this.ego.Item2.Configurations[Profile].Encoding = ZENLAVEL.ServiceReference2.VideoEncoding.JPEG;
+
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].Quality = this.ejf.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.FrameRateLimit = (int)this.eiy.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.BitrateLimit = (int)this.eiw.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.EncodingInterval = (int)this.emm.Value));
+
+
+                    // H264 is cleared for JPEG so no H264 block is sent with the configuration.
+                    this.ego.Item2.Configurations[Profile].H264 = null;
+                    if (this.emh.Checked == true)
+                    {
+                        this.ego.Item2.Configurations[Profile].Multicast.Address.Type = ZENLAVEL.ServiceReference2.IPType.IPv4;
+                        this.ego.Item2.Configurations[Profile].Multicast.Address.IPv4Address = this.eir.Text;
+                        this.ego.Item2.Configurations[Profile].Multicast.Port = int.Parse(this.ekg.Text);
+                        this.ego.Item2.Configurations[Profile].Multicast.TTL = int.Parse(this.ein.Text);
+                    }
+                    else
+                    {
+                        this.ego.Item2.Configurations[Profile].Multicast.Address.IPv4Address = "0.0.0.0";
+                    }
+                    try
+                    {
+                        this.efs.SetVideoEncoderConfiguration(this.ego.Item2.Configurations[Profile], true);
+                    }
+                    catch (Exception)
+                    {
+                        this.efs.AddVideoEncoderConfiguration(this.efu.Profiles[this.eha].token, this.ego.Item2.Configurations[Profile].token);
+                    }
+                }
+                this.e(sender, e);
+            }
+            catch (Exception ex)
+            {
+                bolProgressEnd = true;
+                bolfp = true;
+
+                Thread.Sleep(500);
+                Invoke(new Action(() => CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error)));
+            }
+        }
+
+        /// <summary>
+        /// Updates the multicast settings of the encoder configuration used by the selected grid
+        /// row's profile.
+        /// </summary>
+        private void btnMulUpdate_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (this.eeh == true)
+                {
+                    this.eeh = false;
+                    Invoke(new Action(() => this.eeg = this.emk.CurrentCell.RowIndex));
+                }
+                this.A();
+
+                // The same clock-sync sequence as btnSet_Click, but without a fallback. A failure
+                // here goes straight to the error message.
+                this.efp = eef.a();
+                this.efn = eef.A(this.deviceUrl, this.edv, this.edw, this.efp);
+                this.deviceDateTime = this.efn.GetSystemDateAndTime();
+                this.eef.A(this.deviceDateTime);
+
+                this.efn = eef.A(this.deviceUrl, this.edv, this.edw, this.efp);
+
+                this.efs = eef.A(this.edv, this.edw,this.efp , this.efq);
+
+                List<string> Conf_Tokens = new List<string>();
+                List<int> MaxProfileNoList = new List<int>();
+                int ProfileNo = 0;
+                foreach (ZENLAVEL.ServiceReference2.VideoEncoderConfiguration Conf in this.efv.Configurations)
+                {
+                    MaxProfileNoList.Add(ProfileNo);
+                    Conf_Tokens.Add(Conf.token);
+                    ProfileNo++;
+                }
+
+                // The grid row index is mapped to a key of edo by position. This relies on the
+                // dictionary's key order matching the grid's row order.
+                string ProToken = this.edo.Keys.ToList()[emk.CurrentCell.RowIndex];
+                string Conf_Token = this.efs.GetProfile(ProToken).VideoEncoderConfiguration.token;
+                string PROF_Token = this.efs.GetProfile(ProToken).token;
+
+                for (int j = 0; j < MaxProfileNoList.Count; j++)
+                {
+                    string Token = this.efv.Configurations[j].token;
+                    ZENLAVEL.ServiceReference2.VideoEncoderConfiguration model = this.efv.Configurations[j];
+                    // Only the configuration whose token matches the profile's encoder
+                    // configuration is changed and sent. If no token matches, nothing is written.
+                    if (Token == Conf_Token)
+                    {
+                        Invoke(new Action(() => model.Multicast.Address.Type = ZENLAVEL.ServiceReference2.IPType.IPv4));
+                        Invoke(new Action(() => model.Multicast.Address.IPv4Address = this.eir.Text));
+                        Invoke(new Action(() => model.Multicast.Port = int.Parse(this.ekg.Text)));
+                        Invoke(new Action(() => model.Multicast.TTL = int.Parse(this.ein.Text)));
+
+                        this.efs.SetVideoEncoderConfiguration(this.efv.Configurations[j], true);
+                    }
+                }                
+
+                this.e(sender, e);
+
+                // These controls are disabled only after a successful update.
+                Invoke(new Action(() => this.eis.Enabled = false));
+                Invoke(new Action(() => this.eim.Enabled = false));
+            }
+            catch (Exception ex)
+            {
+                bolProgressEnd = true;
+                bolfp = true;
+
+                Thread.Sleep(500);
+                Invoke(new Action(() => CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error)));
+
+            }
+        }
+
+        /// <summary>
+        /// Shared handler for both aspect-ratio buttons. The ratio comes from the full-width button
+        /// text.
+        /// </summary>
+        private void btn16_9_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string URL = "";
+                string Ratio = "";
+                string[] cmd = { "set_imgmode?img_mode=1.3m&imgratio", "set_imgmode?img_mode=2m&imgratio" };
+                Button button = (Button)sender;
+                // If the text matches neither label, Ratio stays empty and the command is still
+                // sent.
+                if (button.Text == "４：３")
+                {
+                    Ratio = "4_3";
+                }
+                if (button.Text == "１６：９")
+                {
+                    Ratio = "16_9";
+                }
+                // The 1.3m image-mode command is tried first. The first command that succeeds runs
+                // e() and returns without trying the other.
+                try
+                {
+                    URL = string.Format("http://{0}/cgi-bin/{1}={2}&img_fps=30", this.txbIP.Text, cmd[0], Ratio);
+                    this.A(URL, (string)this.txbUSER.Text, (string)this.txbPASS.Text);
+                    this.e(sender, e);
+                    return;
+                }
+                catch (Exception)
+                {
+                }
+                // The 2m command is the fallback when the 1.3m command throws. Only this second
+                // failure is reported.
+                try
+                {
+                    URL = string.Format("http://{0}/cgi-bin/{1}={2}&img_fps=30", this.txbIP.Text, cmd[1], Ratio);
+                    this.A(URL, (string)this.txbUSER.Text, (string)this.txbPASS.Text);
+                    this.e(sender, e);
+                    return;
+                }
+                catch (Exception ex)
+                {
+                    //強制的にメッセージ
+                    throw new Exception(ex.Message);
+                }
+            }
+            
+            catch (Exception ex)
+            {
+                // The progress flags are set between two short pauses before the message is shown.
+                // D() runs after the operator closes the dialog.
+                Thread.Sleep(200);
+                this.bolProgressEnd = true;
+                this.bolfp = true;
+                Thread.Sleep(300);
+                Invoke(new Action(() => CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error)));
+                Invoke(new Action(() => this.D()));
+                this.bolProgressEnd = true;
+                this.bolfp = true;
+            }
+
+        }
+
+        private void btn4_3_Click(object sender, EventArgs e)
+        {
+            // Delegates to the shared handler, which picks the ratio from the sender's text rather
+            // than from which handler was called.
+            btn16_9_Click(sender, e);
+        }
+    }
+}
