@@ -81,7 +81,7 @@ namespace Stubs
     }
 
     /// <summary>A media profile: the tokens of the configurations it holds (null = none).</summary>
-    public class MediaProfile
+    public class CameraProfile
     {
         public string Token;
         public string Name;
@@ -194,7 +194,7 @@ namespace Stubs
         public const string PtzNodeToken = "PTZNode_1";
         public const int MaxProfiles = 8;
 
-        public List<MediaProfile> Profiles;
+        public List<CameraProfile> Profiles;
         public List<VideoSourceConfig> VideoSourceConfigurations;
         public List<AudioSourceConfig> AudioSourceConfigurations;
         public List<VideoEncoderConfig> VideoEncoderConfigurations;
@@ -285,13 +285,13 @@ namespace Stubs
             {
                 new MetadataConfig { Token = "MetadataConfig_1", Name = "MetadataConfig_1" },
             };
-            Profiles = new List<MediaProfile>
+            Profiles = new List<CameraProfile>
             {
-                new MediaProfile { Token = "Profile_1", Name = "MainStream", Fixed = true, VideoSourceToken = "VideoSourceConfig_1", AudioSourceToken = "AudioSourceConfig_1",
+                new CameraProfile { Token = "Profile_1", Name = "MainStream", Fixed = true, VideoSourceToken = "VideoSourceConfig_1", AudioSourceToken = "AudioSourceConfig_1",
                     VideoEncoderToken = "VideoEncoderConfig_1", AudioEncoderToken = "AudioEncoderConfig_1", PtzToken = "PTZConfig_1", MetadataToken = "MetadataConfig_1" },
-                new MediaProfile { Token = "Profile_2", Name = "SubStream", Fixed = true, VideoSourceToken = "VideoSourceConfig_1", AudioSourceToken = "AudioSourceConfig_1",
+                new CameraProfile { Token = "Profile_2", Name = "SubStream", Fixed = true, VideoSourceToken = "VideoSourceConfig_1", AudioSourceToken = "AudioSourceConfig_1",
                     VideoEncoderToken = "VideoEncoderConfig_2", AudioEncoderToken = "AudioEncoderConfig_1", PtzToken = "PTZConfig_1" },
-                new MediaProfile { Token = "Profile_3", Name = "JpegStream", Fixed = false, VideoSourceToken = "VideoSourceConfig_1",
+                new CameraProfile { Token = "Profile_3", Name = "JpegStream", Fixed = false, VideoSourceToken = "VideoSourceConfig_1",
                     VideoEncoderToken = "VideoEncoderConfig_3", PtzToken = "PTZConfig_1" },
             };
             MulticastStreaming = new HashSet<string>();
@@ -312,7 +312,7 @@ namespace Stubs
             CgiParams = new Dictionary<string, string>();
         }
 
-        public MediaProfile FindProfile(string token) { return Profiles.FirstOrDefault(p => p.Token == token); }
+        public CameraProfile FindProfile(string token) { return Profiles.FirstOrDefault(p => p.Token == token); }
 
         /// <summary>How many profiles hold a configuration with this token (tt:UseCount).</summary>
         public int UseCount(string token)

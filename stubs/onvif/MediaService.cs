@@ -51,7 +51,7 @@ namespace Stubs
             operations[Trt + "GetSnapshotUri"] = GetSnapshotUri;
             operations[Trt + "StartMulticastStreaming"] = c =>
             {
-                MediaProfile p = Profile(c);
+                CameraProfile p = Profile(c);
                 if (p.VideoEncoderToken == null)
                 {
                     throw Receiver("The profile has no video encoder", "ter:Action", "ter:IncompleteConfiguration");
@@ -67,11 +67,11 @@ namespace Stubs
         }
 
         /// <summary>Add{kind}Configuration(ProfileToken, ConfigurationToken) and Remove{kind}Configuration(ProfileToken).</summary>
-        private void AddConfigurationOperation(string kind, Func<CameraState, IEnumerable<string>> tokens, Action<MediaProfile, string> assign)
+        private void AddConfigurationOperation(string kind, Func<CameraState, IEnumerable<string>> tokens, Action<CameraProfile, string> assign)
         {
             operations[Trt + ("Add" + kind + "Configuration")] = c =>
             {
-                MediaProfile p = Profile(c);
+                CameraProfile p = Profile(c);
                 string token = Required(c.Op, "ConfigurationToken");
                 if (!tokens(State).Contains(token))
                 {
@@ -88,10 +88,10 @@ namespace Stubs
         }
 
         /// <summary>The profile named by the request's ProfileToken.</summary>
-        private MediaProfile Profile(SoapCall c)
+        private CameraProfile Profile(SoapCall c)
         {
             string token = Required(c.Op, "ProfileToken");
-            MediaProfile p = State.FindProfile(token);
+            CameraProfile p = State.FindProfile(token);
             if (p == null)
             {
                 throw Sender("No profile " + token, "ter:InvalidArgVal", "ter:NoProfile");
@@ -132,14 +132,14 @@ namespace Stubs
             {
                 throw Receiver("No more profiles", "ter:Action", "ter:MaxNVTProfiles");
             }
-            var profile = new MediaProfile { Token = token, Name = name };
+            var profile = new CameraProfile { Token = token, Name = name };
             State.Profiles.Add(profile);
             return new XElement(Trt + "CreateProfileResponse", ProfileXml(Trt + "Profile", profile));
         }
 
         private XElement DeleteProfile(SoapCall c)
         {
-            MediaProfile p = Profile(c);
+            CameraProfile p = Profile(c);
             if (p.Fixed)
             {
                 throw Receiver("Profile " + p.Token + " is fixed", "ter:Action", "ter:DeletionOfFixedProfile");
@@ -149,7 +149,7 @@ namespace Stubs
             return new XElement(Trt + "DeleteProfileResponse");
         }
 
-        private XElement ProfileXml(XName name, MediaProfile p)
+        private XElement ProfileXml(XName name, CameraProfile p)
         {
             var e = new XElement(name, new XAttribute("token", p.Token), new XAttribute("fixed", X(p.Fixed)), T("Name", p.Name));
             if (p.VideoSourceToken != null)
@@ -475,9 +475,9 @@ namespace Stubs
                 T("Uri", uri), T("InvalidAfterConnect", X(false)), T("InvalidAfterReboot", X(false)), T("Timeout", "PT0S"));
         }
 
-        private MediaProfile StreamingProfile(SoapCall c)
+        private CameraProfile StreamingProfile(SoapCall c)
         {
-            MediaProfile p = Profile(c);
+            CameraProfile p = Profile(c);
             if (p.VideoSourceToken == null || p.VideoEncoderToken == null)
             {
                 throw Receiver("The profile has no video source or encoder", "ter:Action", "ter:IncompleteConfiguration");
@@ -487,7 +487,7 @@ namespace Stubs
 
         private XElement GetStreamUri(SoapCall c)
         {
-            MediaProfile p = StreamingProfile(c);
+            CameraProfile p = StreamingProfile(c);
             XElement setup = Child(c.Op, "StreamSetup");
             string stream = (Text(setup, "Stream") ?? "").Replace("-", "");
             string protocol = Text(Child(setup, "Transport"), "Protocol");
@@ -503,7 +503,7 @@ namespace Stubs
 
         private XElement GetSnapshotUri(SoapCall c)
         {
-            MediaProfile p = StreamingProfile(c);
+            CameraProfile p = StreamingProfile(c);
             return new XElement(Trt + "GetSnapshotUriResponse", MediaUri("http://" + c.Authority + "/snapshot/" + Uri.EscapeDataString(p.Token) + ".jpg"));
         }
     }

@@ -131,9 +131,9 @@ namespace Stubs
         }
 
         /// <summary>The request's profile, which must hold a PTZ configuration.</summary>
-        private MediaProfile PtzProfile(SoapCall c)
+        private CameraProfile PtzProfile(SoapCall c)
         {
-            MediaProfile p = Profile(c);
+            CameraProfile p = Profile(c);
             if (p.PtzToken == null)
             {
                 throw Sender("Profile " + p.Token + " has no PTZ configuration", "ter:InvalidArgVal", "ter:NoPTZProfile");
@@ -143,7 +143,7 @@ namespace Stubs
 
         private XElement ContinuousMove(SoapCall c)
         {
-            MediaProfile p = PtzProfile(c);
+            CameraProfile p = PtzProfile(c);
             XElement velocity = Child(c.Op, "Velocity");
             if (velocity == null)
             {

@@ -41,7 +41,7 @@ namespace Stubs
                 if (path.StartsWith("/snapshot/", StringComparison.Ordinal) && path.EndsWith(".jpg", StringComparison.Ordinal))
                 {
                     string token = Uri.UnescapeDataString(path.Substring(10, path.Length - 14));
-                    MediaProfile p = State.FindProfile(token);
+                    CameraProfile p = State.FindProfile(token);
                     if (p == null || p.VideoEncoderToken == null)
                     {
                         status = 404;
@@ -231,7 +231,7 @@ namespace Stubs
         /// A JPEG a quarter of the profile's encoder resolution: colour bars, a cross where the PTZ
         /// head points, and the title, profile and camera time written on it.
         /// </summary>
-        private byte[] Snapshot(MediaProfile p)
+        private byte[] Snapshot(CameraProfile p)
         {
             VideoEncoderConfig enc = State.VideoEncoderConfigurations.First(v => v.Token == p.VideoEncoderToken);
             int w = Math.Max(80, enc.Width / 4), h = Math.Max(60, enc.Height / 4);
