@@ -43,8 +43,15 @@ namespace ONVIF_GETSET
             this.datetime = datetime;
         }
 
+        /// <summary>
+        /// Mono's HTTP transport takes the Digest user from ClientCredentials.UserName and sends
+        /// nothing without one.
+        /// </summary>
         public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters)
         {
+            ClientCredentials credentials = endpoint.Behaviors.Find<ClientCredentials>();
+            credentials.UserName.UserName = this.Username;
+            credentials.UserName.Password = this.Password;
         }
 
         /// <summary>

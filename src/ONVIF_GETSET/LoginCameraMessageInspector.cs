@@ -2,6 +2,7 @@ namespace ONVIF_GETSET
 {
     using ZENLAVEL.ServiceReference1;
     using System;
+    using DateTime = System.DateTime;
     using System.ServiceModel;
     using System.ServiceModel.Channels;
     using System.ServiceModel.Dispatcher;

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
-namespace LORVEVEL.media2 {
+namespace ZENLAVEL.media2 {
+    using LORVEVEL = ZENLAVEL; // the LORVEVEL.media2 names below are ZENLAVEL.media2's types
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public class Media2Client : System.ServiceModel.ClientBase<Media2>, Media2 {
