@@ -5,7 +5,6 @@ using System.Linq;
 using System.Timers;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using ICVProgressMain;
 using System.Net.Sockets;
 using System.Text;
 using System.ServiceModel.Channels;

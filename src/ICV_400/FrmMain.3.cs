@@ -1,4 +1,3 @@
-using ICVcfglib;
 using Microsoft.Win32;
 using System;
 using System.Collections.Concurrent;

@@ -562,7 +562,7 @@ namespace ICV_400
 						cmbShowBlack.SelectedIndex = Convert.ToInt32(listViewSettings1[4]);
 					bolViewSettings1 = true;
 					//画面設定タブ2
-					listViewDivisionSettings = sc.listViewDivisionSettings;
+					listViewDivisionSettings = sc.ListViewDivisionSettings;
 					//表示画面選択時の分割可否チェック
 					if (cmbInitializeviewPage.SelectedIndex >= 0 && listViewDivisionSettings.Count() > 0)
 					{

@@ -26,7 +26,7 @@ namespace ICV_400
         /// <summary>
         /// Returns true only if every listed key is held. An empty array returns true.
         /// </summary>
-        public bool Contains(Keys[] keyList)
+        public bool Contains(params Keys[] keyList)
         {
             foreach (var key in keyList)
             {

@@ -1,4 +1,3 @@
-using ICV_400.Class;
 using System;
 using System.IO;
 using System.Linq;
@@ -14,62 +13,6 @@ namespace ICV_400
 {
     public partial class FrmMain : Form
     {
-        private string[,,] arrayPageSettings;
-        public string[,] arrayCameraSettings;
-        private string proto_name; //ICV-400-00
-
-        private frmRemoteControl frmRmtCtrl;
-
-        public int addCameraMaxValue;
-        private int pageCameraMaxValue;
-
-        public TextBox txbSettingPass;
-        private TextBox txbSettingName;
-        public DataGridView dgvSettings;
-        public DataGridView dgvAddCamera;
-        public DataGridViewPlus.DataGridViewPlus dgvCameraSettings;
-        private DataGridView dgvAutoSequese;
-        private ComboBox cmbInitializeviewPage;
-        private ComboBox cmbInitializeview;
-        private TextBox txbVersion;
-        private TextBox txbIcvkishu;
-        private ComboBox cmbAlarmNotify;
-        private ComboBox cmbPolarity;
-        private ComboBox cmbActionMode;
-        private ComboBox cmbInputMode;
-        private ComboBox cmbAlarmReturn;
-        private NumericUpDown numHoldTime;
-        private Button btnAlarmInputFrm;
-        private Button btnExecUpdate;
-        private TextBox txbUpdaterPath;
-
-        private List<string> listNetWorkSettings;
-        private List<string> listTimeSettings;
-        public List<string> listNTPNetworkSettings;
-        public List<string> listNamePosition;
-        private List<string> listTitleView;
-        private List<string> listViewSettings1;
-        private Dictionary<string, string> dicInitializeview;
-        private List<string[]> listAutoSequence;
-        public List<List<string[]>> listDivision; // 人数分リストが格納される
-        public List<string> listViewDivisionSettings;
-
-        private List<string> listAlarmSettings;
-        public List<List<string[]>> listAlarmDispList;
-        public List<string[]> listAlarmInput;
-        public string[] alarmCamNo;
-        public int alarminput_change_flg;  // 0:変更されていない, 1:変更された, 2:未設定
-        private int alarminput_get_flg;    // 0:反映されていない, 1:反映された
-
-        public string dirSetting;
-        public string fileName;
-
-        public Settings sc;
-
-        private int dgvAutoCellIndex;
-        private bool bolAlarmSettings;
-
-        private string update_fname;
 
         //　設定登録ボタンクリックイベント
         private void btnSettingFileHozon_Click(object sender, EventArgs e)

@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Forms;
-using LORVEVEL.Properties;
 
-namespace LORVEVEL
+namespace ICV_400
 {
     public class WizardTabControl : TabControl
     {

@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using System.Threading;
 using System.Drawing;
 
-namespace ZENLAVEL
+namespace ICV_400
 {
     /// <summary>
     /// Modal progress dialog shown with a FrmMain as Owner, which the casts below require. It
