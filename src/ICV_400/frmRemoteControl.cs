@@ -937,8 +937,8 @@ namespace ICV_400
         {
             this.ActiveControl = null;
 
-            // A fresh socket is created on every click, also when disconnecting.
-            socket = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
+            // A fresh socket is created for a connect only; a disconnect closes the live one.
+            if (btnConnect.Text == "接続") socket = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
             bool complate = false;
             btnConnect.Enabled = false;
 
