@@ -318,7 +318,7 @@ namespace ICV_400
                         // Binary mode keeps the zip byte-exact for the MD5 check. Active mode
                         // (UsePassive = false) requires the device to connect back to this PC.
                         var ftpReq = (FtpWebRequest)WebRequest.Create(downloadPath);
-                        ftpReq.Credentials = new NetworkCredential("<ftp-user>", "<ftp-password>");
+                        ftpReq.Credentials = new NetworkCredential("icv400", "<FTP_PASSWORD>");
                         ftpReq.Method = WebRequestMethods.Ftp.DownloadFile;
                         ftpReq.KeepAlive = false;
                         ftpReq.UseBinary = true;

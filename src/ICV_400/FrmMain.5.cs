@@ -511,7 +511,7 @@ namespace ICV_400
 					else
 					{
 						groupBox17.Visible = true;
-						if (listTimeSettings.Count >= 7)
+						if (listTimeSettings.Count >= 9)
 						{
 							dtprbttime.Text = listTimeSettings[6] + ":" + listTimeSettings[7];
 							rbtmodecb.SelectedIndex = Convert.ToInt32(listTimeSettings[8]);
