@@ -511,7 +511,7 @@ namespace ICV_400
 					else
 					{
 						groupBox17.Visible = true;
-						if (listTimeSettings.Count >= 7)
+						if (listTimeSettings.Count >= 9)
 						{
 							dtprbttime.Text = listTimeSettings[6] + ":" + listTimeSettings[7];
 							rbtmodecb.SelectedIndex = Convert.ToInt32(listTimeSettings[8]);
@@ -562,7 +562,7 @@ namespace ICV_400
 						cmbShowBlack.SelectedIndex = Convert.ToInt32(listViewSettings1[4]);
 					bolViewSettings1 = true;
 					//画面設定タブ2
-					listViewDivisionSettings = sc.listViewDivisionSettings;
+					listViewDivisionSettings = sc.ListViewDivisionSettings;
 					//表示画面選択時の分割可否チェック
 					if (cmbInitializeviewPage.SelectedIndex >= 0 && listViewDivisionSettings.Count() > 0)
 					{
