@@ -369,7 +369,7 @@ namespace ICV_400
                         { throw new Exception(); }
 
                         if (h == 9999) h = 0;
-                        tcpstrcmd = setcmd.fixaspect(h.ToString("0000"), listViewSettings1[4]);
+                        tcpstrcmd = setcmd.showblack(h.ToString("0000"), listViewSettings1[4]);
                         tcpascii = System.Text.Encoding.ASCII.GetBytes("\x02" + tcpstrcmd + "\x03");
                         ns.Write(tcpascii, 0, tcpascii.Length);
                         h++;
@@ -380,13 +380,13 @@ namespace ICV_400
                         string str = "";
                         sb.Clear();
                         string[] pgtocam = null;
-                        // Only a maximum of 4 cameras per page gets a layout table, {"41"}. For
-                        // any other value pgtocam stays null and the loop below throws into the
-                        // catch.
-                        if (pageCameraMaxValue == 4) pgtocam = new string[] { "41" };
-                        // Pages 1 to 16 are sent, one division command per page and layout.
+                        // Only a maximum of 4 cameras per page gets a layout table, {"21", "41"},
+                        // in the order listDivision holds them. For any other value pgtocam stays
+                        // null and the loop below throws into the catch.
+                        if (pageCameraMaxValue == 4) pgtocam = new string[] { "21", "41" };
+                        // Every page is sent, one division command per page and layout.
                         // listDivision is indexed by page - 1 and then by layout position.
-                        for (int ijk = 1; ijk <= 16; ijk++)
+                        for (int ijk = 1; ijk <= pageMaxValue; ijk++)
                         {
                             if (bolinputend) { break; }
                             for (int mno = 0; mno < pgtocam.Count(); mno++)
