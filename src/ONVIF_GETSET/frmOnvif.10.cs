@@ -9,6 +9,7 @@ using System.Data;
 using BetterComboBox;
 using System.ServiceModel;
 using ZENLAVEL.ServiceReference2;
+using ICV_400;
 
 namespace ONVIF_GETSET
 {
@@ -359,7 +360,7 @@ namespace ONVIF_GETSET
         /// </summary>
         private void Bi()
         {
-            this.H();
+            this.Listener();
         }
 
         /// <summary>

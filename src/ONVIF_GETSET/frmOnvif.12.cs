@@ -8,6 +8,7 @@ using A;
 using System.Net.NetworkInformation;
 using System.Xml.Serialization;
 using ZENLAVEL;
+using ICV_400;
 using ONVIF_GETSET;
 
 namespace ONVIF_GETSET
@@ -137,7 +138,7 @@ namespace ONVIF_GETSET
         /// Writes the selected encoder configuration back to the camera, then runs the shared
         /// follow-up e().
         /// </summary>
-        private void btnSet_Click(object sender, EventArgs e)
+        private void btnPfSet_Click(object sender, EventArgs e)
         {
             try
             {
@@ -157,7 +158,7 @@ namespace ONVIF_GETSET
                     // then the client is built again. If any of these steps throws, egq stays
                     // true, g() runs, and efs is not recreated, so the previous efs is used.
                     this.egq = false;
-                    this.eef = new e();
+                    this.eef = new global::A.e();
                     this.efp = eef.a();
                     this.efn = eef.A(this.deviceUrl, this.edv, this.edw, this.efp);
                     this.deviceDateTime = this.efn.GetSystemDateAndTime();
@@ -356,7 +357,7 @@ namespace ONVIF_GETSET
         /// Shared handler for both aspect-ratio buttons. The ratio comes from the full-width button
         /// text.
         /// </summary>
-        private void btn16_9_Click(object sender, EventArgs e)
+        private void btnAspectRatio_Click(object sender, EventArgs e)
         {
             try
             {
@@ -422,7 +423,7 @@ namespace ONVIF_GETSET
         {
             // Delegates to the shared handler, which picks the ratio from the sender's text rather
             // than from which handler was called.
-            btn16_9_Click(sender, e);
+            btnAspectRatio_Click(sender, e);
         }
     }
 }

@@ -1,26 +1,13 @@
-using LORVEVEL;
-using ICV.SOAP.SecurityUsernameToken;
 using ZENLAVEL.ServiceReference1;
 using ZENLAVEL.ServiceReference2;
 using ZENLAVEL.ServiceReference3;
 using ZENLAVEL.ServiceReference4;
-using ZENLAVEL.ServiceReferenceAuth;
-using ZENLAVEL.ServiceReferenceDevice;
-using ZENLAVEL.ServiceReferenceImaging;
-using ZENLAVEL.ServiceReferenceMedia;
-using ZENLAVEL.ServiceReferenceMedia2;
-using ZENLAVEL.ServiceReferencePTZ;
-using ONVIF_GETSET.Classes;
-using ONVIF_GETSET.ServiceReference;
-using ONVIF_GETSET.ServiceReferenceAnalytics;
-using ONVIF_GETSET.ServiceReferenceDeviceIO;
-using ONVIF_GETSET.ServiceReferenceEvent;
-using ONVIF_GETSET.ServiceReferenceRecording;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using ICV_400;
 
 namespace ONVIF_GETSET
 {
@@ -289,7 +276,7 @@ namespace ONVIF_GETSET
 
         #region [PTZ Onvif]
         //PTZ制御Onvif
-        private void CamMove(object sender, EventArgs e)
+        private void btnOnvifPTZ_MouseDown(object sender, EventArgs e)
         {
             Thread th = new Thread(delegate ()
             {
@@ -388,7 +375,7 @@ namespace ONVIF_GETSET
         #endregion
 
         #region Add Encoder Setting data
-        private void btnChkChange_Click(object sender, EventArgs e)
+        private void btn265_Click(object sender, EventArgs e)
         {
             Thread th = new Thread(delegate ()
             {
@@ -457,7 +444,7 @@ namespace ONVIF_GETSET
         #endregion
 
         #region Add Encoder Setting data
-        private void btnChkH264_Click(object sender, EventArgs e)
+        private void btn264_Click(object sender, EventArgs e)
         {
             Thread th = new Thread(delegate ()
             {
@@ -523,7 +510,7 @@ namespace ONVIF_GETSET
         #endregion
 
         #region Add Audio Encoder Setting data
-        private void btnAddAudioEncoder_Click(object sender, EventArgs e)
+        private void btnSetAudioConf_Click(object sender, EventArgs e)
         {
             Thread th = new Thread(delegate ()
             {
@@ -546,7 +533,7 @@ namespace ONVIF_GETSET
                         // A new eef is created here; if building it or talking to the device
                         // fails, egq is set and g() is called, and the audio steps below still run
                         // using the existing efs.
-                        this.eef = new A.e();
+                        this.eef = new global::A.e();
                         this.efp = eef.a();
 
                         this.efn = eef.A(deviceUrl, edv, edw, efp);
@@ -567,9 +554,9 @@ namespace ONVIF_GETSET
                     }
 
                     int audioSource = 0;
-                    this.Invoke(new Action(delegate () { audioSource = cmbAudioSource_0.SelectedIndex; }));
+                    this.Invoke(new Action(delegate () { audioSource = cmbAudioSourceToken.SelectedIndex; }));
                     int audioEncoder = 0;
-                    this.Invoke(new Action(delegate () { audioEncoder = cmbAudioEncoder_0.SelectedIndex; }));
+                    this.Invoke(new Action(delegate () { audioEncoder = cmbAudioEncoderToken.SelectedIndex; }));
                     if (this.egq != true)
                     {
                         this.efs = eef.A(edv, edw, efp, efq);

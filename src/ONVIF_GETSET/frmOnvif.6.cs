@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ZENLAVEL;
+using ICV_400;
 using System.IO;
 using System.Net;
 using System.Threading;
@@ -26,7 +27,7 @@ using BetterComboBox;
 namespace ONVIF_GETSET {
     public partial class frmOnvif : Form {
 
-        private void btnOnvifOneset_Click(object sender, EventArgs e) {
+        private void btnSetOnvif_1_Click(object sender, EventArgs e) {
             if (emk.Rows.Count == 0) {
                 return;
             }
@@ -79,7 +80,7 @@ namespace ONVIF_GETSET {
 
         }
 
-        private void FrmOnvif_MultiConfig_SelectedIndexChanged(object sender, EventArgs e) {
+        private void cmbAudioEncoderToken_SelectedIndexChanged(object sender, EventArgs e) {
             try {
                 // Item n of enm maps to configuration n-1, so the first item has no configuration
                 // of its own. Choosing it, or an encoding missing from Options, throws here, and
@@ -92,7 +93,7 @@ namespace ONVIF_GETSET {
             }
         }
 
-        private void cmbSetResOne_SelectedIndexChanged(object sender, EventArgs e) {
+        private void cmbAudioEncoding_SelectedIndexChanged(object sender, EventArgs e) {
             if (enh.SelectedIndex != -1 && egm[eha].Item1 != null) {
                 // The enh index must follow the order of Options. The bitrate and sample-rate
                 // lists for the chosen encoding are taken at that same position.
@@ -105,15 +106,11 @@ namespace ONVIF_GETSET {
             }
         }
 
-        private void cmbSetResMulti_SelectedIndexChanged(object sender, EventArgs e) {
-
-        }
-
         private void lblAudio_Click(object sender, EventArgs e) {
 
         }
 
-        private void btnAudioSet_Click(object sender, EventArgs e) {
+        private void btnpfAudioset_Click(object sender, EventArgs e) {
             if (emk.Rows.Count == 0) {
                 return;
             }
@@ -161,7 +158,7 @@ namespace ONVIF_GETSET {
             }
         }
 
-        private void chkUseMulticast_CheckedChanged(object sender, EventArgs e) {
+        private void chkAudioMultiCast_CheckedChanged(object sender, EventArgs e) {
             // The address, port and TTL fields can only be edited while multicast is checked.
             if (emv.CheckState == CheckState.Checked) {
                 enb.Enabled = true;
@@ -210,7 +207,7 @@ namespace ONVIF_GETSET {
         }
         #region 自動IP設定
 
-        private void chkAudioPath1_CheckedChanged(object sender, EventArgs e) {
+        private void chkdivsingle_CheckedChanged(object sender, EventArgs e) {
             if (eoq.Checked) {
                 List<string> keysOne = (edr
                         .Select(kvp => kvp.Key)).Zip(eel, (o, k) => new[] { o, k })
@@ -522,7 +519,7 @@ namespace ONVIF_GETSET {
                         long.Parse(strArrayWk[3]);
             return longIP;
         }
-        private void dataGridCameraSelect_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e) {
+        private void dgvCameraList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e) {
             DataGridViewColumn oldcol = eou.SortedColumn;
             // A click on column 1 sorts the grid by column 4, switching between descending and
             // ascending. ehf remembers the last direction.
@@ -548,8 +545,8 @@ namespace ONVIF_GETSET {
             eou.Columns[1].HeaderCell.SortGlyphDirection = SortOrder.None;
         }
 
-        private void dataGridCameraSelect_ColumnHeaderMouseClick(object sender, DataGridViewColumnEventArgs e) {
-            if (e.Column.Index == 0) {
+        private void dgvCameraList_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e) {
+            if (e.ColumnIndex == 0) {
                 // A click on the column 0 header always sorts by column 4 in ascending order.
                 eou.Sort(eou.Columns[4], System.ComponentModel.ListSortDirection.Ascending);
             }
@@ -563,7 +560,7 @@ namespace ONVIF_GETSET {
 
         }
 
-        private void dataGridCameraSelect_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
+        private void dgvCameraList_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
             // Header double-clicks have row index -1 and are ignored.
             if (e.RowIndex == -1) {
                 return;
@@ -584,7 +581,7 @@ namespace ONVIF_GETSET {
             }
             // The mouse overload forwards to the plain cell overload, so both paths share one
             // handler.
-            dataGridCameraSelect_CellDoubleClick(new object(), new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
+            dgvCameraList_CellDoubleClick(new object(), new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
         }
         #endregion
 
@@ -609,9 +606,9 @@ namespace ONVIF_GETSET {
         }
 
         protected override void Dispose(bool disposing) {
-            // ehi is disposed only during explicit disposal, never from the finalizer path.
-            if (disposing && (ehi != null)) {
-                ehi.Dispose();
+            // components is disposed only during explicit disposal, never from the finalizer path.
+            if (disposing && (components != null)) {
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using ServiceReference1 = ZENLAVEL.ServiceReference1;
 using ServiceReference2 = ZENLAVEL.ServiceReference2;
+using ICV_400;
 
 namespace ONVIF_GETSET
 {
@@ -718,12 +719,12 @@ namespace ONVIF_GETSET
                 // The handler is detached while the list is rebound so that setting DataSource
                 // does not fire X. The finally block always puts it back, even if the rebind
                 // throws.
-                ejb.SelectedIndexChanged -= X; // 一時的にイベントから削除
+                ejb.SelectedIndexChanged -= cmbChangeEncToken_SelectedIndexChanged; // 一時的にイベントから削除
                 Invoke(new Action(ab));
             }
             finally
             {
-                ejb.SelectedIndexChanged += X; // イベント再登録
+                ejb.SelectedIndexChanged += cmbChangeEncToken_SelectedIndexChanged; // イベント再登録
             }
 
             // 映像入力
@@ -734,7 +735,7 @@ namespace ONVIF_GETSET
             {
                 // Detaches ac from the other combo while the audio list is rebound. The finally
                 // block reattaches it whether or not the rebind succeeds.
-                enm.SelectedIndexChanged -= ac; // 一時的にイベントから削除
+                enm.SelectedIndexChanged -= cmbAudioEncoderToken_SelectedIndexChanged; // 一時的にイベントから削除
 
                 if (ego.Item4 != null)
                 {
@@ -752,7 +753,7 @@ namespace ONVIF_GETSET
             }
             finally
             {
-                enm.SelectedIndexChanged += ac; // イベント再登録
+                enm.SelectedIndexChanged += cmbAudioEncoderToken_SelectedIndexChanged; // イベント再登録
             }
 
             // 音声入力
@@ -841,7 +842,7 @@ namespace ONVIF_GETSET
         private void ad()
         {
             // キャラによるコンボボックスの自動選択を防止
-            cmbPtzmlist.SelectedIndexChanged -= aI;
+            cmbPtzmlist.SelectedIndexChanged -= cmbPtzmlist_SelectedIndexChanged;
 
             cmbPtzmlist.DataSource = global::A.C.A;
 
@@ -864,13 +865,13 @@ namespace ONVIF_GETSET
             }
 
             // キャラによるコンボボックスの自動選択を防止
-            cmbPtzmlist.SelectedIndexChanged += aI;
+            cmbPtzmlist.SelectedIndexChanged += cmbPtzmlist_SelectedIndexChanged;
         }
 
         private void aE()
         {
             // キャラによるコンボボックスの自動選択を防止
-            cmbPtzmlist.SelectedIndexChanged -= aI;
+            cmbPtzmlist.SelectedIndexChanged -= cmbPtzmlist_SelectedIndexChanged;
 
             cmbPtzmlist.DataSource = global::A.C.A;
 
@@ -889,13 +890,13 @@ namespace ONVIF_GETSET
             }
 
             // キャラによるコンボボックスの自動選択を防止
-            cmbPtzmlist.SelectedIndexChanged += aI;
+            cmbPtzmlist.SelectedIndexChanged += cmbPtzmlist_SelectedIndexChanged;
         }
 
         private void ae()
         {
             // キャラによるコンボボックスの自動選択を防止
-            cmbPtzmlist.SelectedIndexChanged -= aI;
+            cmbPtzmlist.SelectedIndexChanged -= cmbPtzmlist_SelectedIndexChanged;
 
             cmbPtzmlist.DataSource = global::A.C.A;
 
@@ -914,13 +915,13 @@ namespace ONVIF_GETSET
             }
 
             // キャラによるコンボボックスの自動選択を防止
-            cmbPtzmlist.SelectedIndexChanged += aI;
+            cmbPtzmlist.SelectedIndexChanged += cmbPtzmlist_SelectedIndexChanged;
         }
 
         private void aF()
         {
             // キャラによるコンボボックスの自動選択を防止
-            cmbPtzmlist.SelectedIndexChanged -= aI;
+            cmbPtzmlist.SelectedIndexChanged -= cmbPtzmlist_SelectedIndexChanged;
 
             cmbPtzmlist.DataSource = global::A.C.A;
 
@@ -939,7 +940,7 @@ namespace ONVIF_GETSET
             }
 
             // キャラによるコンボボックスの自動選択を防止
-            cmbPtzmlist.SelectedIndexChanged += aI;
+            cmbPtzmlist.SelectedIndexChanged += cmbPtzmlist_SelectedIndexChanged;
         }
 
         private void af()
@@ -948,7 +949,7 @@ namespace ONVIF_GETSET
             try
             {
                 // ボタン二重クリック防止
-                ehp.Click -= i;
+                ehp.Click -= btnLocalTimeSync_Click;
 
                 efp = eef.a();
                 efn = eef.A(deviceUrl, txbUSER.Text, txbPASS.Text, efp);
@@ -1000,7 +1001,7 @@ namespace ONVIF_GETSET
             finally
             {
                 // ボタン二重クリック防止
-                ehp.Click += i;
+                ehp.Click += btnLocalTimeSync_Click;
             }
         }
 

@@ -12,6 +12,7 @@ using System.Linq;
 using BetterComboBox;
 using System.ServiceModel;
 using ZENLAVEL;
+using ICV_400;
 using ZENLAVEL.ServiceReference1;
 using ZENLAVEL.ServiceReference4;
 using ZENLAVEL.ServiceReference2;
@@ -54,7 +55,7 @@ namespace ONVIF_GETSET
 
                         this.Invoke((MethodInvoker)delegate
                         {
-                            txbTitle.Text = j.data.body;
+                            txbTitle.Text = j.text[0];
                         });
                     }
 
@@ -212,13 +213,13 @@ namespace ONVIF_GETSET
         #endregion
 
         #region 本体-決定ボタン
-        private void btnPpptok_Click(object sender, EventArgs e)
+        private void btnCameraAndICVTimeSync_Click(object sender, EventArgs e)
         {
             try
             {
                 // Detached while running so that a second click cannot start another run. The
                 // finally reattaches it on every exit, including both early returns.
-                ehq.Click -= new EventHandler(this.btnPpptok_Click);
+                ehq.Click -= new EventHandler(this.btnCameraAndICVTimeSync_Click);
 
                 string nowtime = ((FrmMain)this.Owner).retDateTime();
 
@@ -286,7 +287,7 @@ namespace ONVIF_GETSET
             }
             finally
             {
-                ehq.Click += new EventHandler(this.btnPpptok_Click);
+                ehq.Click += new EventHandler(this.btnCameraAndICVTimeSync_Click);
             }
         }
 
@@ -305,11 +306,11 @@ namespace ONVIF_GETSET
         #endregion
 
         #region 本体受付時間
-        private void btnJusinCap_Click(object sender, EventArgs e)
+        private void btnWebServiceOff_Click(object sender, EventArgs e)
         {
             try
             {
-                ehn.Click -= new EventHandler(this.btnJusinCap_Click);
+                ehn.Click -= new EventHandler(this.btnWebServiceOff_Click);
 
                 try
                 {
@@ -336,7 +337,7 @@ namespace ONVIF_GETSET
             }
             finally
             {
-                ehn.Click += new EventHandler(this.btnJusinCap_Click);
+                ehn.Click += new EventHandler(this.btnWebServiceOff_Click);
             }
         }
 
@@ -356,22 +357,22 @@ namespace ONVIF_GETSET
         #region 本体設定送信
         /// <summary>
         /// Order matters: connect, check the model, send each setting, then apply. egu goes up
-        /// after every write, and a rejected reply throws. Any failure closes both efc and efb.
+        /// after every write, and a rejected reply throws. Any failure closes both tcpStream and tcpClient.
         /// </summary>
         private void SendSettings()
         {
             try
             {
-                if (!TcpConnect(5000))
+                if (!ConnectTcp(5000))
                 {
                     return;
                 }
 
                 //--機種確認
-                A.b modelcmd = new A.b();
+                GetCommandSettings modelcmd = new GetCommandSettings();
                 // Every frame is wrapped in STX (0x02) and ETX (0x03).
-                byte[] sendbytes = Encoding.ASCII.GetBytes("\u0002" + modelcmd.k(NextSerial()) + "\u0003");
-                efc.Write(sendbytes, 0, sendbytes.Length);
+                byte[] sendbytes = Encoding.ASCII.GetBytes("\u0002" + modelcmd.getName(NextSerial()) + "\u0003");
+                tcpStream.Write(sendbytes, 0, sendbytes.Length);
 
                 string[] recarr = gettcprec().Split(',');
                 // Takes the last comma field minus its final character. Example: a last field of
@@ -383,8 +384,8 @@ namespace ONVIF_GETSET
 
                 if (model != "ICV-1600")
                 {
-                    efc.Close();
-                    efb.Close();
+                    tcpStream.Close();
+                    tcpClient.Close();
                     bolProgressEnd = true;
                     bolfp = true;
                     Thread.Sleep(500);
@@ -459,53 +460,53 @@ namespace ONVIF_GETSET
                 // holds.
                 if (chkManual.Checked)
                 {
-                    SendCommand(egt.A(NextSerial(), camNo, 2, multiwidth, multiheight, multirtsp, multirate, onewidth, oneheight, onertsp, onerate));
+                    SendCommand(egt.rtsp(NextSerial(), camNo, 2, multiwidth, multiheight, multirtsp, multirate, onewidth, oneheight, onertsp, onerate));
                 }
                 else if (eej == 1)
                 {
-                    SendCommand(egt.A(NextSerial(), camNo, eej, onewidth, oneheight, onertsp, onerate));
+                    SendCommand(egt.rtsp(NextSerial(), camNo, eej, onewidth, oneheight, onertsp, onerate));
                 }
                 else if (eej == 2)
                 {
-                    SendCommand(egt.A(NextSerial(), camNo, eej, multiwidth, multiheight, multirtsp, multirate, onewidth, oneheight, onertsp, onerate));
+                    SendCommand(egt.rtsp(NextSerial(), camNo, eej, multiwidth, multiheight, multirtsp, multirate, onewidth, oneheight, onertsp, onerate));
                 }
                 else
                 {
                     deviceUrl = "";
-                    SendCommand(egt.A(NextSerial(), camNo, eej));
+                    SendCommand(egt.rtsp(NextSerial(), camNo, eej));
                 }
 
                 if (eej == 1)
                 {
-                    SendCommand(egt.a(NextSerial(), camNo, chkManual.Checked ? 0 : -1));
+                    SendCommand(egt.vgaindex(NextSerial(), camNo, chkManual.Checked ? 0 : -1));
                 }
                 else
                 {
-                    SendCommand(egt.a(NextSerial(), camNo, 0));
+                    SendCommand(egt.vgaindex(NextSerial(), camNo, 0));
                 }
 
                 if (eej == 2 && multirtsp != onertsp)
                 {
-                    SendCommand(egt.B(NextSerial(), camNo, 1));
+                    SendCommand(egt.hdindex(NextSerial(), camNo, 1));
                 }
                 else
                 {
-                    SendCommand(egt.B(NextSerial(), camNo, chkManual.Checked ? 1 : 0));
+                    SendCommand(egt.hdindex(NextSerial(), camNo, chkManual.Checked ? 1 : 0));
                 }
 
                 // Title, manufacturer and model can be non-ASCII. Encoding.ASCII would turn such
                 // characters into '?', so these go through the UTF-8 sender.
-                SendCommandUtf8(egt.a(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetTitle))));
-                SendCommand(egt.A(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetIP))));
+                SendCommandUtf8(egt.name(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetTitle))));
+                SendCommand(egt.ipAddress(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetIP))));
                 // These values were formatted with the current culture and parse back with the
                 // same culture.
-                SendCommand(egt.ok(NextSerial(), camNo, int.Parse((string)this.Invoke(new Func<string>(GetShosoku)))));
-                SendCommand(egt.A(NextSerial(), camNo, double.Parse((string)this.Invoke(new Func<string>(GetKasokudo)))));
-                SendCommand(egt.b(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetUser))));
-                SendCommand(egt.C(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetPass))));
-                SendCommandUtf8(egt.ok(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetFact))));
-                SendCommandUtf8(egt.D(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetModel))));
-                SendCommand(egt.E(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetOnvifUri))));
+                SendCommand(egt.PTZstartSpeed(NextSerial(), camNo, int.Parse((string)this.Invoke(new Func<string>(GetShosoku)))));
+                SendCommand(egt.PTZaccel(NextSerial(), camNo, double.Parse((string)this.Invoke(new Func<string>(GetKasokudo)))));
+                SendCommand(egt.user(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetUser))));
+                SendCommand(egt.pass(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetPass))));
+                SendCommandUtf8(egt.manufacturer(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetFact))));
+                SendCommandUtf8(egt.model(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetModel))));
+                SendCommand(egt.onvifUrl(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetOnvifUri))));
 
                 //--手動設定
                 string value = (string)this.Invoke(new Func<string>(GetManual));
@@ -518,7 +519,7 @@ namespace ONVIF_GETSET
                 {
                     value = "0";
                 }
-                SendCommand(egt.D(NextSerial(), camNo, Convert.ToInt32(value)));
+                SendCommand(egt.isManualURL(NextSerial(), camNo, Convert.ToInt32(value)));
 
                 //--通信方式
                 value = (string)this.Invoke(new Func<string>(GetTCPUDP));
@@ -536,13 +537,13 @@ namespace ONVIF_GETSET
                 {
                     value = "2";
                 }
-                SendCommand(egt.e(NextSerial(), camNo, value));
+                SendCommand(egt.isTCP(NextSerial(), camNo, value));
 
                 //--表示位置
                 string serial = NextSerial();
                 // Each entry is "x,y", and both parts must parse as integers.
                 string[] position = ((FrmMain)this.Owner).listNamePosition[camNo - 1].Split(',');
-                SendCommand(egt.a(serial, camNo, Convert.ToInt32(position[0]), Convert.ToInt32(position[1])));
+                SendCommand(egt.nameposition(serial, camNo, Convert.ToInt32(position[0]), Convert.ToInt32(position[1])));
 
                 //--適用
                 if (egu == 9999)
@@ -550,15 +551,15 @@ namespace ONVIF_GETSET
                     egu = 0;
                 }
                 byte[] applybytes = Encoding.ASCII.GetBytes("\u0002" + egu.ToString("000") + ",apply" + "\u0003");
-                efc.Write(applybytes, 0, applybytes.Length);
+                tcpStream.Write(applybytes, 0, applybytes.Length);
                 egu++;
-                if (!RecvApply())
+                if (!ReceiveTcpWait())
                 {
                     throw new Exception();
                 }
 
-                efc.Close();
-                efb.Close();
+                tcpStream.Close();
+                tcpClient.Close();
                 bolProgressEnd = true;
                 bolfp = true;
             }
@@ -566,8 +567,8 @@ namespace ONVIF_GETSET
             {
                 bolProgressEnd = true;
                 bolfp = true;
-                efc.Close();
-                efb.Close();
+                tcpStream.Close();
+                tcpClient.Close();
                 Thread.Sleep(500);
                 // Only exceptions that carry an inner exception get a message. The bare ones
                 // thrown after a rejected reply end silently.
@@ -595,9 +596,9 @@ namespace ONVIF_GETSET
         private void SendCommand(string command)
         {
             byte[] sendbytes = Encoding.ASCII.GetBytes("\u0002" + command + "\u0003");
-            efc.Write(sendbytes, 0, sendbytes.Length);
+            tcpStream.Write(sendbytes, 0, sendbytes.Length);
             egu++;
-            if (!RecvCheck())
+            if (!ReceiveTcp())
             {
                 throw new Exception();
             }
@@ -606,9 +607,9 @@ namespace ONVIF_GETSET
         private void SendCommand(List<byte> command)
         {
             // Sent as given, with no STX or ETX added, so the list must already be framed.
-            efc.Write(command.ToArray(), 0, command.ToArray().Length);
+            tcpStream.Write(command.ToArray(), 0, command.ToArray().Length);
             egu++;
-            if (!RecvCheck())
+            if (!ReceiveTcp())
             {
                 throw new Exception();
             }
@@ -631,9 +632,9 @@ namespace ONVIF_GETSET
             sendlist.Add((byte)3);
 
             byte[] sendarr = sendlist.ToArray();
-            efc.Write(sendarr, 0, sendarr.Length);
+            tcpStream.Write(sendarr, 0, sendarr.Length);
             egu++;
-            if (!RecvCheck())
+            if (!ReceiveTcp())
             {
                 throw new Exception();
             }
@@ -734,7 +735,7 @@ namespace ONVIF_GETSET
             {
                 // This detaches the receive-time button's handler, so that button does nothing
                 // while this method runs.
-                ehn.Click -= new EventHandler(this.btnJusinCap_Click);
+                ehn.Click -= new EventHandler(this.btnWebServiceOff_Click);
 
                 // Sent one at a time in this order. The first failure stops the loop and leaves
                 // the earlier updates applied. The last two entries set the same key, so yes is
@@ -763,7 +764,7 @@ namespace ONVIF_GETSET
             }
             finally
             {
-                ehn.Click += new EventHandler(this.btnJusinCap_Click);
+                ehn.Click += new EventHandler(this.btnWebServiceOff_Click);
             }
         }
 

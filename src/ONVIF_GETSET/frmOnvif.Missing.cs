@@ -1,0 +1,87 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using ICV_400;
+
+namespace ONVIF_GETSET
+{
+    /// <summary>
+    /// Members the built pieces call whose bodies are in no file of the repository. Each is
+    /// declared with the signature its callers show and does nothing, except the two the callers
+    /// spell out (GetCameraNo, Err(Exception)).
+    /// </summary>
+    public partial class frmOnvif : Form
+    {
+        // Handlers the designer (frmOnvif.7.cs) wires, with no body anywhere.
+        private void btnGetOnvif_0_Click(object sender, EventArgs e) { }
+        private void btnCreateProfile_Click(object sender, EventArgs e) { }
+        private void btnUpdateProfile_Click(object sender, EventArgs e) { }
+        private void BtnCancelConf_Click(object sender, EventArgs e) { }
+        private void btnsdoff_Click(object sender, EventArgs e) { }
+        private void btnOnvifPTZ_Right_Click(object sender, EventArgs e) { }
+        private void btnOnvifPTZ_UP_Click(object sender, EventArgs e) { }
+        private void chkNewAdd_CheckedChanged(object sender, EventArgs e) { }
+        private void chkMulticastSingle_CheckedChanged(object sender, EventArgs e) { }
+        private void chkMulticastDiv_CheckedChanged(object sender, EventArgs e) { }
+        private void radioKousokukirikae_CheckedChanged(object sender, EventArgs e) { }
+        private void cmbChangeEncToken_SelectedIndexChanged(object sender, EventArgs e) { }
+        private void dgvCameraList_CellClick(object sender, DataGridViewCellEventArgs e) { }
+        private void dgvCameraList_CellContentClick(object sender, DataGridViewCellEventArgs e) { }
+        private void dgvCameraList_ColumnSortModeChanged(object sender, DataGridViewColumnEventArgs e) { }
+        private void dgvProfileList_CellClick(object sender, DataGridViewCellEventArgs e) { }
+        private void dgvProfileList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e) { }
+        private void dgvProfileList_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e) { }
+        private void dgvProfileList_KeyDown(object sender, KeyEventArgs e) { }
+        private void dgvPtzPreset_CellClick(object sender, DataGridViewCellEventArgs e) { }
+        private void txbLoginUser_TextChanged(object sender, EventArgs e) { }
+        private void txbLoginPass_TextChanged(object sender, EventArgs e) { }
+        private void txbTitle_KeyPress(object sender, KeyPressEventArgs e) { }
+        private void tabControl3_SelectedIndexChanged(object sender, EventArgs e) { }
+        private void gbAudioSetting_Enter(object sender, EventArgs e) { }
+        private void gbAudioConfig_Enter(object sender, EventArgs e) { }
+        private void label2_Click(object sender, EventArgs e) { }
+        private void settingLabel_Click(object sender, EventArgs e) { }
+        private void lblQualityValue_Click(object sender, EventArgs e) { }
+        private void pictureBox9_Click(object sender, EventArgs e) { }
+        private void panel1_Paint(object sender, PaintEventArgs e) { }
+        private void frmOnvif_Shown(object sender, EventArgs e) { }
+        private void frmOnvif_SizeChanged(object sender, EventArgs e) { }
+
+        // Called by frmOnvif.6/.8/.10/.12/.13 (the designer's version).
+        private void A() { }                                   // start of each set: btnPfSet_Click, btnSET_2_*, btnSetAudioConf_Click
+        private void A(string text) { }                        // progress text before a set: btnSetOnvif_1_Click, btnpfAudioset_Click
+        private void A(int mode) { }                           // ah(), ai()
+        private void A(object sender, DataGridViewCellMouseEventArgs e) => dgvProfileList_CellMouseDown(sender, e); // ac(): the profile row click
+        private void a() { }                                   // L(), P(): camera search that fills efh and sets efi to "完了"
+        private void a(object eeb) { }                         // L(), P(): capabilities
+        private void SetScheduledDelay(object eeb) { }         // btnGetSettings_Click
+        private void b() { }                                   // k(), o()
+        private void c() { }                                   // w()
+        private void C() { }                                   // L(), P(), btnGetSettings_Click: read the profiles
+        private void d() { }                                   // before each change and search
+        private void D() { }                                   // after each change and search
+        private void e(object sender, EventArgs e) { }         // after each set
+        private void g() { }                                   // when the device client cannot be built
+        private void v(object sender, EventArgs e) { }         // btnStartUp_Click
+        private void SetTimer() { }                            // btnSetOnvif_1_Click, btnpfAudioset_Click
+        private void SetVideoSourceConfiguration() { }         // btnSetOnvif_1_Click
+        private void SetAudioConfiguration() { }               // btnpfAudioset_Click
+
+        // Called by frmOnvif.9.
+        private int GetCameraNo() => int.Parse(cmbCameraNo.Text);
+        private void Err(Exception ex) => CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        private void ChangeNetPara() { }                       // HonRe(), Hdr()
+        private void Rebootcom(string rec) { }                 // HonRe(): the SystemReboot reply
+        private void Reload() { }                              // ReloadView()
+        private void cameraImmidiate() { }                     // pictureBox1_Click
+
+        // Called by the bodies moved in from frmOnvif.3/.5 (frmOnvif.Joined.cs).
+        private void chkResChange_CheckedChanged(object sender, EventArgs e) { }
+        private void ManualModeUiReset() { }
+        private void ManualModeUiResetSkip() { }
+        private void init_Physical() { }
+        CheckBox chkCameraSelectOnly = new CheckBox(), EasyParametera = new CheckBox();
+        Button btnDown = new Button(), btnUp = new Button(), btnCamRecordView = new Button(), btnSetteing = new Button(),
+            btnRetry = new Button(), btnRetry2 = new Button(), btnOnvifdescover = new Button(), btnCamGetSettings = new Button();
+    }
+}
