@@ -65,7 +65,7 @@ namespace ONVIF_GETSET
                     }
                 }
 
-                // eeh lets the next btnSet_Click or btnMulUpdate_Click capture the current grid
+                // eeh lets the next btnPfSet_Click or btnMulUpdate_Click capture the current grid
                 // row into eeg once.
                 this.eeh = true;
                 // Which controls get enabled depends on whether egn has entries. With entries, the
@@ -292,7 +292,7 @@ namespace ONVIF_GETSET
                 }
                 this.A();
 
-                // The same clock-sync sequence as btnSet_Click, but without a fallback. A failure
+                // The same clock-sync sequence as btnPfSet_Click, but without a fallback. A failure
                 // here goes straight to the error message.
                 this.efp = eef.a();
                 this.efn = eef.A(this.deviceUrl, this.edv, this.edw, this.efp);

@@ -2376,7 +2376,7 @@ namespace ONVIF_GETSET {
 			errorProvider1.BlinkRate = 0;
 			errorProvider1.BlinkStyle = ErrorBlinkStyle.NeverBlink;
 			errorProvider1.ContainerControl = this;
-			errorProvider1.Icon = ((System.Drawing.Icon)(resources.GetObject("errorProvider1.Icon")));
+			errorProvider1.Icon = ((System.Drawing.Icon)(resources.GetObject("errorProvider1.Icon"))) ?? errorProvider1.Icon;
 			// btnMoveNext
 			btnMoveNext.Font = new Font("Meiryo UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
 			btnMoveNext.Location = new Point(86, 15);
