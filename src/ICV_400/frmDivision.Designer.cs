@@ -2356,7 +2356,7 @@ namespace ICV_400
             // 
             // button4
             // 
-            this.button4.Location = new System.Drawing.Point(397, 161);
+            this.button4.Location = new System.Drawing.Point(197, 161);
             this.button4.Name = "button4";
             this.button4.Size = new System.Drawing.Size(90, 30);
             this.button4.TabIndex = 12;
@@ -2421,6 +2421,7 @@ namespace ICV_400
                 return;
             // Only this mode's page stays, because the OK button of each page checks the page and
             // layout counts of its own mode.
+            wizardTabControl1.SelectedTab = tab;
             foreach (TabPage tp in new TabPage[] { tabPage1, tabPage2, tabPage3, tabPage4 })
             {
                 if (tp != tab)
