@@ -22,6 +22,9 @@ namespace ICV_400.Tests
         public static void Run(Action<Ui> body)
         {
             Exception error = null;
+            // The program keeps its settings folders and app.config in the working folder.
+            Environment.CurrentDirectory = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "icv400-test-" + Guid.NewGuid().ToString("N"))).FullName;
+            tcpnic.tcpNicip = "127.0.0.1";
             var t = new Thread(() =>
             {
                 var ui = new Ui();
@@ -37,6 +40,7 @@ namespace ICV_400.Tests
                 }
             });
             t.SetApartmentState(ApartmentState.STA);
+            t.IsBackground = true;
             t.Start();
             if (!t.Join(TimeSpan.FromMinutes(3))) throw new TimeoutException("UI test did not finish");
             if (error != null) throw new Exception("UI test failed: " + error.Message, error);
