@@ -163,7 +163,7 @@ namespace ICV_400
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmAlarmInput";
-            this.Text = "アラーム入力";
+            this.Text = "アラーム入力設定";
             this.Load += new System.EventHandler(this.frmAlarmInput_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace ICV_400
 {
     /// <summary>
-    /// アラーム入力: the camera number of each of the four alarm inputs. The main window fills
+    /// アラーム入力設定: the camera number of each of the four alarm inputs. The main window fills
     /// alarmCamNo from field 0 of the listAlarmInput rows before it opens this dialog; OK writes a
     /// changed number to both and sets alarminput_change_flg to 1 (changed), which keeps the dialog
     /// closed until the settings are applied to the ICV-400 and read back.

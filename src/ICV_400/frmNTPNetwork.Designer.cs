@@ -47,17 +47,17 @@ namespace ICV_400
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(12, 18);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(44, 15);
+            this.label1.Size = new System.Drawing.Size(98, 15);
             this.label1.TabIndex = 0;
-            this.label1.Text = "DHCP :";
+            this.label1.Text = "IPアドレス割当 :";
             // 
             // cmbDHCP
             // 
             this.cmbDHCP.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDHCP.FormattingEnabled = true;
             this.cmbDHCP.Items.AddRange(new object[] {
-            "無効",
-            "有効"});
+            "手動",
+            "自動(DHCP)"});
             this.cmbDHCP.Location = new System.Drawing.Point(160, 15);
             this.cmbDHCP.Name = "cmbDHCP";
             this.cmbDHCP.Size = new System.Drawing.Size(130, 23);

@@ -6,8 +6,9 @@ namespace ICV_400
 {
     /// <summary>
     /// NTP用ネットワーク設定. Edits the main window's listNTPNetworkSettings in the order the main
-    /// window reads and sends it: [0] DHCP index (ntpnwisAuto), [1] IP address, [2] subnet mask,
-    /// [3] default gateway, [4] DNS server.
+    /// window reads and sends it: [0] address assignment (ntpnwisAuto; 0 手動, 1 自動(DHCP) as in
+    /// the main window's cmbDHCP), [1] IP address, [2] subnet mask, [3] default gateway,
+    /// [4] DNS server.
     /// </summary>
     public partial class frmNTPNetwork : Form
     {

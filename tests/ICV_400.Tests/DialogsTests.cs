@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,13 +18,19 @@ namespace ICV_400.Tests
         }
 
         /// <summary>
-        /// Raises the button's Click as a press does; the button's tab need not be shown (the alarm
-        /// tab appears only after a get from an ICV-400-S1/S1K, and btnNTPNW is enabled by it).
+        /// Raises the button's Click as a press does (the button's tab need not be shown: the alarm
+        /// tab appears only after a get from an ICV-400-S1/S1K, and that get enables btnNTPNW).
+        /// act runs on the dialog after the timer's tick, so that the message boxes it opens are
+        /// answered. The dialog is disposed while FrmMain lives: Mono's finalizer of an undisposed
+        /// dialog reaches its disposed owner.
         /// </summary>
-        static void Press(FrmMain main, string button)
+        static void Press(Ui ui, FrmMain main, string button, Action<Form> act)
         {
-            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(Ui.Field<Button>(main, button), new object[] { System.EventArgs.Empty });
+            var dialogs = new List<Form>();
+            ui.OnDialog = f => { dialogs.Add(f); f.BeginInvoke((Action)(() => act(f))); };
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Ui.Field<Button>(main, button), new object[] { EventArgs.Empty });
+            foreach (Form f in dialogs) f.Dispose();
         }
 
         [Fact]
@@ -30,8 +39,8 @@ namespace ICV_400.Tests
             Ui.Run(ui =>
             {
                 var main = Open();
-                bool dup = true;
-                ui.OnDialog = f =>
+                bool dup = false;
+                Press(ui, main, "btnDivisionFrm", f =>
                 {
                     Ui.Field<ComboBox>(f, "cmbpageselected4").SelectedIndex = 1;
                     Ui.Field<ComboBox>(f, "cmbDispDiv").Text = "2画面";
@@ -41,8 +50,7 @@ namespace ICV_400.Tests
                     dup = f.Visible;
                     Ui.Field<ComboBox>(f, "cmb4_2").Text = "1";
                     Ui.Click(f, "button4");
-                };
-                Press(main, "btnDivisionFrm");
+                });
 
                 Assert.True(dup);
                 Assert.Contains("2ページの４画面\nで、チャンネルが重複しています。\n重複がないように設定して下さい。", ui.Messages);
@@ -59,19 +67,20 @@ namespace ICV_400.Tests
             Ui.Run(ui =>
             {
                 var main = Open();
-                ui.OnDialog = f =>
+                string ipAfterRefusal = null;
+                Press(ui, main, "btnNTPNW", f =>
                 {
                     Ui.Field<ComboBox>(f, "cmbDHCP").SelectedIndex = 1;
                     Ui.Field<TextBox>(f, "txbipAddress").Text = "127.0.0.20";
                     Ui.Field<TextBox>(f, "txbSubnetMask").Text = "255.0.255.0";
                     Ui.Click(f, "btnOK");
-                    Assert.Equal("192.168.2.200", main.listNTPNetworkSettings[1]);
+                    ipAfterRefusal = main.listNTPNetworkSettings[1];
                     Ui.Field<TextBox>(f, "txbSubnetMask").Text = "255.0.0.0";
                     Ui.Click(f, "btnOK");
-                };
-                Press(main, "btnNTPNW");
+                });
 
                 Assert.Equal(new[] { "サブネットマスクを正しく設定して下さい。" }, ui.Messages);
+                Assert.Equal("192.168.2.200", ipAfterRefusal);
                 Assert.Equal(new[] { "1", "127.0.0.20", "255.0.0.0", "192.168.2.2", "192.168.2.2" }, main.listNTPNetworkSettings);
             });
         }
@@ -82,20 +91,20 @@ namespace ICV_400.Tests
             Ui.Run(ui =>
             {
                 var main = Open();
-                ui.OnDialog = f =>
+                Press(ui, main, "btnAlarmInputFrm", f =>
                 {
                     Ui.Field<ComboBox>(f, "cmbAlarmCam3").Text = "5";
                     Ui.Click(f, "btnOK");
-                };
-                Press(main, "btnAlarmInputFrm");
+                });
 
                 Assert.Equal(new[] { "5", "0", "0" }, main.listAlarmInput[2]);
                 Assert.Equal(new[] { "0", "0", "5", "0" }, main.alarmCamNo);
                 Assert.Equal(1, main.alarminput_change_flg);
 
                 // FrmMain opens it again only after the change is applied and read back.
-                ui.OnDialog = f => f.Close();
-                Press(main, "btnAlarmInputFrm");
+                bool opened = false;
+                Press(ui, main, "btnAlarmInputFrm", f => { opened = true; f.Close(); });
+                Assert.False(opened);
                 Assert.Contains("アラーム入力のカメラ番号が変更されました。\nICV-400に設定を適用して取得しなおしてください。", ui.Messages);
             });
         }
