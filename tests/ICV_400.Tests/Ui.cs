@@ -15,7 +15,7 @@ namespace ICV_400.Tests
     {
         public readonly List<string> Messages = new List<string>();
         public DialogResult Answer = DialogResult.OK;
-        /// <summary>Called with each other modal form that opens (a dialog of the program); it must close it.</summary>
+        /// <summary>Called, from the message loop, with each other modal form that opens (a dialog of the program); it must close it.</summary>
         public Action<Form> OnDialog;
         readonly HashSet<Form> known = new HashSet<Form>();
 
@@ -57,7 +57,7 @@ namespace ICV_400.Tests
                     Messages.Add((string)text.GetValue(f));
                     f.DialogResult = Answer;
                 }
-                else if (f.Modal && OnDialog != null && known.Add(f)) OnDialog(f);
+                else if (f.Modal && OnDialog != null && known.Add(f)) f.BeginInvoke(OnDialog, f); // after the tick: Mono's timer does not tick again while a handler runs
             }
         }
 
