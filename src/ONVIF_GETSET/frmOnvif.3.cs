@@ -200,63 +200,6 @@ namespace ONVIF_GETSET
 
         #region 手動設定
 
-        //手動設定に切り替える
-        private void SetManualMode()
-        {
-            chkManual.Checked = true;
-            // checkbol[0] set means the user chose not to see this notice again, so the manual
-            // layout is applied without a dialog.
-            if (!checkbol[0])
-            {
-                checkMessageBox.chkOption.Checked = false;
-                DialogResult result = checkMessageBox.Show(this, 0, "現在の設定が手動設定になっています。\n自動設定にする場合は手動設定のチェックボックスのチェックを外してから\nカメラのONVIF設定を取得して下さい。", "確認", "次回起動時まで表示しない", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                if (result == DialogResult.OK)
-                {
-                    // checkstateno says which notice slot the dialog's "do not show" choice
-                    // belongs to.
-                    checkbol[checkMessageBox.checkstateno] = checkMessageBox.checkbol;
-                    btnBtnCameraInfo.Enabled = false;
-                    cmbSetResMulti.DataSource = null;
-                    cmbSetResOne.DataSource = null;
-                    cmbSetResMulti.Items.Clear();
-                    cmbSetResOne.Items.Clear();
-                    cmbSetResMulti.Enabled = false;
-                    cmbSetResOne.Enabled = false;
-                    txbMultiRtsp.ReadOnly = false;
-                    txbOneRtsp.ReadOnly = false;
-                    txbModel.ReadOnly = true;
-                    txbFact.ReadOnly = true;
-                    btnRegister.Enabled = true;
-                    btnSetMenu.Enabled = true;
-                    txbonvifuri.ReadOnly = false;
-                    this.Invoke(new Action(ManualModeUiSet));
-                    cmbPtzmlist.Enabled = true;
-                    cmbPtzmlist.Enabled = true;
-                }
-            }
-            else
-            {
-                ((ZENLAVEL.FrmMain)Owner).bolchekArray[0] = true;
-                btnBtnCameraInfo.Enabled = false;
-                cmbSetResMulti.DataSource = null;
-                cmbSetResOne.DataSource = null;
-                cmbSetResMulti.Items.Clear();
-                cmbSetResOne.Items.Clear();
-                cmbSetResMulti.Enabled = false;
-                cmbSetResOne.Enabled = false;
-                txbMultiRtsp.ReadOnly = false;
-                txbOneRtsp.ReadOnly = false;
-                txbModel.ReadOnly = true;
-                txbFact.ReadOnly = true;
-                btnRegister.Enabled = true;
-                btnSetMenu.Enabled = true;
-                cmbTCPUDP.Enabled = true;
-                txbonvifuri.ReadOnly = false;
-                this.Invoke(new Action(ManualModeUiSetSkip));
-                cmbPtzmlist.Enabled = true;
-                cmbPtzmlist.Enabled = true;
-            }
-        }
 
 
         //タブページ内のコントロールの有効無効を切り替える

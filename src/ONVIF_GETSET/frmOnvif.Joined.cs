@@ -33,6 +33,7 @@ namespace ONVIF_GETSET
         private void btnAddDgv_Click(object sender, EventArgs e) => DialogResult = DialogResult.OK;
         private string A(string url, string user, string password) => Get2400(url, user, password);
         private void ClearOnvifInfo() => K();
+        private void frmOnvif_Shown(object sender, EventArgs e) { if (bolCheckBoxManual) SetManualMode(); }
 
         // ---- moved from frmOnvif.3.cs (its other lines stay out of the build) ----
         #region フォーム初期化
@@ -312,6 +313,64 @@ namespace ONVIF_GETSET
             System.Windows.Forms.Clipboard.SetDataObject(txbOneRtsp.Text);
         }
         #endregion
+
+        //手動設定に切り替える
+        private void SetManualMode()
+        {
+            chkManual.Checked = true;
+            // checkbol[0] set means the user chose not to see this notice again, so the manual
+            // layout is applied without a dialog.
+            if (!checkbol[0])
+            {
+                checkMessageBox.chkOption.Checked = false;
+                DialogResult result = checkMessageBox.Show(this, 0, "現在の設定が手動設定になっています。\n自動設定にする場合は手動設定のチェックボックスのチェックを外してから\nカメラのONVIF設定を取得して下さい。", "確認", "次回起動時まで表示しない", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                if (result == DialogResult.OK)
+                {
+                    // checkstateno says which notice slot the dialog's "do not show" choice
+                    // belongs to.
+                    checkbol[checkMessageBox.checkstateno] = checkMessageBox.checkbol;
+                    btnBtnCameraInfo.Enabled = false;
+                    cmbSetResMulti.DataSource = null;
+                    cmbSetResOne.DataSource = null;
+                    cmbSetResMulti.Items.Clear();
+                    cmbSetResOne.Items.Clear();
+                    cmbSetResMulti.Enabled = false;
+                    cmbSetResOne.Enabled = false;
+                    txbMultiRtsp.ReadOnly = false;
+                    txbOneRtsp.ReadOnly = false;
+                    txbModel.ReadOnly = true;
+                    txbFact.ReadOnly = true;
+                    btnRegister.Enabled = true;
+                    btnSetMenu.Enabled = true;
+                    txbonvifuri.ReadOnly = false;
+                    this.Invoke(new Action(ManualModeUiSet));
+                    cmbPtzmlist.Enabled = true;
+                    cmbPtzmlist.Enabled = true;
+                }
+            }
+            else
+            {
+                ((ICV_400.FrmMain)Owner).bolchekArray[0] = true;
+                btnBtnCameraInfo.Enabled = false;
+                cmbSetResMulti.DataSource = null;
+                cmbSetResOne.DataSource = null;
+                cmbSetResMulti.Items.Clear();
+                cmbSetResOne.Items.Clear();
+                cmbSetResMulti.Enabled = false;
+                cmbSetResOne.Enabled = false;
+                txbMultiRtsp.ReadOnly = false;
+                txbOneRtsp.ReadOnly = false;
+                txbModel.ReadOnly = true;
+                txbFact.ReadOnly = true;
+                btnRegister.Enabled = true;
+                btnSetMenu.Enabled = true;
+                cmbTCPUDP.Enabled = true;
+                txbonvifuri.ReadOnly = false;
+                this.Invoke(new Action(ManualModeUiSetSkip));
+                cmbPtzmlist.Enabled = true;
+                cmbPtzmlist.Enabled = true;
+            }
+        }
 
         //手動設定のチェックを変更した時の処理
         private void chkManual_CheckedChanged(object sender, EventArgs e)

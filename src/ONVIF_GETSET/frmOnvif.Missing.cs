@@ -44,7 +44,6 @@ namespace ONVIF_GETSET
         private void lblQualityValue_Click(object sender, EventArgs e) { }
         private void pictureBox9_Click(object sender, EventArgs e) { }
         private void panel1_Paint(object sender, PaintEventArgs e) { }
-        private void frmOnvif_Shown(object sender, EventArgs e) { }
         private void frmOnvif_SizeChanged(object sender, EventArgs e) { }
 
         // Called by frmOnvif.6/.8/.10/.12/.13 (the designer's version).
@@ -79,6 +78,8 @@ namespace ONVIF_GETSET
         private void chkResChange_CheckedChanged(object sender, EventArgs e) { }
         private void ManualModeUiReset() { }
         private void ManualModeUiResetSkip() { }
+        private void ManualModeUiSet() { }
+        private void ManualModeUiSetSkip() { }
         private void init_Physical() { }
         CheckBox chkCameraSelectOnly = new CheckBox(), EasyParametera = new CheckBox();
         Button btnDown = new Button(), btnUp = new Button(), btnCamRecordView = new Button(), btnSetteing = new Button(),
