@@ -203,7 +203,7 @@ namespace Stubs
             if (Answers(port)) throw new InvalidOperationException("port " + port + " is already in use");
             const string watchdog = "import sys,os,threading;threading.Thread(target=lambda:(sys.stdin.read(),os._exit(0)),daemon=True).start();from pyftpdlib.__main__ import main;main()";
             var info = new ProcessStartInfo("/usr/bin/python3",
-                "-c \"" + watchdog + "\" -i 127.0.0.1 -p " + port + " -w -d \"" + FtpRoot + "\" -u " + FtpUser + " -P \"" + FtpPassword + "\"")
+                "-c \"" + watchdog + "\" -i " + Address + " -p " + port + " -w -d \"" + FtpRoot + "\" -u " + FtpUser + " -P \"" + FtpPassword + "\"")
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,
@@ -255,7 +255,7 @@ namespace Stubs
             {
                 using (var probe = new TcpClient())
                 {
-                    probe.Connect(IPAddress.Loopback, port);
+                    probe.Connect(IPAddress.Parse(Address), port);
                     return true;
                 }
             }
