@@ -249,7 +249,7 @@ namespace Stubs
             StopFtp();
         }
 
-        static bool Answers(int port)
+        bool Answers(int port)
         {
             try
             {
