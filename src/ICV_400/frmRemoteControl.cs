@@ -753,10 +753,10 @@ namespace ICV_400
                         lblClick(btn4);
                         break;
 
-                    // Enter and Escape use lblDown, which sends only the 0x01 half of their frame;
-                    // KeyUp then calls lblUp, which sends nothing for them.
+                    // Enter and Escape tap their labels as a click does (press and release in one
+                    // send); lblDown has no frame for them, and lblUp sends nothing for them.
                     case Keys.Return:
-                        lblDown(btnEnter);
+                        lblClick(btnEnter);
                         break;
 
                     case Keys.F1:
@@ -764,7 +764,7 @@ namespace ICV_400
                         break;
 
                     case Keys.Escape:
-                        lblDown(btnSetting);
+                        lblClick(btnSetting);
                         break;
                     case Keys.Home:
                         lblDown(btnAuto);

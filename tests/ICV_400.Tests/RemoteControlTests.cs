@@ -144,10 +144,12 @@ namespace ICV_400.Tests
                     KeyUp(remote, Keys.Up); KeyUp(remote, Keys.Right);
                     KeyDown(remote, Keys.ControlKey); KeyDown(remote, Keys.Left);
                     KeyUp(remote, Keys.Left); KeyUp(remote, Keys.ControlKey);
+                    KeyDown(remote, Keys.Return); KeyUp(remote, Keys.Return);
                     Assert.Equal(new[] {
                         "02 50 02",
                         "03 4B 4F 01", "05 4B 52 01 4F 01", "03 4B 52 00", "03 4B 4F 00",
-                        "03 4B 36 01", "03 4B 36 00", "03 4B 50 00" }, Frames(unit, 8));
+                        "03 4B 36 01", "03 4B 36 00", "03 4B 50 00",
+                        "03 4B 28 01", "03 4B 28 00" }, Frames(unit, 10));
                 });
             }
         }
