@@ -56,8 +56,8 @@ namespace ICV_400.Tests
                     var remote = OpenRemote(unit);
                     Assert.Equal("127.0.0.1", Ui.Field<TextBox>(remote, "txbIP").Text);
                     Click(remote, "btn3p");
-                    Click(remote, "btn16p");
-                    Assert.Equal(new[] { "02 50 03", "02 50 11" }, Frames(unit, 2));
+                    Click(remote, "btn4p");
+                    Assert.Equal(new[] { "02 50 03", "02 50 04" }, Frames(unit, 2));
                 });
             }
         }
@@ -71,9 +71,9 @@ namespace ICV_400.Tests
                 Ui.Run(ui =>
                 {
                     var remote = OpenRemote(unit);
-                    Click(remote, "btn5");
+                    Click(remote, "btn3");
                     Click(remote, "btn4a");
-                    Assert.Equal(new[] { "03 4B 22 01", "03 4B 22 00", "03 4B 3A 01", "03 4B 3A 00" }, Frames(unit, 4));
+                    Assert.Equal(new[] { "03 4B 20 01", "03 4B 20 00", "03 4B 3A 01", "03 4B 3A 00" }, Frames(unit, 4));
                 });
             }
         }
