@@ -8,9 +8,9 @@ namespace ONVIF_GETSET
     //// HTTPディジェストのバインディング
     class httpbinding
     {
-        public ICV_400.ServiceReference1.SystemDateTime datetime { get; set; }
+        public ZENLAVEL.ServiceReference1.SystemDateTime datetime { get; set; }
         ////MeidaClient webサービス
-        public ICV_400.ServiceReference2.MediaClient setBinding(string ip, string user, string pass)
+        public ZENLAVEL.ServiceReference2.MediaClient setBinding(string ip, string user, string pass)
         {
             // This process-wide setting is changed on every call and affects all later HTTP
             // requests in the application, not only this client.
@@ -44,7 +44,7 @@ namespace ONVIF_GETSET
             // afterwards does not change clients already built.
             LoginCameraBehavior lcb = new LoginCameraBehavior(user, pass,datetime);
 
-            ICV_400.ServiceReference2.MediaClient client = new ICV_400.ServiceReference2.MediaClient(cb, ea0);
+            ZENLAVEL.ServiceReference2.MediaClient client = new ZENLAVEL.ServiceReference2.MediaClient(cb, ea0);
             client.Endpoint.Behaviors.Add(lcb);
 
             return client;
@@ -88,7 +88,7 @@ namespace ONVIF_GETSET
             return cb;
         }
         
-        public ICV_400.ServiceReference1.Device setEndPointDevice(string ip, string port, string user, string pass, CustomBinding cb)
+        public ZENLAVEL.ServiceReference1.Device setEndPointDevice(string ip, string port, string user, string pass, CustomBinding cb)
         {
             string target_url = "http://" + ip + ":" + port + "/onvif/device_service";
 
@@ -98,11 +98,11 @@ namespace ONVIF_GETSET
 
             // Behaviors have to be added before CreateChannel, since the factory opens on the
             // first channel and its description is fixed after that.
-            System.ServiceModel.ChannelFactory<ICV_400.ServiceReference1.Device> factory1 = new System.ServiceModel.ChannelFactory<ICV_400.ServiceReference1.Device>(cb, ea);
+            System.ServiceModel.ChannelFactory<ZENLAVEL.ServiceReference1.Device> factory1 = new System.ServiceModel.ChannelFactory<ZENLAVEL.ServiceReference1.Device>(cb, ea);
             factory1.Endpoint.EndpointBehaviors.Add(lcb);
 
             // チャネルの作成
-            ICV_400.ServiceReference1.Device device_client = factory1.CreateChannel();
+            ZENLAVEL.ServiceReference1.Device device_client = factory1.CreateChannel();
 
             return device_client;
 
@@ -112,7 +112,7 @@ namespace ONVIF_GETSET
         /// Here ip has to be a full absolute URL because it is used unchanged as the address; a
         /// bare host string makes EndpointAddress throw.
         /// </summary>
-        public ICV_400.ServiceReference1.Device setEndPointDevice(string ip, string user, string pass, CustomBinding cb)
+        public ZENLAVEL.ServiceReference1.Device setEndPointDevice(string ip, string user, string pass, CustomBinding cb)
         {
             string target_url = ip;
 
@@ -120,17 +120,17 @@ namespace ONVIF_GETSET
 
             LoginCameraBehavior lcb = new LoginCameraBehavior(user, pass,datetime);
 
-            System.ServiceModel.ChannelFactory<ICV_400.ServiceReference1.Device> factory1 = new System.ServiceModel.ChannelFactory<ICV_400.ServiceReference1.Device>(cb, ea);
+            System.ServiceModel.ChannelFactory<ZENLAVEL.ServiceReference1.Device> factory1 = new System.ServiceModel.ChannelFactory<ZENLAVEL.ServiceReference1.Device>(cb, ea);
             factory1.Endpoint.EndpointBehaviors.Add(lcb);
 
             // channelの作成
-            ICV_400.ServiceReference1.Device device_client = factory1.CreateChannel();
+            ZENLAVEL.ServiceReference1.Device device_client = factory1.CreateChannel();
 
             return device_client;
 
         }
 
-        public ICV_400.ServiceReference2.Media setEndPointMedia(string ip, string port, string user, string pass, CustomBinding cb,string fact)
+        public ZENLAVEL.ServiceReference2.Media setEndPointMedia(string ip, string port, string user, string pass, CustomBinding cb,string fact)
         {
 
             string target_url = "";
@@ -167,10 +167,10 @@ namespace ONVIF_GETSET
 
             LoginCameraBehavior lcb = new LoginCameraBehavior(user, pass,datetime);
 
-            System.ServiceModel.ChannelFactory<ICV_400.ServiceReference2.Media> factory1 = new System.ServiceModel.ChannelFactory<ICV_400.ServiceReference2.Media>(cb, ea);
+            System.ServiceModel.ChannelFactory<ZENLAVEL.ServiceReference2.Media> factory1 = new System.ServiceModel.ChannelFactory<ZENLAVEL.ServiceReference2.Media>(cb, ea);
             factory1.Endpoint.EndpointBehaviors.Add(lcb);
 
-            ICV_400.ServiceReference2.Media media_client = factory1.CreateChannel();
+            ZENLAVEL.ServiceReference2.Media media_client = factory1.CreateChannel();
 
             return media_client;
 
@@ -179,7 +179,7 @@ namespace ONVIF_GETSET
         /// <summary>
         /// mediaURL is used as given, for example a media address returned by the device service.
         /// </summary>
-        public ICV_400.ServiceReference2.Media setEndPointMedia(string user, string pass, CustomBinding cb, string mediaURL)
+        public ZENLAVEL.ServiceReference2.Media setEndPointMedia(string user, string pass, CustomBinding cb, string mediaURL)
         {
 
             string target_url = mediaURL;
@@ -188,16 +188,16 @@ namespace ONVIF_GETSET
 
             LoginCameraBehavior lcb = new LoginCameraBehavior(user, pass,datetime);
 
-            System.ServiceModel.ChannelFactory<ICV_400.ServiceReference2.Media> factory1 = new System.ServiceModel.ChannelFactory<ICV_400.ServiceReference2.Media>(cb, ea);
+            System.ServiceModel.ChannelFactory<ZENLAVEL.ServiceReference2.Media> factory1 = new System.ServiceModel.ChannelFactory<ZENLAVEL.ServiceReference2.Media>(cb, ea);
             factory1.Endpoint.EndpointBehaviors.Add(lcb);
 
-            ICV_400.ServiceReference2.Media media_client = factory1.CreateChannel();
+            ZENLAVEL.ServiceReference2.Media media_client = factory1.CreateChannel();
 
             return media_client;
 
         }
         //media2 用設定 hitachi ICR-XD100
-        public ICV_400.media2.Media2 setEndPointMedia2(string user, string pass, CustomBinding cb, string mediaURL)
+        public ZENLAVEL.media2.Media2 setEndPointMedia2(string user, string pass, CustomBinding cb, string mediaURL)
         {
 
             string target_url = mediaURL;
@@ -206,16 +206,16 @@ namespace ONVIF_GETSET
 
             LoginCameraBehavior lcb = new LoginCameraBehavior(user, pass,datetime);
 
-            System.ServiceModel.ChannelFactory<ICV_400.media2.Media2> factory1 = new System.ServiceModel.ChannelFactory<ICV_400.media2.Media2>(cb, ea);
+            System.ServiceModel.ChannelFactory<ZENLAVEL.media2.Media2> factory1 = new System.ServiceModel.ChannelFactory<ZENLAVEL.media2.Media2>(cb, ea);
             factory1.Endpoint.EndpointBehaviors.Add(lcb);
 
-            ICV_400.media2.Media2 media_client = factory1.CreateChannel();
+            ZENLAVEL.media2.Media2 media_client = factory1.CreateChannel();
 
             return media_client;
 
         }
         
-        public ICV_400.ServiceReference3.ImagingPort setEndPointImage(string user, string pass, CustomBinding cb, string imageURL)
+        public ZENLAVEL.ServiceReference3.ImagingPort setEndPointImage(string user, string pass, CustomBinding cb, string imageURL)
         {
 
             string target_url = imageURL;
@@ -224,10 +224,10 @@ namespace ONVIF_GETSET
 
             LoginCameraBehavior lcb = new LoginCameraBehavior(user, pass,datetime);
 
-            System.ServiceModel.ChannelFactory<ICV_400.ServiceReference3.ImagingPort> factory1 = new System.ServiceModel.ChannelFactory<ICV_400.ServiceReference3.ImagingPort>(cb, ea);
+            System.ServiceModel.ChannelFactory<ZENLAVEL.ServiceReference3.ImagingPort> factory1 = new System.ServiceModel.ChannelFactory<ZENLAVEL.ServiceReference3.ImagingPort>(cb, ea);
             factory1.Endpoint.EndpointBehaviors.Add(lcb);
 
-            ICV_400.ServiceReference3.ImagingPort image_client = factory1.CreateChannel();
+            ZENLAVEL.ServiceReference3.ImagingPort image_client = factory1.CreateChannel();
 
             return image_client;
 
@@ -236,16 +236,16 @@ namespace ONVIF_GETSET
         /// <summary>
         /// ptzURL has to be an absolute URI; there is no check before EndpointAddress.
         /// </summary>
-        public ICV_400.ServiceReference4.PTZ setEndPointPtz(string user, string pass, CustomBinding cb, string ptzURL)
+        public ZENLAVEL.ServiceReference4.PTZ setEndPointPtz(string user, string pass, CustomBinding cb, string ptzURL)
         {
             System.ServiceModel.EndpointAddress ea = new System.ServiceModel.EndpointAddress(ptzURL);
 
             LoginCameraBehavior lcb = new LoginCameraBehavior(user, pass,datetime);
 
-            System.ServiceModel.ChannelFactory<ICV_400.ServiceReference4.PTZ> factory1 = new System.ServiceModel.ChannelFactory<ICV_400.ServiceReference4.PTZ>(cb, ea);
+            System.ServiceModel.ChannelFactory<ZENLAVEL.ServiceReference4.PTZ> factory1 = new System.ServiceModel.ChannelFactory<ZENLAVEL.ServiceReference4.PTZ>(cb, ea);
             factory1.Endpoint.EndpointBehaviors.Add(lcb);
 
-            ICV_400.ServiceReference4.PTZ ptz_client = factory1.CreateChannel();
+            ZENLAVEL.ServiceReference4.PTZ ptz_client = factory1.CreateChannel();
 
             return ptz_client;
 
