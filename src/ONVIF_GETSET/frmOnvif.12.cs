@@ -120,18 +120,75 @@ namespace ONVIF_GETSET
             }
         }
 
+        /// <summary>
+        /// Deletes the profile of the grid's current row, with no confirmation prompt (joined
+        /// with frmOnvif.11 deleteBtn_Click, which held the DeleteProfile call).
+        /// </summary>
         private void btnDeleteProfile_Click(object sender, EventArgs e)
         {
+            A("変更中…");
+            new Thread(delegate ()
+            {
             try
             {
-                // This message is always shown, and e() always runs afterwards.
-                Invoke(new Action(() => CenterMessageBox.Show(this, "削除できないプロファイルです。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1)));
+                try
+                {
+                    egq = false;
+                    eef = new global::A.e();
+                    efp = eef.a();
+                    efn = eef.A(deviceUrl, edv, edw, efp);
+                    deviceDateTime = efn.GetSystemDateAndTime();
+                    eef.A(deviceDateTime);
+
+                    //check time difference and update
+                    efn = eef.A(deviceUrl, edv, edw, efp);
+                }
+                catch (Exception)
+                {
+                    egq = true;
+                    g();
+                }
+                if (!egq)
+                {
+                    efs = eef.A(edv, edw, efp, efq);
+                }
+                // Profiles flagged as fixed cannot be deleted, so the request ends here with
+                // an error dialog and nothing is sent to the camera. The row index is read
+                // from the grid on the worker thread, not through Invoke.
+                if (efu.Profiles[emk.CurrentCell.RowIndex].@fixed)
+                {
+                    bolProgressEnd = true;
+                    bolfp = true;
+                    Thread.Sleep(500);
+                    Invoke(new Action(() => CenterMessageBox.Show(this, "削除できないプロファイルです。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1)));
+                    return;
+                }
+                efs.DeleteProfile(efu.Profiles[emk.CurrentCell.RowIndex].token);
+                // There is a pause after the delete before e() reads the list again.
+                System.Threading.Thread.Sleep(1000);
+                // When the deleted row was the last one, the selection moves up one row. For
+                // example, with 5 rows and row 4 deleted, eeg becomes 3 and
+                // eha drops by one. Otherwise the next row slides into the same index,
+                // so that index is kept.
+                if (emk.CurrentCell.RowIndex == emk.RowCount - 1)
+                {
+                    eeg = emk.Rows.Count - 2;
+                    eha = eha - 1;
+                }
+                else
+                {
+                    eeg = emk.CurrentCell.RowIndex;
+                }
                 this.e(sender, e);
             }
             catch (Exception ex)
             {
+                bolProgressEnd = true;
+                bolfp = true;
+                Thread.Sleep(500);
                 Invoke(new Action(() => CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error)));
             }
+            }).Start();
         }
 
         /// <summary>

@@ -14,8 +14,6 @@ namespace ONVIF_GETSET
     {
         // Handlers the designer (frmOnvif.7.cs) wires, with no body anywhere.
         private void btnGetOnvif_0_Click(object sender, EventArgs e) { }
-        private void btnCreateProfile_Click(object sender, EventArgs e) { }
-        private void btnUpdateProfile_Click(object sender, EventArgs e) { }
         private void BtnCancelConf_Click(object sender, EventArgs e) { }
         private void btnsdoff_Click(object sender, EventArgs e) { }
         private void btnOnvifPTZ_Right_Click(object sender, EventArgs e) { }
@@ -47,8 +45,6 @@ namespace ONVIF_GETSET
         private void frmOnvif_SizeChanged(object sender, EventArgs e) { }
 
         // Called by frmOnvif.6/.8/.10/.12/.13 (the designer's version).
-        private void A() { }                                   // start of each set: btnPfSet_Click, btnSET_2_*, btnSetAudioConf_Click
-        private void A(string text) { }                        // progress text before a set: btnSetOnvif_1_Click, btnpfAudioset_Click
         private void A(int mode) { }                           // ah(), ai()
         private void A(object sender, DataGridViewCellMouseEventArgs e) => dgvProfileList_CellMouseDown(sender, e); // ac(): the profile row click
         private void a() { }                                   // L(), P(): camera search that fills efh and sets efi to "完了"
@@ -57,14 +53,7 @@ namespace ONVIF_GETSET
         private void b() { }                                   // k(), o()
         private void c() { }                                   // w()
         private void C() { }                                   // L(), P(), btnGetSettings_Click: read the profiles
-        private void d() { }                                   // before each change and search
-        private void D() { }                                   // after each change and search
-        private void e(object sender, EventArgs e) { }         // after each set
-        private void g() { }                                   // when the device client cannot be built
         private void v(object sender, EventArgs e) { }         // btnStartUp_Click
-        private void SetTimer() { }                            // btnSetOnvif_1_Click, btnpfAudioset_Click
-        private void SetVideoSourceConfiguration() { }         // btnSetOnvif_1_Click
-        private void SetAudioConfiguration() { }               // btnpfAudioset_Click
 
         // Called by frmOnvif.9.
         private int GetCameraNo() => int.Parse(cmbCameraNo.Text);

@@ -1,0 +1,795 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using ICV_400;
+
+namespace ONVIF_GETSET
+{
+    /// <summary>
+    /// The profile jobs of the dialog (profiles tab): the video encoder and audio settings of a
+    /// profile, and creating, updating and deleting profiles. Bodies moved in from frmOnvif.11 and
+    /// frmOnvif.14 (other versions of this form, out of the build) with their names pointed at
+    /// this form's, and the helpers the set handlers call, written from their callers.
+    /// </summary>
+    public partial class frmOnvif : Form
+    {
+        /// <summary>
+        /// 追加、更新
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        /// <remarks>Sender:back＝追加、update＝更新 </remarks>
+        #region "Back button-> Create new token name and token name"
+        private void btnCreateProfile_Click(object sender, EventArgs e)
+        {
+            // Both the profile name and the token are required before anything is sent to the
+            // camera.
+            if (this.pfName.Text.Length == 0 || this.tkName.Text.Length == 0)
+            {
+                this.Invoke(new Action(delegate ()
+                {
+                    CenterMessageBox.Show(this, "プロファイル名とトークンを入力して下さい。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }));
+            }
+            else
+            {
+                A("変更中…");
+                string textTokenName1 = tkName.Text;
+                // A new profile is rejected when its name matches column 0 or its token matches
+                // column 1 of any grid row. Either match alone is enough.
+                for (int i = 0; i < emk.Rows.Count; i++)
+                {
+                    string grdTextName = emk.Rows[i].Cells[0].Value.ToString();
+                    string grdTextName1 = emk.Rows[i].Cells[1].Value.ToString();
+                    if (pfName.Text == grdTextName || textTokenName1 == grdTextName1)
+                    {
+                        this.Invoke(new Action(delegate ()
+                        {
+                            CenterMessageBox.Show(this, "同じ名前のトークンは作成できません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }));
+                        // This is the same progress shutdown as the catch blocks: the flags are
+                        // set, there is a short pause, and the method returns without starting the
+                        // worker thread.
+                        bolProgressEnd = true;
+                        bolfp = true;
+                        Thread.Sleep(500);
+                        return;
+                    }
+                }
+                // The camera calls run on a background thread. Reads and writes of controls that
+                // must happen on the UI thread go through Invoke.
+                new Thread(delegate ()
+                {
+                    try
+                    {
+                        try
+                        {
+                            egq = false;
+                            eef = new global::A.e();
+                            // The camera clock is read and checked first. The device client is
+                            // then created again, so the client used afterwards is built after
+                            // CheckCameraTime has run.
+                            efp = eef.a();
+                            efn = eef.A(deviceUrl, edv, edw, efp);
+                            deviceDateTime = efn.GetSystemDateAndTime();
+                            eef.A(deviceDateTime);
+
+                            //check time difference and update
+                            efn = eef.A(deviceUrl, edv, edw, efp);
+                        }
+                        catch (Exception)
+                        {
+                            // If connecting or checking the clock fails, egq stays true and
+                            // mediaDataBinding is not rebuilt. The later calls then use whatever
+                            // binding was created earlier.
+                            egq = true;
+                            g();
+                        }
+                        if (!egq)
+                        {
+                            efs = eef.A(edv, edw, efp, efq);
+                        }
+
+                        string textTokenName = pfName.Text;
+                        textTokenName1 = tkName.Text;
+                        efs.CreateProfile(textTokenName, textTokenName1);
+
+                        int cbbVidSelectIndex = 0, cbbVidEncSelectIndex = 0, cbbAudSelectIndex = 0, cbbAudEncSelectIndex = 0, cbbPTZSelectIndex = 0, cbbMetaSelectIndex = 0;
+                        // The selected indices are copied on the UI thread. If the Invoke does not
+                        // run, the defaults of 0 remain.
+                        this.Invoke(new Action(delegate ()
+                        {
+
+                            cbbVidSelectIndex = cmbVideoSource.SelectedIndex;
+                            cbbVidEncSelectIndex = cmbEncToken.SelectedIndex;
+                            cbbAudSelectIndex = cmbAudioSource.SelectedIndex;
+                            cbbAudEncSelectIndex = cmbAudioEncoder.SelectedIndex;
+                            cbbPTZSelectIndex = cmbPTZconf.SelectedIndex;
+                            cbbMetaSelectIndex = cmbMetadata.SelectedIndex;
+
+                        }));
+
+                        // Errors from each assignment step are gathered here, so one failed step
+                        // does not stop the later ones from running.
+                        string msg = "";
+
+                        try
+                        {
+                            // The video source and video encoder combo boxes have no leading none
+                            // entry, so the selected index is used directly.
+                            efs.AddVideoSourceConfiguration(textTokenName1, ego.Item1.Configurations[cbbVidSelectIndex].token);
+                        }
+                        catch (Exception ex)
+                        {
+                            msg += ex.Message + "\r\n";
+                        }
+
+                        try
+                        {
+                            efs.AddVideoEncoderConfiguration(textTokenName1, ego.Item2.Configurations[cbbVidEncSelectIndex].token);
+                        }
+                        catch (Exception ex)
+                        {
+                            msg += ex.Message + "\r\n";
+                        }
+                        try
+                        {
+                            // The audio, audio encoder and metadata combo boxes carry one extra
+                            // leading entry before the camera's configurations. Index 0 means
+                            // none, and index n maps to Configurations[n - 1]; for example, index
+                            // 2 selects Configurations[1]. An index of -1 means no selection and
+                            // leaves the profile as it is.
+                            if (cbbAudSelectIndex != -1 && cbbAudSelectIndex != 0)
+                            {
+                                efs.AddAudioSourceConfiguration(textTokenName1, ego.Item3.Configurations[cbbAudSelectIndex - 1].token);
+                            }
+                            else if (cbbAudSelectIndex == 0)
+                            {
+                                try
+                                {
+                                    efs.RemoveAudioSourceConfiguration(textTokenName1);
+                                }
+                                catch (Exception ex)
+                                {
+                                    msg += ex.Message + "\r\n";
+                                }
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            msg += ex.Message + "\r\n";
+                        }
+                        try
+                        {
+                            if (cbbAudEncSelectIndex != -1 && cbbAudEncSelectIndex != 0)
+                            {
+                                efs.AddAudioEncoderConfiguration(textTokenName1, ego.Item4.Configurations[cbbAudEncSelectIndex - 1].token);
+                            }
+                            else if (cbbAudEncSelectIndex == 0)
+                            {
+                                try
+                                {
+                                    efs.RemoveAudioEncoderConfiguration(textTokenName1);
+                                }
+                                catch (Exception ex)
+                                {
+                                    msg += ex.Message + "\r\n";
+                                }
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            msg += ex.Message + "\r\n";
+                        }
+                        try
+                        {
+                            if (cbbMetaSelectIndex != -1 && cbbMetaSelectIndex != 0)
+                            {
+                                efs.AddMetadataConfiguration(textTokenName1, ego.Item6.Configurations[cbbMetaSelectIndex - 1].token);
+                            }
+
+                        }
+                        catch (Exception ex)
+                        {
+                            msg += ex.Message + "\r\n";
+                        }
+                        try
+                        {
+                            // A PTZ configuration is only attached when PTZ resources were loaded
+                            // for this camera.
+                            if (ego.Item5 != null)
+                            {
+                                if (cbbPTZSelectIndex != -1)
+                                {
+                                    efs.AddPTZConfiguration(textTokenName1, ego.Item5.PTZConfiguration[cbbPTZSelectIndex - 1].token);
+                                }
+
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            msg += ex.Message + "\r\n";
+                        }
+
+                        // The input boxes are cleared after all steps, whether or not any step
+                        // failed.
+                        this.Invoke(new Action(delegate ()
+                        {
+                            this.pfName.Text = "";
+                        }));
+
+                        this.Invoke(new Action(delegate ()
+                        {
+                            this.tkName.Text = "";
+                        }));
+
+                        // There is a pause before the refresh so the camera has applied the
+                        // changes when the list is read back.
+                        System.Threading.Thread.Sleep(1000);
+                        // The new profile is expected at the end of the list, so the position to
+                        // reselect is the current row count.
+                        eeg = emk.Rows.Count;
+                        if (emk.Rows.Count <= 0)
+                        {
+                            eha = 0;
+                        }
+                        this.e(sender, e);
+
+                    }
+                    catch (Exception a)
+                    {
+
+                        Exception Eve = a;
+                        //清除弹框
+                        bolProgressEnd = true;
+                        // The progress display is stopped and given time to close before the error
+                        // dialog is shown, so the two do not overlap.
+                        bolfp = true;
+                        Thread.Sleep(500);
+                        this.Invoke(new Action(() =>
+                        {
+                            CenterMessageBox.Show(this, Eve.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }));
+
+                    }
+
+
+                }).Start();
+
+
+            }
+        }
+
+        #endregion
+        #region"Top button-> Update the selected token"
+        /// <summary>
+        /// An update targets the profile at eha in profilesResponse, not the token typed in
+        /// tkName. Both text boxes must still be filled in.
+        /// </summary>
+        private void btnUpdateProfile_Click(object sender, EventArgs e)
+        {
+            if (this.pfName.Text.Length == 0 || this.tkName.Text.Length == 0)
+            {
+                CenterMessageBox.Show(this, "プロファイル名とトークンを入力して下さい。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else
+            {
+                string textTokenName1;
+                A("変更中…");
+
+                new Thread(delegate ()
+                {
+                    try
+                    {
+                        try
+                        {
+                            egq = false;
+                            eef = new global::A.e();
+                            efp = eef.a();
+                            efn = eef.A(deviceUrl, edv, edw, efp);
+                            deviceDateTime = efn.GetSystemDateAndTime();
+                            eef.A(deviceDateTime);
+
+                            //check time difference and update
+                            efn = eef.A(deviceUrl, edv, edw, efp);
+                        }
+                        catch (Exception)
+                        {
+                            egq = true;
+                            g();
+                        }
+                        if (!egq)
+                        {
+                            efs = eef.A(edv, edw, efp, efq);
+                        }
+
+                        string textTokenName = pfName.Text;
+                        textTokenName1 = tkName.Text;
+
+                        int cbbVidSelectIndex = 0, cbbVidEncSelectIndex = 0, cbbAudSelectIndex = 0, cbbAudEncSelectIndex = 0, cbbPTZSelectIndex = 0, cbbMetaSelectIndex = 0;
+                        this.Invoke(new Action(delegate ()
+                        {
+
+                            cbbVidSelectIndex = cmbVideoSource.SelectedIndex;
+                            cbbVidEncSelectIndex = cmbEncToken.SelectedIndex;
+                            cbbAudSelectIndex = cmbAudioSource.SelectedIndex;
+                            cbbAudEncSelectIndex = cmbAudioEncoder.SelectedIndex;
+                            cbbPTZSelectIndex = cmbPTZconf.SelectedIndex;
+                            cbbMetaSelectIndex = cmbMetadata.SelectedIndex;
+
+                        }));
+
+                        string msg = "";
+
+                        try
+                        {
+                            efs.AddVideoSourceConfiguration(efu.Profiles[eha].token, ego.Item1.Configurations[cbbVidSelectIndex].token);
+                        }
+                        catch (Exception ex)
+                        {
+                            // If attaching the configuration to the profile fails, the
+                            // configuration itself is written to the camera instead. The error
+                            // message is still collected.
+                            efs.SetVideoSourceConfiguration(ego.Item1.Configurations[cbbVidSelectIndex], true);
+                            msg += ex.Message + "\r\n";
+                        }
+
+                        try
+                        {
+                            efs.AddVideoEncoderConfiguration(efu.Profiles[eha].token, ego.Item2.Configurations[cbbVidEncSelectIndex].token);
+                        }
+                        catch (Exception ex)
+                        {
+                            efs.SetVideoEncoderConfiguration(ego.Item2.Configurations[cbbVidEncSelectIndex], true);
+                            msg += ex.Message + "\r\n";
+                        }
+
+                        try
+                        {
+                            if (cbbAudSelectIndex != -1 && cbbAudSelectIndex != 0)
+                            {
+                                efs.AddAudioSourceConfiguration(efu.Profiles[eha].token, ego.Item3.Configurations[cbbAudSelectIndex - 1].token);
+                            }
+                            else if (cbbAudSelectIndex == 0)
+                            {
+                                try
+                                {
+                                    efs.RemoveAudioSourceConfiguration(efu.Profiles[eha].token);
+                                }
+                                catch (Exception ex)
+                                {
+                                    msg += ex.Message + "\r\n";
+                                }
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            efs.SetAudioSourceConfiguration(ego.Item3.Configurations[cbbAudSelectIndex - 1], true);
+                            msg += ex.Message + "\r\n";
+                        }
+
+                        try
+                        {
+                            if (cbbAudEncSelectIndex != -1 && cbbAudEncSelectIndex != 0)
+                            {
+                                efs.AddAudioEncoderConfiguration(efu.Profiles[eha].token, ego.Item4.Configurations[cbbAudEncSelectIndex - 1].token);
+                            }
+                            else if (cbbAudEncSelectIndex == 0)
+                            {
+                                try
+                                {
+                                    efs.RemoveAudioEncoderConfiguration(efu.Profiles[eha].token);
+                                }
+                                catch (Exception ex)
+                                {
+                                    msg += ex.Message + "\r\n";
+                                }
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            efs.SetAudioEncoderConfiguration(ego.Item4.Configurations[cbbAudEncSelectIndex - 1], true);
+                            msg += ex.Message + "\r\n";
+                        }
+
+                        try
+                        {
+                            if (cbbMetaSelectIndex != -1 && cbbMetaSelectIndex != 0)
+                            {
+                                efs.AddMetadataConfiguration(efu.Profiles[eha].token, ego.Item6.Configurations[cbbMetaSelectIndex - 1].token);
+                            }
+                            else if (cbbMetaSelectIndex == 0)
+                            {
+                                try
+                                {
+                                    // Metadata is only removed when the profile currently has a
+                                    // metadata configuration, so that a remove on a profile
+                                    // without one is avoided.
+                                    if (efu.Profiles[eha].MetadataConfiguration != null)
+                                    {
+                                        efs.RemoveMetadataConfiguration(efu.Profiles[eha].token);
+                                    }
+                                }
+                                catch (Exception ex)
+                                {
+                                    msg += ex.Message + "\r\n";
+                                }
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            efs.SetMetadataConfiguration(ego.Item6.Configurations[cbbMetaSelectIndex - 1], true);
+                            msg += ex.Message + "\r\n";
+                        }
+
+                        try
+                        {
+                            if (ego.Item5 != null)
+                            {
+                                // PTZ index 0 detaches the PTZ configuration. Any index other than
+                                // -1 then goes on to the add call below.
+                                if (cbbPTZSelectIndex == 0)
+                                {
+                                    efs.RemovePTZConfiguration(efu.Profiles[eha].token);
+                                }
+                                if (cbbPTZSelectIndex != -1)
+                                {
+                                    efs.AddPTZConfiguration(efu.Profiles[eha].token, ego.Item5.PTZConfiguration[cbbPTZSelectIndex - 1].token);
+                                }
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            msg += ex.Message + "\r\n";
+                        }
+
+                        this.Invoke(new Action(delegate ()
+                        {
+                            this.pfName.Text = "";
+                        }));
+
+                        this.Invoke(new Action(delegate ()
+                        {
+                            this.tkName.Text = "";
+                        }));
+
+                        System.Threading.Thread.Sleep(1000);
+                        // An update keeps the same profile selected after the refresh.
+                        eeg = eha;
+                        if (emk.Rows.Count <= 0)
+                        {
+                            eha = 0;
+                        }
+                        this.e(sender, e);
+                    }
+                    catch (Exception a)
+                    {
+                        Exception Eve = a;
+                        //清除弹框
+                        bolProgressEnd = true;
+                        bolfp = true;
+                        Thread.Sleep(500);
+                        this.Invoke(new Action(() =>
+                        {
+                            CenterMessageBox.Show(this, Eve.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }));
+                    }
+                }).Start();
+
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// btnSetOnvif_1_Click's work: the video source (cmbUseVideoSource) and video encoder
+        /// (cmbChangeEncToken) chosen are applied to the selected profile. Moved from
+        /// frmOnvif.11 btnStore_Click.
+        /// </summary>
+        private void SetVideoSourceConfiguration()
+        {
+            try
+            {
+                // On the first save, the currently selected grid row is recorded as the
+                // position to return to.
+                if (eeh)
+                {
+                    eeh = false;
+                    this.Invoke(new Action(delegate ()
+                    {
+                        eeg = emk.CurrentCell.RowIndex;
+                    }));
+                }
+                d();
+                try
+                {
+                    egq = false;
+                    eef = new global::A.e();
+                    efp = eef.a();
+                    efn = eef.A(deviceUrl, edv, edw, efp);
+                    deviceDateTime = efn.GetSystemDateAndTime();
+                    eef.A(deviceDateTime);
+
+                    //check time difference and update
+                    efn = eef.A(deviceUrl, edv, edw, efp);
+                }
+                catch (Exception)
+                {
+                    egq = true;
+                    g();
+                }
+                int iccbVideoSourceSelectIndex = 0;
+                this.Invoke(new Action(delegate ()
+                {
+                    iccbVideoSourceSelectIndex = cmbUseVideoSource.SelectedIndex;
+                }));
+                int iccbVideoEncSelectIndex = 0;
+                this.Invoke(new Action(delegate ()
+                {
+                    iccbVideoEncSelectIndex = cmbChangeEncToken.SelectedIndex;
+                }));
+
+                if (!egq)
+                {
+                    efs = eef.A(edv, edw, efp, efq);
+                }
+
+                try
+                {
+                    // Only video source and video encoder are applied here. On failure the
+                    // configuration is written directly, and the error is not reported.
+                    efs.AddVideoSourceConfiguration(efu.Profiles[eha].token, ego.Item1.Configurations[iccbVideoSourceSelectIndex].token);
+                }
+                catch (Exception)
+                {
+                    efs.SetVideoSourceConfiguration(ego.Item1.Configurations[iccbVideoSourceSelectIndex], true);
+                }
+
+                try
+                {
+                    efs.AddVideoEncoderConfiguration(efu.Profiles[eha].token, ego.Item2.Configurations[iccbVideoEncSelectIndex].token);
+                }
+                catch (Exception)
+                {
+                    efs.SetVideoEncoderConfiguration(ego.Item2.Configurations[iccbVideoEncSelectIndex], true);
+                }
+
+                this.e(btnSetOnvif_1, EventArgs.Empty);
+            }
+            catch (Exception a)
+            {
+                Exception Eve = a;
+                //清除弹框
+                bolProgressEnd = true;
+                bolfp = true;
+                Thread.Sleep(500);
+                this.Invoke(new Action(() =>
+                {
+                    CenterMessageBox.Show(this, Eve.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }));
+
+
+            }
+        }
+
+        /// <summary>
+        /// Writes codec, bitrate, sample rate and multicast from the controls into the selected
+        /// audio encoder configuration, then sends it to the camera: btnpfAudioset_Click's work.
+        /// Moved from frmOnvif.14 grpAudioSourceSetting_Enter.
+        /// </summary>
+        private void SetAudioConfiguration()
+        {
+            try
+            {
+                if (eeh)
+                {
+                    eeh = false;
+                    this.Invoke((Action)(() => eeg = this.emk.CurrentCell.RowIndex));
+                }
+                d();
+
+                try
+                {
+                    egq = false;
+                    eef = new global::A.e();
+                    efp = eef.a();
+                    efn = eef.A(deviceUrl, edv, edw, efp);
+                    deviceDateTime = efn.GetSystemDateAndTime();
+                    eef.A(deviceDateTime);
+                    efn = eef.A(deviceUrl, edv, edw, efp);
+                }
+                catch (Exception)
+                {
+                    egq = true;
+                    g();
+                }
+                if (!egq)
+                {
+                    // Media用通信バインディング、エンドポイント
+                    efs = eef.A(edv, edw, efp, efq);
+                }
+
+
+                //プロファイル番号を変換
+                int iPrfNo = 0;
+                // Looks up the position of the "なし" entry so the code can tell whether the
+                // list begins with a none item.
+                int noneIndex = (int)this.Invoke((Func<int>)(() => this.cmbAudioEncoderToken.FindStringExact("なし")));
+                if (noneIndex == 0)
+                {
+                    this.Invoke((Action)(() => iPrfNo = this.cmbAudioEncoderToken.SelectedIndex - 1));
+                }
+                else
+                {
+                    this.Invoke((Action)(() => iPrfNo = this.cmbAudioEncoderToken.SelectedIndex));
+                }
+                // This line runs unconditionally and replaces the result of the branch above,
+                // so iPrfNo is always SelectedIndex - 1. For example, SelectedIndex 2 gives
+                // Configurations[1].
+                this.Invoke((Action)(() => iPrfNo = this.cmbAudioEncoderToken.SelectedIndex - 1));
+
+                // G711 is the default, so any encoding name not matched below is sent as G711.
+                ZENLAVEL.ServiceReference2.AudioEncoding enc = ZENLAVEL.ServiceReference2.AudioEncoding.G711;
+                string encodingName = "";
+                this.Invoke((Action)(() => encodingName = this.cmbAudioEncoding.SelectedItem.ToString()));
+                switch (encodingName)
+                {
+                    case "G711":
+                        enc = ZENLAVEL.ServiceReference2.AudioEncoding.G711;
+                        break;
+                    case "G726":
+                        enc = ZENLAVEL.ServiceReference2.AudioEncoding.G726;
+                        break;
+                    case "AAC":
+                        enc = ZENLAVEL.ServiceReference2.AudioEncoding.AAC;
+                        break;
+                }
+                string bitrate = "";
+                string samprate = "";
+                this.Invoke((Action)(() => bitrate = this.cmbAudioBitRate.SelectedItem.ToString()));
+                this.Invoke((Action)(() => samprate = this.cmbAudioSampleRate.SelectedItem.ToString()));
+
+                ego.Item4.Configurations[iPrfNo].Encoding = enc;
+                // int.Parse throws on a non-numeric item, and the outer handler turns that
+                // into an error dialog.
+                ego.Item4.Configurations[iPrfNo].Bitrate = int.Parse(bitrate);
+                ego.Item4.Configurations[iPrfNo].SampleRate = int.Parse(samprate);
+
+
+                // The checkbox is read directly on the worker thread here, not through Invoke
+                // as the combo boxes are.
+                if (this.chkAudioMultiCast.Checked)
+                {
+                    // Port and TTL are parsed from the text boxes. Non-numeric text throws
+                    // before anything is sent.
+                    ego.Item4.Configurations[iPrfNo].Multicast.Address.Type = ZENLAVEL.ServiceReference2.IPType.IPv4;
+                    ego.Item4.Configurations[iPrfNo].Multicast.Address.IPv4Address = this.txbAudioMultiCast.Text;
+                    ego.Item4.Configurations[iPrfNo].Multicast.Port = Int32.Parse(this.numAudioMultiCastPort.Text);
+                    ego.Item4.Configurations[iPrfNo].Multicast.TTL = Int32.Parse(this.numAudioTtlMultiCast.Text);
+                }
+                else
+                {
+                    // Only the address is reset when the box is unchecked. Port and TTL keep
+                    // the values the camera reported.
+                    ego.Item4.Configurations[iPrfNo].Multicast.Address.IPv4Address = "0.0.0.0";
+                }
+
+                try
+                {
+                    // If Set fails, the code tries to add the configuration to the profile
+                    // instead.
+                    efs.SetAudioEncoderConfiguration(ego.Item4.Configurations[iPrfNo], true);
+
+                }
+                catch (Exception)
+                {
+                    efs.AddAudioEncoderConfiguration(efu.Profiles[eha].token, ego.Item4.Configurations[iPrfNo].token);
+
+                }
+                this.e(btnpfAudioset, EventArgs.Empty);
+            }
+            catch (Exception ex)
+            {
+                bolProgressEnd = true;
+                bolfp = true;
+                Thread.Sleep(500);
+                this.Invoke((Action)(delegate
+                {
+                    CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                }));
+            }
+        }
+
+        // ---- helpers the set handlers call, written from their callers ----
+
+        /// <summary>
+        /// The controls that act on the camera's profiles: disabled in the designer until the
+        /// profiles are read, locked by d() while a change runs, unlocked by D().
+        /// </summary>
+        Control[] ProfileControls => new Control[] { groupBox1, groupBox4, slideQuality, numericBitrate, numericGOV, numericEncInterval, numericFramerate,
+            btnPfSet, btnSetOnvif_1, gbAudioSetting, btnpfAudioset, btnSetAudioConf, btnCreateProfile, btnUpdateProfile, btnDeleteProfile, gpOnvifPtz };
+
+        /// <summary>Before each change and search: locks the profile controls (from any thread).</summary>
+        private void d()
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new Action(d));
+                return;
+            }
+            foreach (Control control in ProfileControls)
+            {
+                control.Enabled = false;
+            }
+        }
+
+        /// <summary>After each change and search: unlocks the profile controls.</summary>
+        private void D()
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new Action(D));
+                return;
+            }
+            foreach (Control control in ProfileControls)
+            {
+                control.Enabled = true;
+            }
+        }
+
+        /// <summary>
+        /// Start of a set that shows nothing before it (btnPfSet_Click, btnSetAudioConf_Click,
+        /// btnSET_2_*): locks the controls and shows the progress, from any thread.
+        /// </summary>
+        private void A()
+        {
+            Invoke(new Action(() =>
+            {
+                d();
+                A("変更中…");
+            }));
+        }
+
+        /// <summary>
+        /// Shows the progress window with this title. It closes itself once bolProgressEnd is set,
+        /// so the flags are cleared before it starts watching them.
+        /// </summary>
+        private void A(string text)
+        {
+            bolfp = false;
+            bolProgressEnd = false;
+            frmProgress progress = new frmProgress();
+            progress.Text = text;
+            progress.StartPosition = FormStartPosition.CenterParent;
+            progress.Show(this);
+        }
+
+        /// <summary>
+        /// After each set: the camera's settings are read again (btnGetSettings_Click), with the
+        /// button that made the change as sender.
+        /// </summary>
+        private void e(object sender, EventArgs e)
+        {
+            btnGetSettings_Click(sender, e);
+        }
+
+        /// <summary>
+        /// When the device client cannot be built: the progress ends and the error is shown; the
+        /// caller goes on with the clients it already has.
+        /// </summary>
+        private void g()
+        {
+            bolProgressEnd = true;
+            bolfp = true;
+            Thread.Sleep(500);
+            Invoke(new Action(O));
+        }
+
+        /// <summary>Before a set started after the warning: restarts the stopwatch the camera operations are timed with.</summary>
+        private void SetTimer()
+        {
+            efj.Restart();
+        }
+    }
+}
