@@ -13,7 +13,6 @@ namespace ONVIF_GETSET
     public partial class frmOnvif : Form
     {
         // Handlers the designer (frmOnvif.7.cs) wires, with no body anywhere.
-        private void btnGetOnvif_0_Click(object sender, EventArgs e) { }
         private void btnCreateProfile_Click(object sender, EventArgs e) { }
         private void btnUpdateProfile_Click(object sender, EventArgs e) { }
         private void BtnCancelConf_Click(object sender, EventArgs e) { }
@@ -52,11 +51,9 @@ namespace ONVIF_GETSET
         private void A(int mode) { }                           // ah(), ai()
         private void A(object sender, DataGridViewCellMouseEventArgs e) => dgvProfileList_CellMouseDown(sender, e); // ac(): the profile row click
         private void a() { }                                   // L(), P(): camera search that fills efh and sets efi to "完了"
-        private void a(object eeb) { }                         // L(), P(): capabilities
         private void SetScheduledDelay(object eeb) { }         // btnGetSettings_Click
         private void b() { }                                   // k(), o()
         private void c() { }                                   // w()
-        private void C() { }                                   // L(), P(), btnGetSettings_Click: read the profiles
         private void d() { }                                   // before each change and search
         private void D() { }                                   // after each change and search
         private void e(object sender, EventArgs e) { }         // after each set
