@@ -197,6 +197,10 @@ namespace ONVIF_GETSET
         /// </summary>
         private void btnPfSet_Click(object sender, EventArgs e)
         {
+            // The camera is called on a worker thread, as the other set handlers do; the body
+            // reaches the controls through Invoke.
+            new Thread(delegate ()
+            {
             try
             {
                 // The selected row is captured only on the first call after a settings load. Later
@@ -332,6 +336,7 @@ namespace ONVIF_GETSET
                 Thread.Sleep(500);
                 Invoke(new Action(() => CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error)));
             }
+            }).Start();
         }
 
         /// <summary>

@@ -633,7 +633,7 @@ namespace ONVIF_GETSET
                 // already be on the UI thread or those lines fail.
                 Invoke(new Action(() =>
                 {
-                    enh.DataSource = clist;
+                    els.DataSource = clist;
                 }));
             }
 
@@ -646,7 +646,7 @@ namespace ONVIF_GETSET
 
                     Invoke(new Action(() =>
                     {
-                        enc.DataSource = clist;
+                        elr.DataSource = clist;
                     }));
                 }
             }
@@ -664,7 +664,7 @@ namespace ONVIF_GETSET
 
                     Invoke(new Action(() =>
                     {
-                        enj.DataSource = pconf;
+                        elq.DataSource = pconf;
                     }));
                 }
             }
@@ -681,7 +681,7 @@ namespace ONVIF_GETSET
 
                     Invoke(new Action(() =>
                     {
-                        enn.DataSource = config;
+                        elp.DataSource = config;
                     }));
                 }
             }
@@ -733,7 +733,7 @@ namespace ONVIF_GETSET
             // オーディオ入力
             try
             {
-                // Detaches ac from the other combo while the audio list is rebound. The finally
+                // Detaches the handler while the audio encoder list is rebound. The finally
                 // block reattaches it whether or not the rebind succeeds.
                 enm.SelectedIndexChanged -= cmbAudioEncoderToken_SelectedIndexChanged; // 一時的にイベントから削除
 
@@ -746,7 +746,7 @@ namespace ONVIF_GETSET
 
                         Invoke(new Action(() =>
                         {
-                            enc.DataSource = clist;
+                            enm.DataSource = clist;
                         }));
                     }
                 }
@@ -764,7 +764,7 @@ namespace ONVIF_GETSET
 
                 Invoke(new Action(() =>
                 {
-                    emg.DataSource = clist;
+                    enn.DataSource = clist;
                 }));
             }
         }

@@ -39,6 +39,15 @@ namespace ONVIF_GETSET
             {
                 a(eeb);
                 C();
+                // As in L(): with profiles the form is unlocked (m() -> D()), without them only N()'s two.
+                if (egn.Count > 0)
+                {
+                    Invoke(new Action(m));
+                }
+                else
+                {
+                    Invoke(new Action(N));
+                }
                 Invoke(new Action(n));
                 bolProgressEnd = true;
             }

@@ -21,12 +21,10 @@ namespace ONVIF_GETSET
         private void chkMulticastSingle_CheckedChanged(object sender, EventArgs e) { }
         private void chkMulticastDiv_CheckedChanged(object sender, EventArgs e) { }
         private void radioKousokukirikae_CheckedChanged(object sender, EventArgs e) { }
-        private void cmbChangeEncToken_SelectedIndexChanged(object sender, EventArgs e) { }
         private void dgvCameraList_CellClick(object sender, DataGridViewCellEventArgs e) { }
         private void dgvCameraList_CellContentClick(object sender, DataGridViewCellEventArgs e) { }
         private void dgvCameraList_ColumnSortModeChanged(object sender, DataGridViewColumnEventArgs e) { }
         private void dgvProfileList_CellClick(object sender, DataGridViewCellEventArgs e) { }
-        private void dgvProfileList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e) { }
         private void dgvProfileList_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e) { }
         private void dgvProfileList_KeyDown(object sender, KeyEventArgs e) { }
         private void dgvPtzPreset_CellClick(object sender, DataGridViewCellEventArgs e) { }

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using ICV_400;
+using ServiceReference2 = ZENLAVEL.ServiceReference2;
 
 namespace ONVIF_GETSET
 {
@@ -36,12 +38,13 @@ namespace ONVIF_GETSET
             {
                 A("変更中…");
                 string textTokenName1 = tkName.Text;
-                // A new profile is rejected when its name matches column 0 or its token matches
-                // column 1 of any grid row. Either match alone is enough.
+                // A new profile is rejected when its name matches a grid row (column 0) or its
+                // token matches that row's profile token (the grid shows names only). Either
+                // match alone is enough.
                 for (int i = 0; i < emk.Rows.Count; i++)
                 {
                     string grdTextName = emk.Rows[i].Cells[0].Value.ToString();
-                    string grdTextName1 = emk.Rows[i].Cells[1].Value.ToString();
+                    string grdTextName1 = efu.Profiles[i].token;
                     if (pfName.Text == grdTextName || textTokenName1 == grdTextName1)
                     {
                         this.Invoke(new Action(delegate ()
@@ -698,6 +701,110 @@ namespace ONVIF_GETSET
                     CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 }));
+            }
+        }
+
+        // ---- what the profiles tab shows of the profile chosen in dgvProfileList ----
+
+        /// <summary>
+        /// A profile row chosen (also ac()'s synthetic right click after each read): eha is its
+        /// profile; the lists of the create/update group are filled (y()) and every list is set to
+        /// the configurations the profile holds ("なし" for none); the encoder and audio settings
+        /// follow (cmbChangeEncToken_SelectedIndexChanged, BE()).
+        /// </summary>
+        private void dgvProfileList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.RowIndex < 0 || efu == null || e.RowIndex >= efu.Profiles.Length)
+            {
+                return;
+            }
+            eha = e.RowIndex;
+            ServiceReference2.Profile profile = efu.Profiles[eha];
+            y();
+            pfName.Text = profile.Name;
+            tkName.Text = profile.token;
+            int videoSource = IndexOfToken(ego.Item1?.Configurations?.Select(c => c.token), profile.VideoSourceConfiguration?.token);
+            int videoEncoder = IndexOfToken(ego.Item2?.Configurations?.Select(c => c.token), profile.VideoEncoderConfiguration?.token);
+            int audioSource = IndexOfToken(ego.Item3?.Configurations?.Select(c => c.token), profile.AudioSourceConfiguration?.token);
+            int audioEncoder = IndexOfToken(ego.Item4?.Configurations?.Select(c => c.token), profile.AudioEncoderConfiguration?.token);
+            elo.SelectedIndex = videoSource;
+            elt.SelectedIndex = videoEncoder;
+            SelectWithNone(els, audioSource);
+            SelectWithNone(elr, audioEncoder);
+            SelectWithNone(elq, IndexOfToken(ego.Item5?.PTZConfiguration?.Select(c => c.token), profile.PTZConfiguration?.token));
+            SelectWithNone(elp, IndexOfToken(ego.Item6?.Configurations?.Select(c => c.token), profile.MetadataConfiguration?.token));
+            emg.SelectedIndex = videoSource < emg.Items.Count ? videoSource : -1;
+            ejb.SelectedIndex = videoEncoder < ejb.Items.Count ? videoEncoder : -1;
+            cmbChangeEncToken_SelectedIndexChanged(ejb, EventArgs.Empty);
+            SelectWithNone(enn, audioSource);
+            SelectWithNone(enm, audioEncoder);
+            if (profile.AudioEncoderConfiguration != null)
+            {
+                BE();
+            }
+        }
+
+        /// <summary>The position of the token in the list, -1 when it is not there.</summary>
+        private static int IndexOfToken(IEnumerable<string> tokens, string token)
+        {
+            return tokens == null || token == null ? -1 : tokens.ToList().IndexOf(token);
+        }
+
+        /// <summary>For a list whose item 0 is "なし": configuration n is item n + 1, none is item 0.</summary>
+        private static void SelectWithNone(ComboBox list, int index)
+        {
+            if (list.Items.Count > 0)
+            {
+                list.SelectedIndex = index + 1 < list.Items.Count ? index + 1 : -1;
+            }
+        }
+
+        /// <summary>
+        /// The encoder configuration chosen: its values, with the resolutions, encodings and
+        /// quality range the profile's options offer, go into the editing controls btnPfSet_Click
+        /// reads.
+        /// </summary>
+        private void cmbChangeEncToken_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (ejb.SelectedIndex < 0 || !egn.ContainsKey(eha) || egn[eha].Item7 == null)
+                    return;
+
+                ServiceReference2.VideoEncoderConfiguration conf = ego.Item2.Configurations[ejb.SelectedIndex];
+                ServiceReference2.VideoEncoderConfigurationOptions options = egn[eha].Item7;
+                ServiceReference2.VideoResolution[] sizes = conf.Encoding == ServiceReference2.VideoEncoding.JPEG ? options.JPEG?.ResolutionsAvailable : options.H264?.ResolutionsAvailable;
+                ejd.DataSource = (sizes ?? new ServiceReference2.VideoResolution[0]).Select(r => r.Width + "x" + r.Height).ToList();
+                ejd.SelectedItem = conf.Resolution.Width + "x" + conf.Resolution.Height;
+
+                List<string> encodings = new List<string>();
+                if (options.JPEG != null) encodings.Add("JPEG");
+                if (options.H264 != null) encodings.Add("H264");
+                ekh.DataSource = encodings;
+                ekh.SelectedItem = conf.Encoding.ToString();
+
+                if (options.QualityRange != null)
+                {
+                    ejf.Minimum = options.QualityRange.Min;
+                    ejf.Maximum = options.QualityRange.Max;
+                }
+                ejf.Value = Convert.ToInt32(conf.Quality);
+                lblQualityValue.Text = ejf.Value.ToString();
+                eiy.Value = conf.RateControl.FrameRateLimit;
+                emm.Value = conf.RateControl.EncodingInterval;
+                eiw.Value = conf.RateControl.BitrateLimit;
+                if (conf.H264 != null)
+                {
+                    eiv.Value = conf.H264.GovLength;
+                }
+                // An address other than 0.0.0.0 means multicast is set.
+                eir.Text = conf.Multicast.Address.IPv4Address;
+                emh.Checked = eir.Text != "0.0.0.0";
+                ekg.Value = conf.Multicast.Port;
+                ein.Value = conf.Multicast.TTL;
+            }
+            catch (Exception)
+            {
             }
         }
 
