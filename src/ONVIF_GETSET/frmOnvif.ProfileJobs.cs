@@ -72,7 +72,7 @@ namespace ONVIF_GETSET
                             eef = new global::A.e();
                             // The camera clock is read and checked first. The device client is
                             // then created again, so the client used afterwards is built after
-                            // CheckCameraTime has run.
+                            // the clock is handed to eef.
                             efp = eef.a();
                             efn = eef.A(deviceUrl, edv, edw, efp);
                             deviceDateTime = efn.GetSystemDateAndTime();
@@ -84,7 +84,7 @@ namespace ONVIF_GETSET
                         catch (Exception)
                         {
                             // If connecting or checking the clock fails, egq stays true and
-                            // mediaDataBinding is not rebuilt. The later calls then use whatever
+                            // efs is not rebuilt. The later calls then use whatever
                             // binding was created earlier.
                             egq = true;
                             g();
@@ -267,7 +267,7 @@ namespace ONVIF_GETSET
         #endregion
         #region"Top button-> Update the selected token"
         /// <summary>
-        /// An update targets the profile at eha in profilesResponse, not the token typed in
+        /// An update targets the profile at eha in efu, not the token typed in
         /// tkName. Both text boxes must still be filled in.
         /// </summary>
         private void btnUpdateProfile_Click(object sender, EventArgs e)
