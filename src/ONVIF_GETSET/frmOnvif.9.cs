@@ -376,13 +376,13 @@ namespace ONVIF_GETSET
 
                 string[] recarr = gettcprec().Split(',');
                 // Takes the last comma field minus its final character. Example: a last field of
-                // "ICV-1600" plus one end character gives "ICV-1600". An empty last field makes
+                // "ICV-400-S1" plus one end character gives "ICV-400-S1". An empty last field makes
                 // Substring throw.
                 string model = recarr[recarr.Length - 1].Substring(0, recarr[recarr.Length - 1].Length - 1);
                 // Incremented by hand because this write does not go through SendCommand.
                 egu++;
 
-                if (model != "ICV-1600")
+                if (model.Length < 7 || model.Substring(0, 7) != "ICV-400")
                 {
                     tcpStream.Close();
                     tcpClient.Close();
@@ -811,7 +811,7 @@ namespace ONVIF_GETSET
 
         private void Err()
         {
-            CenterMessageBox.Show(this, "ICV-1600を接続して下さい。", "エラー",
+            CenterMessageBox.Show(this, "ICV-400を接続して下さい。", "エラー",
             MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         #endregion

@@ -69,8 +69,6 @@ namespace ONVIF_GETSET
         // Called by frmOnvif.9.
         private int GetCameraNo() => int.Parse(cmbCameraNo.Text);
         private void Err(Exception ex) => CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-        private void ChangeNetPara() { }                       // HonRe(), Hdr()
-        private void Rebootcom(string rec) { }                 // HonRe(): the SystemReboot reply
         private void Reload() { }                              // ReloadView()
         private void cameraImmidiate() { }                     // pictureBox1_Click
 

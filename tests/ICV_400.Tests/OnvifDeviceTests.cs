@@ -1,0 +1,139 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ONVIF_GETSET;
+using Stubs;
+using Xunit;
+
+namespace ICV_400.Tests
+{
+    /// <summary>
+    /// frmOnvif's camera maintenance, PTZ, camera list and direct send to the unit, opened from the
+    /// main window's camera grid (column 0 of camera 1) for the ONVIF camera stand-in.
+    /// </summary>
+    public class OnvifDeviceTests : IDisposable
+    {
+        readonly OnvifCameraStub camera = new OnvifCameraStub(0);
+
+        public OnvifDeviceTests() { camera.Start(); }
+
+        public void Dispose() { camera.Dispose(); }
+
+        static FrmMain Open()
+        {
+            var main = new FrmMain(16);
+            main.Show();
+            Ui.Pump(200);
+            return main;
+        }
+
+        /// <summary>
+        /// Writes the stand-in into camera 1's row (address with its port, ONVIF URL, user and
+        /// password), clicks the row's column 0 as FrmMain's grid does, runs act on frmOnvif after
+        /// the timer's tick and closes it with Cancel.
+        /// </summary>
+        void OnCamera(Ui ui, FrmMain main, Action<frmOnvif> act)
+        {
+            var grid = Ui.Field<DataGridView>(main, "dgvCameraSettings");
+            grid[2, 0].Value = "127.0.0.1:" + camera.Port;
+            grid[17, 0].Value = camera.UserName;
+            grid[18, 0].Value = camera.Password;
+            grid[20, 0].Value = camera.DeviceServiceUrl;
+            grid.CurrentCell = grid[0, 0];
+            frmOnvif dialog = null;
+            Exception failed = null;
+            ui.OnDialog = f =>
+            {
+                dialog = (frmOnvif)f;
+                f.BeginInvoke((Action)(() =>
+                {
+                    try { act(dialog); }
+                    catch (Exception ex) { failed = ex; }
+                    finally { f.Close(); }
+                }));
+            };
+            main.dgvCameraSettings_CellClick(grid, new DataGridViewCellEventArgs(0, 0));
+            dialog?.Dispose();
+            Assert.NotNull(dialog);
+            if (failed != null) throw new Exception("in frmOnvif: " + failed.Message, failed);
+        }
+
+        /// <summary>Raises the button's Click as a press does (its tab page need not be shown).</summary>
+        static void Press(frmOnvif f, string button) => Raise(Ui.Field<Button>(f, button), "OnClick", EventArgs.Empty);
+
+        /// <summary>Raises a control's own event as the mouse does, so the handlers the designer wired run.</summary>
+        static void Raise(Control c, string on, EventArgs e)
+        {
+            c.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+        }
+
+        [Fact]
+        public void MaintenanceRebootsResetsAndSetsTheCameraClock()
+        {
+            using (var unit = new UnitStub { Address = "127.0.0.23", ClockOffset = TimeSpan.FromHours(2) })
+            {
+                unit.Start();
+                Ui.Run(ui =>
+                {
+                    var main = Open();
+                    main.txbIP.Text = unit.Address;
+                    ui.Answer = DialogResult.Yes;
+                    TimeSpan afterPc = TimeSpan.MaxValue;
+                    OnCamera(ui, main, f =>
+                    {
+                        camera.State.Title = "changed";
+                        Press(f, "btnCamReboot");
+                        Assert.True(Ui.WaitFor(() => ui.Messages.Count == 2), string.Join("|", ui.Messages));
+                        Press(f, "btnCamIni");
+                        Assert.True(Ui.WaitFor(() => camera.State.FactoryDefaultCount == 1), string.Join("|", ui.Messages));
+                        camera.State.ClockOffset = TimeSpan.FromHours(-5);
+                        Press(f, "btnLocalTimeSync");
+                        Assert.True(Ui.WaitFor(() => ui.Messages.Count == 4), string.Join("|", ui.Messages));
+                        afterPc = camera.State.ClockOffset;
+                        Press(f, "btnCameraAndICVTimeSync");
+                        Assert.True(Ui.WaitFor(() => ui.Messages.Count == 5), string.Join("|", ui.Messages));
+                    });
+
+                    Assert.Equal(new[] { "カメラを再起動しますか？\n※対応していないカメラもあります。", "Rebooting (reboot 1)",
+                        "カメラの設定をネットワーク設定を除いて初期化しますか？\n※対応していないカメラもあります。", "完了", "完了" }, ui.Messages);
+                    Assert.Equal(1, camera.State.RebootCount);
+                    Assert.Equal("Soft", camera.State.LastFactoryDefault);
+                    Assert.Equal("CAMERA-1", camera.State.Title);
+                    Assert.InRange(afterPc.TotalSeconds, -2, 2);
+                    Assert.InRange((camera.State.ClockOffset - TimeSpan.FromHours(2)).TotalSeconds, -3, 3);
+                    Assert.Equal("JST-9", camera.State.TimeZone);
+                    Assert.Equal(0, camera.AuthFailures);
+                });
+            }
+        }
+
+        [Fact]
+        public void DirectApplySendsTheCameraToTheUnitsCameraNumber()
+        {
+            using (var unit = new UnitStub { Address = "127.0.0.23" })
+            {
+                unit.Start();
+                Ui.Run(ui =>
+                {
+                    var main = Open();
+                    main.txbIP.Text = unit.Address;
+                    OnCamera(ui, main, f =>
+                    {
+                        f.txbTitle.Text = "入口カメラ";
+                        f.txbModel.Text = camera.Model;
+                        Press(f, "btnSetICV");
+                        Assert.True(Ui.WaitFor(() => unit.Applied == 1 || ui.Messages.Count > 0), string.Join("|", ui.Messages));
+                    });
+
+                    Assert.Empty(ui.Messages);
+                    Assert.Equal(1, unit.Applied);
+                    Assert.Equal("入口カメラ", unit.Settings["camera.1.name"]);
+                    Assert.Equal("127.0.0.1:" + camera.Port, unit.Settings["camera.1.ipAddress"]);
+                    Assert.Equal(camera.Model, unit.Settings["camera.1.model"]);
+                    Assert.Equal(camera.DeviceServiceUrl, unit.Settings["camera.1.onvifUrl"]);
+                });
+            }
+        }
+    }
+}
