@@ -414,7 +414,7 @@ namespace ONVIF_GETSET {
 
         private void FindServices(object sender, FindCompletedEventArgs e) {
             bool flag = false;
-            for (int i = 0; i < e.Result.Endpoints.Count; i++) {
+            for (int i = 0; e.Error == null && i < e.Result.Endpoints.Count; i++) {
                 if (e.Result.Endpoints[i].Scopes.Count != 0) {
                     // Only an endpoint that has scopes and a device_service URI as its first
                     // listen URI counts as a camera. If none qualifies, BJ runs.

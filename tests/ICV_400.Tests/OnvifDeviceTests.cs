@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
+using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Windows.Forms;
 using ONVIF_GETSET;
@@ -134,6 +136,44 @@ namespace ICV_400.Tests
                     Assert.Equal(camera.DeviceServiceUrl, unit.Settings["camera.1.onvifUrl"]);
                 });
             }
+        }
+
+        /// <summary>
+        /// The camera list is a WS-Discovery multicast probe (239.255.255.250:3702), which must not
+        /// leave this machine: where an interface other than loopback is up, the test runs again in
+        /// a network namespace of its own (unshare -n, as root) that has only loopback, with
+        /// multicast routed to it. The stand-in does not answer WS-Discovery.
+        /// </summary>
+        [Fact]
+        public void CameraListSaysNoCameraWasFoundAndCanSearchAgain()
+        {
+            if (NetworkInterface.GetAllNetworkInterfaces().Any(n => n.NetworkInterfaceType != NetworkInterfaceType.Loopback && n.OperationalStatus == OperationalStatus.Up))
+            {
+                var run = Process.Start(new ProcessStartInfo("unshare", "-n sh -c 'ip link set lo up && ip route add 224.0.0.0/4 dev lo && exec mono \"$0\" \"$1\" -parallel none -noshadow -method \"$2\"' "
+                    + Environment.GetCommandLineArgs()[0] + " " + typeof(OnvifDeviceTests).Assembly.Location + " " + typeof(OnvifDeviceTests).FullName + "." + nameof(CameraListSaysNoCameraWasFoundAndCanSearchAgain))
+                    { UseShellExecute = false, RedirectStandardOutput = true });
+                string output = run.StandardOutput.ReadToEnd();
+                run.WaitForExit();
+                Assert.True(run.ExitCode == 0 && output.Contains("Total: 1, Errors: 0, Failed: 0"), output);
+                return;
+            }
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                string title = null;
+                OnCamera(ui, main, f =>
+                {
+                    Press(f, "btnAutoIP");
+                    Assert.True(Ui.WaitFor(() => ui.Messages.Count == 1 && Ui.Field<Button>(f, "btnAutoIP").Enabled, 30000));
+                    title = Ui.Field<GroupBox>(f, "groupBox7").Text;
+                    Press(f, "btnAutoIP");
+                    Assert.True(Ui.WaitFor(() => ui.Messages.Count == 2 && Ui.Field<Button>(f, "btnAutoIP").Enabled, 30000));
+                    Assert.Empty(Ui.Field<DataGridView>(f, "dgvCameraList").Rows);
+                });
+
+                Assert.Equal(new[] { "接続されいるカメラはありませんでした。\nネットワークの確認をして下さい。" }, ui.Messages.Distinct());
+                Assert.Equal("●ONVIFカメラ（0）", title);
+            });
         }
     }
 }
