@@ -33,21 +33,12 @@ namespace ONVIF_GETSET
         {
             try
             {
-                //通信先設定
                 ariseCameraAccess();
-                matchingr = onvifAccess.ariseBinding();
 
                 try
                 {
                     bolms3 = false;
 
-                    // The first proxy is used only to read the camera clock. The proxy is built
-                    // again after that time is handed to onvifAccess, so every call from here on
-                    // goes through a proxy created after that step.
-                    device = onvifAccess.ariseDeviceAccess(deviceUrl, user, pass, matchingr);
-                    deviceDateTime = device.GetSystemDateAndTime();
-                    onvifAccess.ariseCalenderAccess(deviceDateTime);
-                    device = onvifAccess.ariseDeviceAccess(deviceUrl, user, pass, matchingr);
                 }
                 catch(Exception)
                 {
@@ -58,12 +49,9 @@ namespace ONVIF_GETSET
                     UdpClose();
                 }
 
-                //機種やメーカー、ファームバージョン等の機器情報を取得
-                deviceinfo = device.GetDeviceInformation(new GetDeviceInformationRequest());
                 GetCapabilitiesResponse capa = device.GetCapabilities(new GetCapabilitiesRequest());
 
 
-                mediaUrl = device.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.Media.XAddr;
                 ZENLAVEL.ServiceReference1.ImagingCapabilities imagingCapa = device.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.Imaging;
                 if (imagingCapa != null)
                 {
@@ -89,12 +77,10 @@ namespace ONVIF_GETSET
                     Invoke(new Action(ms3para));
                 }
 
-                //media機能のデバイスアドレスを取得
                 if (!bolms3)
                 {
                     // When bolms3 is set the media, imaging and PTZ proxies are not rebuilt, and
                     // the ones created by an earlier run are reused.
-                    porxyMedia = onvifAccess.ariseMediaAccess(user, pass, matchingr, mediaUrl);   //デバイス(Media)
                 }
 
 
@@ -104,60 +90,10 @@ namespace ONVIF_GETSET
                 }
 
 
-                profiles = porxyMedia.GetProfiles(new GetProfilesRequest());//プロファイル取得
-
-                ptzCapabilities = device.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.PTZ;
-
-                // Each configuration list is read on its own. A failure leaves that list null, so
-                // later steps must test it before use.
-                try
-                {
-                    alVideoEncoders = porxyMedia.GetVideoEncoderConfigurations(new GetVideoEncoderConfigurationsRequest());//EncoderConfigurations設
-                }
-                catch (Exception)
-                {
-                    alVideoEncoders = null;
-                }
-
-                try
-                {
-                    alVideoSource = porxyMedia.GetVideoSourceConfigurations(new GetVideoSourceConfigurationsRequest());    //VideoSourceConfigurations設定取得
-                }
-                catch (Exception)
-                {
-                    alVideoSource = null;
-                }
-
-                try
-                {
-                    alAudioSource = porxyMedia.GetAudioSourceConfigurations(new GetAudioSourceConfigurationsRequest());    //AudioSourceConfigurations設定取得
-                }
-                catch (Exception)
-                {
-                    alAudioSource = null;
-                }
-
-                try
-                {
-                    alAudioEncoders = porxyMedia.GetAudioEncoderConfigurations(new GetAudioEncoderConfigurationsRequest());//EncoderConfigurations設
-                }
-                catch (Exception)
-                {
-                    alAudioEncoders = null;
-                }
-
-                try
-                {
-
-                    alMetadata = porxyMedia.GetMetadataConfigurations(new GetMetadataConfigurationsRequest());    //MetadataConfigurations設定取得
-                }
-                catch (Exception)
-                {
-                    alMetadata = null;
-                }
 
 
-                //Ptz　AbsoluteMove の取得
+
+
                 try
                 {
                     if (ptzCapabilities != null)
@@ -165,9 +101,7 @@ namespace ONVIF_GETSET
                         PtzUrl = device.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.PTZ.XAddr;
                         if (!bolms3)
                         {
-                            porxyPTZ = onvifAccess.ariseMediaPTZService(user, pass, matchingr, PtzUrl);   //デバイス(PTZ)
                         }
-                        ptzConfig = porxyPTZ.GetConfigurations(new ZENLAVEL.ServiceReference4.GetConfigurationsRequest());
                         node.Clear();
                         PTZConfig.Clear();
                         foreach (ZENLAVEL.ServiceReference4.PTZConfiguration ptz in ptzConfig.PTZConfiguration)
@@ -180,7 +114,6 @@ namespace ONVIF_GETSET
                 }
                 catch (Exception)
                 {
-                    ptzConfig = null;
                 }
 
 
@@ -199,26 +132,6 @@ namespace ONVIF_GETSET
 
                 }
 
-                StreamSetup streamConfig = new StreamSetup();
-                streamConfig.Stream = StreamType.RTPMulticast;
-                streamConfig.Transport = new ZENLAVEL.ServiceReference2.Transport();
-                streamConfig.Transport.Protocol = TransportProtocol.UDP;
-                streamConfig.Transport.Tunnel = null;
-
-                StreamSetup uniConfig = new StreamSetup();
-                uniConfig.Stream = StreamType.RTPUnicast;
-                uniConfig.Transport = new ZENLAVEL.ServiceReference2.Transport();
-                // Unicast streams use UDP for the one model named here and RTSP for every other
-                // model. The two checks are mutually exclusive, so exactly one of them runs.
-                if (deviceinfo.Model == "IPD-BX110")
-                {
-                    uniConfig.Transport.Protocol = TransportProtocol.UDP;//for IPD-BX110?
-                }
-                if (deviceinfo.Model != "IPD-BX110")
-                {
-                    uniConfig.Transport.Protocol = TransportProtocol.RTSP;//
-                }
-                uniConfig.Transport.Tunnel = null;
 
                 try
                 {
@@ -242,24 +155,6 @@ namespace ONVIF_GETSET
                     blsnapshotSupport = false;
                 }
 
-                //取得したデータを保存　PRAで使用
-                motokoushin = new Tuple<
-                    GetVideoSourceConfigurationsResponse,
-                    GetVideoEncoderConfigurationsResponse,
-                    GetAudioSourceConfigurationsResponse,
-                    GetAudioEncoderConfigurationsResponse,
-                    ZENLAVEL.ServiceReference4.GetConfigurationsResponse,
-                    GetMetadataConfigurationsResponse
-                    >
-                    (
-                    alVideoSource,
-                    alVideoEncoders,
-                    alAudioSource,
-                    alAudioEncoders,
-                    ptzConfig,
-                    alMetadata
-                    );
-                int profileint = 0;
                 //前回のプロファイルの設定を控える
                 var previousSettings = new Dictionary<int, //プロファイルの数
                Tuple<//保持するクラス
@@ -272,76 +167,9 @@ namespace ONVIF_GETSET
                VideoEncoderConfigurationOptions//ビデオエンコードのオプション設定
                >
                >(g);
-                g.Clear();
-                //オーディオエンコードのオプション設定
-                o.Clear();
 
 
-                foreach (Profile profile in profiles.Profiles)
-                {
-                    if (profile.AudioEncoderConfiguration == null)
-                    {
-                        ret2 = null;
-                    }
-                    else
-                    {
-                        try
-                        {
-                            ret2 = porxyMedia.GetAudioEncoderConfigurationOptions(profile.AudioEncoderConfiguration.token, profile.token);
-                        }
-                        catch (Exception ex)
-                        {
-                            Console.WriteLine(ex.Message);
-                        }
 
-                    }
-
-                    //取得したデータを保存　PRAで使用
-
-                    if (profile.VideoEncoderConfiguration == null)
-                    {
-                        ret1 = null;
-                    }
-                    else
-                    {
-
-                        // Unlike the audio options call, a failure here is not caught. It ends the
-                        // method through the outer catch.
-                        ret1 = porxyMedia.GetVideoEncoderConfigurationOptions(profile.VideoEncoderConfiguration.token, profile.token);
-
-                    }
-
-
-                    // g and o share the same key, the profile's position in profiles.Profiles
-                    // starting at 0. This lets both be read with one index.
-                    g.Add(profileint,
-                       Tuple.Create
-                       (
-                       profile.VideoSourceConfiguration,
-                       profile.VideoEncoderConfiguration,
-                       profile.AudioSourceConfiguration,
-                       profile.AudioEncoderConfiguration,
-                       profile.PTZConfiguration,
-                       profile.MetadataConfiguration,
-                       ret1
-                       )
-                       );
-                    o.Add(profileint,
-                       Tuple.Create
-                       (
-                       ret2
-                       )
-                    );
-                    profileint += 1;
-                }
-
-                //前回起動時のVideoEncないと次回以降起動した時動かないので初期化
-                streamUri.Clear();
-                streamUniUri.Clear();
-                uniUri.Clear();
-                mlUri.Clear();
-                twoenc.Clear();
-                vwoenc.Clear();
 
                 //VIDEOENCODEの数
                 foreach (Profile profile in profiles.Profiles)
@@ -366,84 +194,12 @@ namespace ONVIF_GETSET
                 }
 
                 Invoke(new Action(profw));
-                //プロファイル情報を登録数分ループ
                 foreach (Profile profile in profiles.Profiles)
                 {
                     //for 800
                     if (profile.VideoSourceConfiguration != null &&
                         profile.VideoEncoderConfiguration != null)
                     {
-                        if (
-                        //映像形式がH264なら
-                        profile.VideoEncoderConfiguration.Encoding == VideoEncoding.H264
-                        )
-                        {
-                            int hight = profile.VideoEncoderConfiguration.Resolution.Height;
-                            int width = profile.VideoEncoderConfiguration.Resolution.Width;
-
-                            //縦×横≦2073600(WUXGA, 1080p, HDTV, FullHD)
-                            if (hight * width <= 2073600)
-                            {
-
-                                try
-                                {
-                                    // These dictionaries are keyed by profile token.
-                                    // Dictionary.Add throws on a duplicate key, so two profiles
-                                    // sharing a token end the whole method in the outer catch.
-                                    streamUri.Add(profile.token, porxyMedia.GetStreamUri(streamConfig, profile.token).Uri);					//プロファイルIDにたいして映像受信URLを格納  H264実装してない映像サーバがあるため
-                                }
-                                catch (Exception)
-                                {
-                                    // An empty string keeps the token present as a key, so lookups
-                                    // by token still find an entry when the camera refuses the
-                                    // stream address.
-                                    streamUri.Add(profile.token, "");
-                                }
-                                try
-                                {
-                                    uniUri.Add(profile.token, porxyMedia.GetStreamUri(uniConfig, profile.token).Uri);					//プロファイルIDにたいして映像受信URLを格納  H264実装してない映像サーバがあるため
-
-                                    twoenc.Add(profile.VideoEncoderConfiguration.Resolution.Width + "x" + profile.VideoEncoderConfiguration.Resolution.Height + "(" + profile.Name + ")");
-
-                                }
-                                catch (Exception)
-                                {
-                                    uniUri.Add(profile.token, "");
-                                    // "0x0" marks a profile whose unicast address could not be
-                                    // read, while its entry still keeps the same position as the
-                                    // others.
-                                    twoenc.Add("0x0"+"(" + profile.Name + ")");
-                                }
-                            }
-                            //縦×横≦345600(VGA, PAL)
-                            if (hight * width <= 345600)
-                            {
-                                try
-                                {
-                                    streamUniUri.Add(profile.token, porxyMedia.GetStreamUri(streamConfig, profile.token).Uri);					//プロファイルIDにたいして映像受信URLを格納  H264実装してない映像サーバがあるため
-                                }
-                                catch (Exception)
-                                {
-                                    streamUniUri.Add(profile.token, "");
-                                }
-                                try
-                                {
-                                    mlUri.Add(profile.token, porxyMedia.GetStreamUri(uniConfig, profile.token).Uri);
-
-                                    vwoenc.Add(profile.VideoEncoderConfiguration.Resolution.Width + "x" + profile.VideoEncoderConfiguration.Resolution.Height + "(" + profile.Name + ")");
-                                }
-                                catch (Exception)
-                                {
-                                    mlUri.Add(profile.token, "");
-                                    vwoenc.Add("0x0" + "(" + profile.Name + ")");
-                                }
-
-                            }
-
-
-
-
-                        }
 
                         Invoke(new Action(profi));
 
@@ -472,22 +228,14 @@ namespace ONVIF_GETSET
                         Invoke(new Action(hideH264));
                     }
                 }
-                //A set_ptzの値設定をしないとCHANGEタブが動かない(0だとズームが0倍になる)
-                //PTZが設定されている場合
 
 
 
                 if (ptzCapabilities != null && profiles.Profiles.Length != 0)
                 {
-                    // The PTZ options are read from the first profile only. The speed vectors
-                    // start at their default values and are filled later.
                     if (profiles.Profiles[0].PTZConfiguration != null)
                     {
                         PtzUrl = device.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.PTZ.XAddr;
-                        ptzopt = porxyPTZ.GetConfigurationOptions(profiles.Profiles[0].PTZConfiguration.token);
-                        ptzVector = new ZENLAVEL.ServiceReference4.PTZSpeed();
-                        ptzVector.PanTilt = new ZENLAVEL.ServiceReference4.Vector2D();
-                        ptzVector.Zoom = new ZENLAVEL.ServiceReference4.Vector1D();
                     }
                 }
                 // profileToken is rebuilt on every run. ProChaUp checks new tokens against it.

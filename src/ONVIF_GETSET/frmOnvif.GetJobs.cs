@@ -224,12 +224,12 @@ namespace ONVIF_GETSET
             egn.Clear();
             //オーディオエンコードのオプション設定
             egm.Clear();
+            AudioEncoderConfigurationOptions ret2 = null;
+            VideoEncoderConfigurationOptions ret1;
 
 
             foreach (Profile profile in efu.Profiles)
             {
-                AudioEncoderConfigurationOptions ret2 = null;
-                VideoEncoderConfigurationOptions ret1;
                 if (profile.AudioEncoderConfiguration == null)
                 {
                     ret2 = null;
