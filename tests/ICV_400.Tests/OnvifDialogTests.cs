@@ -121,5 +121,48 @@ namespace ICV_400.Tests
                     new[] { 3, 4, 7, 8, 9, 10, 11, 14, 20 }.Select(c => grid[c, 0].Value));
             });
         }
+
+        [Fact]
+        public void CopyButtonsPutTheRtspAndOnvifUrisOnTheClipboard()
+        {
+            Ui.Run(ui =>
+            {
+                var main = OpenWithCamera("admin123");
+                var copied = new List<string>();
+                OpenCamera(ui, main, 0, f =>
+                {
+                    Ui.Click(f, "btnGetOnvif_0");
+                    Assert.True(Got(f));
+                    foreach (var button in new[] { "btnMultiRtsp", "btnOneRtsp", "btnonvifuricopy" })
+                    {
+                        Ui.Click(f, button);
+                        copied.Add(Clipboard.GetText());
+                    }
+                    f.Close();
+                });
+
+                Assert.Equal(new[] { "rtsp://127.0.0.1:554/Profile_2/unicast", "rtsp://127.0.0.1:554/Profile_1/unicast", camera.DeviceServiceUrl }, copied);
+            });
+        }
+
+        [Fact]
+        public void ClearPutsBackTheDefaultsAndEmptiesWhatTheCameraGave()
+        {
+            Ui.Run(ui =>
+            {
+                var main = OpenWithCamera("admin123");
+                OpenCamera(ui, main, 0, f =>
+                {
+                    Ui.Click(f, "btnGetOnvif_0");
+                    Assert.True(Got(f));
+                    Ui.Click(f, "btnValueClear");
+                    Ui.Click(f, "btnAddDgv");
+                });
+
+                var grid = main.dgvCameraSettings;
+                Assert.Equal(new object[] { "192.168.1.100", "", "", "カメラ1", "TCP", "", "", "", "", "admin", "admin", "" },
+                    new[] { 2, 3, 4, 5, 6, 8, 9, 10, 11, 17, 18, 20 }.Select(c => grid[c, 0].Value));
+            });
+        }
     }
 }
