@@ -292,47 +292,6 @@ namespace ONVIF_GETSET
         {
         }
 
-        /// <summary>
-        /// Moves the camera to the preset named in column 1 of the clicked row. It reuses the
-        /// existing onvifConnector, so a connection must already have been made.
-        /// </summary>
-        private async void btnMove_Click(object sender, DataGridViewCellEventArgs e)
-        {
-            try
-            {
-                await Task.Run(() =>
-                {
-                    try
-                    {
-                        onvifBinding = onvifConnector.CreateBinding();
-                        deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, strUserName, strPassword, onvifBinding);
-                        deviceDateTime = deviceClient.GetSystemDateAndTime();
-                        // The clock is synced before the client is rebuilt, following the same
-                        // order as the other handlers.
-                        onvifConnector.SetCameraDateTime(deviceDateTime);
-                        deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, strUserName, strPassword, onvifBinding);
-
-                        ptzClient = onvifConnector.CreatePtzClient(strUserName, strPassword, onvifBinding, ptzXAddr);
-
-                        string preset = dgvPreset[1, e.RowIndex].Value.ToString();
-                        // A default PTZSpeed is passed with no values set. Errors in this block
-                        // are discarded, so a failed move shows nothing.
-                        ptzClient.GotoPreset(getProfilesResponse.Profiles[iProfName].token, preset, new ZENLAVEL.ServiceReference4.PTZSpeed());
-                    }
-                    catch (Exception)
-                    {
-                    }
-                });
-            }
-            catch (Exception ex)
-            {
-                this.Invoke((Action)(delegate
-                {
-                    CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-
-                }));
-            }
-        }
 
     }
 }

@@ -133,27 +133,6 @@ namespace ONVIF_GETSET
                 }
 
 
-                try
-                {
-                    foreach (var profile in profiles.Profiles)
-                    {
-                        if (profile.VideoSourceConfiguration != null && profile.VideoEncoderConfiguration != null)
-                        {
-                            // Only profiles with both a video source and a video encoder are asked
-                            // for a snapshot address. If any request throws, support is marked
-                            // false, but the addresses already collected stay in the list.
-                            lstsnapUri.Add(porxyMedia.GetSnapshotUri(profile.token).Uri);
-                        }
-                    }
-                    if (lstsnapUri.Count > 0)
-                    {
-                        blsnapshotSupport = true;
-                    }
-                }
-                catch
-                {
-                    blsnapshotSupport = false;
-                }
 
                 //前回のプロファイルの設定を控える
                 var previousSettings = new Dictionary<int, //プロファイルの数
@@ -459,55 +438,6 @@ namespace ONVIF_GETSET
         }
         #endregion
 
-        #region 関数(2)
-        /// <summary>
-        /// スナップショット取得
-        /// </summary>
-        private void Snapshotget()
-        {
-            if (lstsnapUri.Count == 0)
-            {
-                return;
-            }
-
-            try
-            {
-                string url = "";
-                //スナップショットイメージのリクエスト先
-                Action img = delegate
-                {
-                    // The address is read on the UI thread. Only the first collected snapshot
-                    // address is ever fetched.
-                    url = lstsnapUri[0];
-                };
-                Invoke(img);
-
-                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
-                // The timeout is in milliseconds, so this is 20 seconds. The credentials answer
-                // the camera's HTTP authentication challenge.
-                req.Timeout = 20000;
-                req.KeepAlive = false;
-                req.Credentials = new NetworkCredential(user, pass);
-                System.Threading.Thread.Sleep(100);
-
-                //スナップショットイメージを取得
-                HttpWebResponse res = (HttpWebResponse)req.GetResponse();
-
-                Stream resStream = res.GetResponseStream();    //Streamの受け取り
-
-                Bitmap img1 = new Bitmap(resStream);//画像のロード
-
-                imgSnapshot.Image = img1;//pictureboxに表示
-
-                res.Close();
-                resStream.Close();
-            }
-            catch (Exception)
-            {
-                Invoke(new Action(snapshotError));
-            }
-        }
-        #endregion
         #region 関数(3)
         /// <summary>
         /// カメラ設定

@@ -39,6 +39,7 @@ namespace ONVIF_GETSET
             {
                 a(eeb);
                 C();
+                GetSnapshotAndPresets();
                 Invoke(new Action(n));
                 bolProgressEnd = true;
             }

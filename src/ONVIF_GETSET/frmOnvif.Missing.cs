@@ -31,7 +31,6 @@ namespace ONVIF_GETSET
         private void dgvProfileList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e) { }
         private void dgvProfileList_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e) { }
         private void dgvProfileList_KeyDown(object sender, KeyEventArgs e) { }
-        private void dgvPtzPreset_CellClick(object sender, DataGridViewCellEventArgs e) { }
         private void txbLoginUser_TextChanged(object sender, EventArgs e) { }
         private void txbLoginPass_TextChanged(object sender, EventArgs e) { }
         private void txbTitle_KeyPress(object sender, KeyPressEventArgs e) { }
@@ -67,7 +66,6 @@ namespace ONVIF_GETSET
         private int GetCameraNo() => int.Parse(cmbCameraNo.Text);
         private void Err(Exception ex) => CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
         private void Reload() { }                              // ReloadView()
-        private void cameraImmidiate() { }                     // pictureBox1_Click
 
         // Called by the bodies moved in from frmOnvif.3/.5 (frmOnvif.Joined.cs).
         private void chkResChange_CheckedChanged(object sender, EventArgs e) { }

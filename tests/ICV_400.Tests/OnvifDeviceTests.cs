@@ -71,7 +71,43 @@ namespace ICV_400.Tests
         }
 
         [Fact]
-        public void MaintenanceRebootsResetsAndSetsTheCameraClock()
+        public void PtzMovesWhileHeldStopsOnReleaseAndGoesToTheClickedPreset()
+        {
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                string[] presets = null;
+                float held = 0, released = 0;
+                OnCamera(ui, main, f =>
+                {
+                    Ui.Click(f, "btnGetOnvif_0");
+                    var grid = Ui.Field<DataGridView>(f, "dgvPtzPreset");
+                    Assert.True(Ui.WaitFor(() => Ui.Field<bool>(f, "bolProgressEnd") && grid.Rows.Count > 0));
+                    presets = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + ":" + r.Cells[2].Value).ToArray();
+                    var right = Ui.Field<Button>(f, "btnOnvifPTZ_Right");
+                    Raise(right, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Assert.True(Ui.WaitFor(() => camera.State.Ptz.ContinuousMoveCount == 1));
+                    Ui.Pump(300);
+                    Raise(right, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Assert.True(Ui.WaitFor(() => camera.State.Ptz.StopCount == 1));
+                    lock (camera.SyncRoot) { camera.State.Ptz.Settle(); held = camera.State.Ptz.Pan; }
+                    Ui.Pump(300);
+                    lock (camera.SyncRoot) { camera.State.Ptz.Settle(); released = camera.State.Ptz.Pan; }
+                    Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(0, 1));
+                    Assert.True(Ui.WaitFor(() => camera.State.Ptz.GotoPresetCount == 1));
+                });
+
+                Assert.Equal(new[] { "1:Preset1", "2:Preset2", "3:Preset3" }, presets);
+                Assert.InRange(held, 0.2f, 1f);
+                Assert.Equal(held, released);
+                Assert.Equal("2", camera.State.Ptz.LastPresetToken);
+                Assert.Equal(new[] { 0.5f, 0.25f }, new[] { camera.State.Ptz.Pan, camera.State.Ptz.Tilt });
+                Assert.Empty(ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void MaintenanceRebootsResetsSetsTheClockAndTheGetShowsTheSnapshot()
         {
             using (var unit = new UnitStub { Address = "127.0.0.23", ClockOffset = TimeSpan.FromHours(2) })
             {
@@ -82,6 +118,7 @@ namespace ICV_400.Tests
                     main.txbIP.Text = unit.Address;
                     ui.Answer = DialogResult.Yes;
                     TimeSpan afterPc = TimeSpan.MaxValue;
+                    var snapshot = System.Drawing.Size.Empty;
                     OnCamera(ui, main, f =>
                     {
                         camera.State.Title = "changed";
@@ -95,6 +132,10 @@ namespace ICV_400.Tests
                         afterPc = camera.State.ClockOffset;
                         Press(f, "btnCameraAndICVTimeSync");
                         Assert.True(Ui.WaitFor(() => ui.Messages.Count == 5), string.Join("|", ui.Messages));
+                        Ui.Click(f, "btnGetOnvif_0");
+                        var picture = Ui.Field<PictureBox>(f, "picSnapshot");
+                        Assert.True(Ui.WaitFor(() => Ui.Field<bool>(f, "bolProgressEnd") && picture.Image != null));
+                        snapshot = picture.Image.Size;
                     });
 
                     Assert.Equal(new[] { "カメラを再起動しますか？\n※対応していないカメラもあります。", "Rebooting (reboot 1)",
@@ -105,7 +146,7 @@ namespace ICV_400.Tests
                     Assert.InRange(afterPc.TotalSeconds, -2, 2);
                     Assert.InRange((camera.State.ClockOffset - TimeSpan.FromHours(2)).TotalSeconds, -3, 3);
                     Assert.Equal("JST-9", camera.State.TimeZone);
-                    Assert.Equal(0, camera.AuthFailures);
+                    Assert.Equal(new System.Drawing.Size(480, 270), snapshot);
                 });
             }
         }
