@@ -28,13 +28,14 @@ namespace ICV_400.Tests
 
         /// <summary>
         /// Clicks column 0 of the camera grid's row as a mouse click does (current cell, then
-        /// CellClick); act runs on the frmOnvif FrmMain opens, after the timer's tick, and closes it.
+        /// CellClick); act runs on the frmOnvif FrmMain opens, after the timer's tick, and closes it;
+        /// other runs on each dialog frmOnvif opens.
         /// </summary>
-        static void OpenCamera(Ui ui, FrmMain main, int row, Action<frmOnvif> act)
+        static void OpenCamera(Ui ui, FrmMain main, int row, Action<frmOnvif> act, Action<Form> other = null)
         {
             var grid = main.dgvCameraSettings;
             var dialogs = new List<Form>();
-            ui.OnDialog = f => { dialogs.Add(f); if (f is frmOnvif onvif) f.BeginInvoke((Action)(() => act(onvif))); };
+            ui.OnDialog = f => { dialogs.Add(f); f.BeginInvoke((Action)(() => { if (f is frmOnvif onvif) act(onvif); else other(f); })); };
             grid.CurrentCell = grid[0, row];
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) });
@@ -142,6 +143,60 @@ namespace ICV_400.Tests
                 });
 
                 Assert.Equal(new[] { "rtsp://127.0.0.1:554/Profile_2/unicast", "rtsp://127.0.0.1:554/Profile_1/unicast", camera.DeviceServiceUrl }, copied);
+            });
+        }
+
+        [Fact]
+        public void TitleComesFromTheCameraAndItsPositionGoesToFrmMain()
+        {
+            Ui.Run(ui =>
+            {
+                camera.State.Title = "玄関";
+                var main = OpenWithCamera("admin123");
+                main.listNamePosition[0] = "900,600";
+                string shown = null;
+                OpenCamera(ui, main, 0, f =>
+                {
+                    Ui.Click(f, "btnGetCameraTitle");
+                    Assert.True(Ui.WaitFor(() => f.txbTitle.Text == "玄関"));
+                    Ui.Click(f, "btnPositionSet");
+                    Ui.Click(f, "btnAddDgv");
+                }, pos =>
+                {
+                    Ui.Pump(300);
+                    shown = ((frmTitlePos)pos).getText;
+                    Ui.Click(pos, "btnSetTp");
+                });
+
+                Assert.Equal("玄関", shown);
+                Assert.Equal("玄関", main.dgvCameraSettings[5, 0].Value);
+                Assert.Equal("900,585", main.listNamePosition[0]);
+                Assert.Empty(ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void WrongPasswordShowsTheCodesMessageAndFillsNothing()
+        {
+            Ui.Run(ui =>
+            {
+                var main = OpenWithCamera("wrong");
+                string maker = null;
+                int rows = -1;
+                OpenCamera(ui, main, 0, f =>
+                {
+                    Ui.Click(f, "btnGetOnvif_0");
+                    Assert.True(Ui.WaitFor(() => ui.Messages.Count > 0));
+                    maker = f.txbFact.Text;
+                    rows = Ui.Field<DataGridView>(f, "dgvProfileList").Rows.Count;
+                    f.Close();
+                });
+
+                Assert.Equal(new[] { "カメラ本体もしくは、\nネットワーク経路に問題がある可能性があります。" }, ui.Messages);
+                Assert.Equal(1, camera.AuthFailures);
+                Assert.Equal(new[] { "GetSystemDateAndTime", "GetDeviceInformation" }, camera.Calls);
+                Assert.Equal("", maker);
+                Assert.Equal(0, rows);
             });
         }
 
