@@ -1,0 +1,147 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Stubs;
+using Xunit;
+
+namespace ICV_400.Tests
+{
+    /// <summary>
+    /// FrmMain's jobs against the unit stand-in on 127.0.0.1 (settings port 29001): each test
+    /// starts its own stand-in, presses the job's button and checks what the unit holds or what the
+    /// window shows afterwards.
+    /// </summary>
+    public class UnitJobsTests : IDisposable
+    {
+        readonly UnitStub unit = new UnitStub();
+
+        public UnitJobsTests()
+        {
+            unit.Start();
+        }
+
+        public void Dispose()
+        {
+            unit.Dispose();
+        }
+
+        static FrmMain Open()
+        {
+            var main = new FrmMain(16);
+            main.Show();
+            Ui.Pump(200);
+            Ui.Field<TextBox>(main, "txbIP").Text = "127.0.0.1";
+            return main;
+        }
+
+        /// <summary>Raises the button's Click as a press does (its tab need not be shown).</summary>
+        static void Press(FrmMain main, string button)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Ui.Field<Button>(main, button), new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Waits for the condition and for the job's progress dialog to be gone.</summary>
+        void Until(Ui ui, Func<bool> done)
+        {
+            Assert.True(Ui.WaitFor(() => done() && !Application.OpenForms.OfType<frmProgressMain>().Any()),
+                "the job did not finish; messages: " + string.Join(" | ", ui.Messages) + "; last request: " + unit.Requests.LastOrDefault());
+            Ui.Pump(100);
+        }
+
+        static T F<T>(FrmMain main, string name) => Ui.Field<T>(main, name);
+
+        /// <summary>Brings the tab page forward, as a user does before using its controls.</summary>
+        static void Tab(FrmMain main, string page)
+        {
+            var p = F<TabPage>(main, page);
+            ((TabControl)p.Parent).SelectedTab = p;
+            Ui.Pump(100);
+        }
+
+        /// <summary>Reads everything (icvGet) and waits until the window shows the unit's version.</summary>
+        void GetAll(Ui ui, FrmMain main)
+        {
+            Ui.Click(main, "icvGet");
+            Until(ui, () => F<TextBox>(main, "txbVersion").Text == unit.Version);
+        }
+
+        [Fact]
+        public void GetAllShowsWhatTheUnitHolds()
+        {
+            unit.Settings["camera.3.name"] = "玄関,北";
+            unit.Settings["camera.3.ipAddress"] = "127.0.0.33";
+            unit.Settings["camera.3.user"] = "guard";
+            unit.Settings["camera.3.isTCP"] = "0";
+            unit.Settings["camera.3.latency"] = "1.5";
+            unit.Settings["network.ipAddress"] = "127.0.0.1";
+            unit.Settings["network.dnsserver"] = "127.0.0.53";
+            unit.Settings["time.ntpserver"] = "127.0.0.123";
+            unit.Settings["time.rebootschedule"] = "4,0,2";
+            unit.Settings["view.border"] = "0";
+            unit.Settings["view.autosequence"] = "2,21,7,3,41,9";
+            unit.Settings["terminal.holdtime"] = "45";
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                GetAll(ui, main);
+
+                Assert.Equal("ICV-400の設定を取得します。\nよろしいですか？", ui.Messages.Single());
+                var cameras = F<DataGridView>(main, "dgvCameraSettings");
+                Assert.Equal("127.0.0.33", cameras[2, 2].Value);
+                Assert.Equal("玄関,北", cameras[5, 2].Value);
+                Assert.Equal("UDP", cameras[6, 2].Value);
+                Assert.Equal("640x360(Profile_2)", cameras[8, 2].Value);
+                Assert.Equal("1.5", cameras[17, 2].Value);
+                Assert.Equal("guard", cameras[18, 2].Value);
+                Assert.Equal("カメラ4", cameras[5, 3].Value);
+                Assert.Equal("127.0.0.53", F<TextBox>(main, "txbDNSServer").Text);
+                Assert.Equal("127.0.0.123", F<TextBox>(main, "txbNTPServerName").Text);
+                Tab(main, "tabPage3");
+                Assert.Equal("4:00", F<DateTimePicker>(main, "dtprbttime").Text);
+                Assert.Equal(2, F<ComboBox>(main, "rbtmodecb").SelectedIndex);
+                Assert.Equal(0, F<ComboBox>(main, "cmbBorderLine").SelectedIndex);
+                var auto = F<DataGridView>(main, "dgvAutoSequese");
+                Assert.Equal(new[] { "2,21,7", "3,41,9" }, auto.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "," + r.Cells[2].Value + "," + r.Cells[3].Value));
+                Assert.Equal("45", F<NumericUpDown>(main, "numHoldTime").Text);
+                Assert.Equal(unit.MacAddress, F<TextBox>(main, "txbmacaddress").Text);
+                Assert.Equal(unit.NtpMacAddress, F<TextBox>(main, "txbntpnwmacaddress").Text);
+                Assert.Equal("ICV-400-S1", F<TextBox>(main, "txbIcvkishu").Text);
+                Assert.Equal(0, unit.Applied);
+            });
+        }
+
+        [Fact]
+        public void SetAllChecksTheNetworkFieldsThenWritesAndAppliesWhatIsReadBack()
+        {
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                GetAll(ui, main);
+                int before = unit.Requests.Count;
+                F<TextBox>(main, "txbSubnetMask").Text = "255.0.255.0";
+                Ui.Click(main, "icvSet");
+                Ui.Pump(300);
+                Assert.Equal("サブネットマスクを正しく設定して下さい。", ui.Messages.Last());
+                Assert.Equal(before, unit.Requests.Count);
+
+                F<TextBox>(main, "txbSubnetMask").Text = "255.255.0.0";
+                F<DataGridView>(main, "dgvCameraSettings")[5, 1].Value = "裏口";
+                Ui.Click(main, "icvSet");
+                Until(ui, () => unit.Applied == 1);
+
+                Assert.Equal("ICV-400に設定を反映します。\nよろしいですか？", ui.Messages.Last());
+                Assert.Equal("裏口", unit.Settings["camera.2.name"]);
+                Assert.Equal("255.255.0.0", unit.Settings["network.netmask"]);
+                Assert.Equal("apply", unit.Requests.Last().Split(',')[1]);
+
+                F<DataGridView>(main, "dgvCameraSettings")[5, 1].Value = "";
+                F<TextBox>(main, "txbVersion").Text = "";
+                GetAll(ui, main);
+                Assert.Equal("裏口", F<DataGridView>(main, "dgvCameraSettings")[5, 1].Value);
+                Assert.Equal("255.255.0.0", F<TextBox>(main, "txbSubnetMask").Text);
+            });
+        }
+    }
+}
