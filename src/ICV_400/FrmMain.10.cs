@@ -725,6 +725,7 @@ namespace ICV_400
 
                     id += 1;
 
+                    listTimeSettingsSource.AddRange(listTimeSettings.GetRange(5, listTimeSettings.Count - 5));
                     listTimeSettings = listTimeSettingsSource;
 
                     this.Invoke(new Action(() =>

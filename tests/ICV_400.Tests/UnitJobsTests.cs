@@ -35,13 +35,6 @@ namespace ICV_400.Tests
             return main;
         }
 
-        /// <summary>Raises the button's Click as a press does (its tab need not be shown).</summary>
-        static void Press(FrmMain main, string button)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Ui.Field<Button>(main, button), new object[] { EventArgs.Empty });
-        }
-
         /// <summary>Waits for the condition and for the job's progress dialog to be gone.</summary>
         void Until(Ui ui, Func<bool> done)
         {
@@ -52,13 +45,25 @@ namespace ICV_400.Tests
 
         static T F<T>(FrmMain main, string name) => Ui.Field<T>(main, name);
 
-        /// <summary>Brings the tab page forward, as a user does before using its controls.</summary>
+        /// <summary>
+        /// Brings the tab page forward, as a user does before using its controls (a job that shows
+        /// or hides the alarm tab rebuilds the tabs and brings the first one forward).
+        /// </summary>
         static void Tab(FrmMain main, string page)
         {
             var p = F<TabPage>(main, page);
             ((TabControl)p.Parent).SelectedTab = p;
             Ui.Pump(100);
         }
+
+        static void Press(FrmMain main, string page, string button)
+        {
+            Tab(main, page);
+            Ui.Click(main, button);
+        }
+
+        /// <summary>The clock jobs have no progress dialog; they take their button back when done.</summary>
+        static bool ClockIdle(FrmMain main) => F<bool>(main, "bolTimeSettings");
 
         /// <summary>Reads everything (icvGet) and waits until the window shows the unit's version.</summary>
         void GetAll(Ui ui, FrmMain main)
@@ -141,6 +146,115 @@ namespace ICV_400.Tests
                 GetAll(ui, main);
                 Assert.Equal("裏口", F<DataGridView>(main, "dgvCameraSettings")[5, 1].Value);
                 Assert.Equal("255.255.0.0", F<TextBox>(main, "txbSubnetMask").Text);
+            });
+        }
+    
+
+        [Fact]
+        public void NetworkGetShowsTheUnitsAddressesAndSetWritesAChange()
+        {
+            unit.Settings["network.netmask"] = "255.255.255.0";
+            unit.Settings["network.gateway"] = "127.0.0.254";
+            unit.Settings["network.dnsserver"] = "127.0.0.53";
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                Press(main, "tabPage2", "btnIpGet");
+                Until(ui, () => F<TextBox>(main, "txbDNSServer").Text == "127.0.0.53");
+                Assert.Equal("127.0.0.1", F<TextBox>(main, "txbipAddress").Text);
+                Assert.Equal("255.255.255.0", F<TextBox>(main, "txbSubnetMask").Text);
+                Assert.Equal("127.0.0.254", F<TextBox>(main, "txbDefaultGateWay").Text);
+                Assert.Equal(0, F<ComboBox>(main, "cmbDHCP").SelectedIndex);
+
+                F<TextBox>(main, "txbDefaultGateWay").Text = "127.0.0.2";
+                Press(main, "tabPage2", "btnIpSet");
+                Until(ui, () => unit.Applied == 1);
+                Assert.Equal("127.0.0.2", unit.Settings["network.gateway"]);
+                Assert.Equal("127.0.0.53", unit.Settings["network.dnsserver"]);
+                Assert.Empty(ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void TimeSettingsGetShowsTheUnitsAndSetWritesAChange()
+        {
+            unit.Settings["time.ntpserver"] = "127.0.0.123";
+            unit.Settings["time.ntptime"] = "4:15";
+            unit.Settings["time.format"] = "1";
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                Press(main, "tabPage3", "btncalenderget");
+                Until(ui, () => F<TextBox>(main, "txbNTPServerName").Text == "127.0.0.123");
+                Assert.Equal("4:15", F<DateTimePicker>(main, "dtpNTPSyncTime").Text);
+                Assert.Equal(1, F<ComboBox>(main, "cmbViewFormat").SelectedIndex);
+
+                F<TextBox>(main, "txbNTPServerName").Text = "127.0.0.124";
+                F<ComboBox>(main, "cmbTimeView").SelectedIndex = 0;
+                Press(main, "tabPage3", "btnCalSet");
+                Until(ui, () => unit.Applied == 1);
+                Assert.Equal("127.0.0.124", unit.Settings["time.ntpserver"]);
+                Assert.Equal("0", unit.Settings["time.isView"]);
+                Assert.Equal("4:15", unit.Settings["time.ntptime"]);
+                Assert.Equal("1", unit.Settings["time.format"]);
+                // The network tab still holds the factory address, not the one the unit is reached at.
+                Assert.Equal(new[] { "ICV-400のIPアドレスとネットワーク設定のIPアドレスが違います。\nこのまま続けて設定を反映してよろしいですか？" }, ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void NtpSyncNowAsksTheUnitToSynchronizeItsClock()
+        {
+            unit.ClockOffset = TimeSpan.FromHours(-5);
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                Press(main, "tabPage3", "btnSync");
+                Until(ui, () => unit.NtpSyncs == 1);
+                Assert.Equal(TimeSpan.Zero, unit.ClockOffset);
+                Assert.Empty(ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void UnitClockIsReadAndSetByHand()
+        {
+            unit.ClockOffset = new DateTime(2021, 6, 7, 8, 9, 10) - DateTime.Now;
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                Press(main, "tabPage3", "btnCalendarGet");
+                Until(ui, () => ClockIdle(main));
+                Assert.Equal(new[] { "2021", "06", "07", "08", "09" },
+                    new[] { "calyear", "calMonth", "calDay", "calHour", "calMin" }.Select(c => F<ComboBox>(main, c).Text));
+                Assert.Equal(30, F<ComboBox>(main, "calDay").Items.Count);
+
+                F<ComboBox>(main, "calyear").Text = "2022";
+                F<ComboBox>(main, "calMonth").Text = "02";
+                F<ComboBox>(main, "calDay").Text = "28";
+                F<ComboBox>(main, "calHour").Text = "23";
+                F<ComboBox>(main, "calMin").Text = "59";
+                F<ComboBox>(main, "calSec").Text = "30";
+                int before = unit.Requests.Count;
+                Press(main, "tabPage3", "btnSetManualTime");
+                Until(ui, () => unit.Requests.Count == before + 2 && ClockIdle(main));
+                Assert.InRange(unit.UnitTime, new DateTime(2022, 2, 28, 23, 59, 30), new DateTime(2022, 2, 28, 23, 59, 40));
+                Assert.Empty(ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void UnitClockIsSetToThePcsTime()
+        {
+            unit.ClockOffset = TimeSpan.FromDays(-800);
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                Press(main, "tabPage3", "btnTimeSyncICV");
+                Until(ui, () => unit.Requests.Count == 2 && ClockIdle(main));
+                Assert.InRange(unit.ClockOffset, TimeSpan.FromSeconds(-2), TimeSpan.FromSeconds(2));
+                Assert.StartsWith("set,time,time,", unit.Requests.Last().Substring(5));
+                Assert.Empty(ui.Messages);
             });
         }
     }
