@@ -344,10 +344,10 @@ namespace ICV_400
                 return;
             }
             // Insert needs a selected row and a non-empty grid. The new blank row goes in above
-            // the selected one.
+            // the selected one, which moves down one (Mono raises no CellEnter for the move).
             if (dgvAutoCellIndex == -1 || dgvAutoSequese.Rows.Count == 0)
                 return;
-            dgvAutoSequese.Rows.Insert(dgvAutoCellIndex, 1);
+            dgvAutoSequese.Rows.Insert(dgvAutoCellIndex++, 1);
 
             //画面番号
             Dictionary<string, string> cmb1 = new Dictionary<string, string>();

@@ -85,7 +85,7 @@ namespace ICV_400.Tests
             unit.Settings["time.ntpserver"] = "127.0.0.123";
             unit.Settings["time.rebootschedule"] = "4,0,2";
             unit.Settings["view.border"] = "0";
-            unit.Settings["view.autosequence"] = "2,21,7,3,41,9";
+            unit.Settings["view.autosequence"] = "2,4,7,3,41,9";
             unit.Settings["terminal.holdtime"] = "45";
             Ui.Run(ui =>
             {
@@ -108,7 +108,7 @@ namespace ICV_400.Tests
                 Assert.Equal(2, F<ComboBox>(main, "rbtmodecb").SelectedIndex);
                 Assert.Equal(0, F<ComboBox>(main, "cmbBorderLine").SelectedIndex);
                 var auto = F<DataGridView>(main, "dgvAutoSequese");
-                Assert.Equal(new[] { "2,21,7", "3,41,9" }, auto.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "," + r.Cells[2].Value + "," + r.Cells[3].Value));
+                Assert.Equal(new[] { "2,4,7", "3,41,9" }, auto.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + "," + r.Cells[2].Value + "," + r.Cells[3].Value));
                 Assert.Equal("45", F<NumericUpDown>(main, "numHoldTime").Text);
                 Assert.Equal(unit.MacAddress, F<TextBox>(main, "txbmacaddress").Text);
                 Assert.Equal(unit.NtpMacAddress, F<TextBox>(main, "txbntpnwmacaddress").Text);
@@ -255,6 +255,93 @@ namespace ICV_400.Tests
                 Assert.InRange(unit.ClockOffset, TimeSpan.FromSeconds(-2), TimeSpan.FromSeconds(2));
                 Assert.StartsWith("set,time,time,", unit.Requests.Last().Substring(5));
                 Assert.Empty(ui.Messages);
+            });
+        }
+    
+
+        [Fact]
+        public void RebootScheduleChangedOnTheTimeTabIsWrittenBySetAll()
+        {
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                GetAll(ui, main);
+                Tab(main, "tabPage3");
+                F<DateTimePicker>(main, "dtprbttime").Value = new DateTime(2020, 1, 1, 4, 5, 0);
+                F<ComboBox>(main, "rbtmodecb").SelectedIndex = 9;
+                Ui.Click(main, "icvSet");
+                Until(ui, () => unit.Applied == 1);
+                Assert.Equal("4,05,9", unit.Settings["time.rebootschedule"]);
+            });
+        }
+
+        [Fact]
+        public void ViewSettingsGetShowsTheUnitsAndSetWritesAChange()
+        {
+            unit.Settings["view.namevisible"] = "0,1,0";
+            unit.Settings["view.border"] = "0";
+            unit.Settings["view.initializeview"] = "3,41";
+            unit.Settings["view.fontsize"] = "2";
+            unit.Settings["view.showblack"] = "0";
+            unit.Settings["view.autosequence"] = "4,41,6";
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                Press(main, "tabPage4", "btnVsetGet");
+                Until(ui, () => F<ComboBox>(main, "cmbFontSize").SelectedIndex == 2);
+                Assert.Equal(new[] { 0, 1, 0 }, new[] { "cmbTitleViewSingle", "cmbTitleView2div", "cmbTitleView4div" }.Select(c => F<ComboBox>(main, c).SelectedIndex));
+                Assert.Equal(0, F<ComboBox>(main, "cmbBorderLine").SelectedIndex);
+                Assert.Equal(2, F<ComboBox>(main, "cmbInitializeviewPage").SelectedIndex);
+                Assert.Equal("41", F<ComboBox>(main, "cmbInitializeview").SelectedValue);
+                Assert.Equal(0, F<ComboBox>(main, "cmbShowBlack").SelectedIndex);
+                Assert.Equal("6", F<DataGridView>(main, "dgvAutoSequese")[3, 0].Value);
+
+                F<ComboBox>(main, "cmbBorderLine").SelectedIndex = 1;
+                F<ComboBox>(main, "cmbShowBlack").SelectedIndex = 1;
+                Press(main, "tabPage4", "btnViewSettings");
+                Until(ui, () => unit.Applied == 1);
+                Assert.Equal("1", unit.Settings["view.border"]);
+                Assert.Equal("1", unit.Settings["view.showblack"]);
+                Assert.Equal("2", unit.Settings["view.fontsize"]);
+                Assert.Equal("3,41", unit.Settings["view.initializeview"]);
+                Assert.Equal("4,41,6", unit.Settings["view.autosequence"]);
+            });
+        }
+
+        [Fact]
+        public void AutoSequenceRowsAreAddedInsertedDeletedAndTimedThenWritten()
+        {
+            unit.Settings["view.autosequence"] = "2,41,6,3,41,7";
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                Press(main, "tabPage4", "btnVsetGet");
+                var grid = F<DataGridView>(main, "dgvAutoSequese");
+                Until(ui, () => grid.Rows.Count == 2);
+                Func<string> rows = () => string.Join(" ", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value + "," + r.Cells[2].Value + "," + r.Cells[3].Value));
+
+                Press(main, "tabPage4", "btnAutoSeqAdd");
+                Assert.Equal("01:2,41,6 02:3,41,7 03:1,1,5", rows());
+                grid.CurrentCell = grid[0, 1];
+                Press(main, "tabPage4", "btnAutoInsert");
+                Assert.Equal("01:2,41,6 02:1,1,5 03:3,41,7 04:1,1,5", rows());
+                grid.CurrentCell = grid[0, 0];
+                Press(main, "tabPage4", "btnAutoDelete");
+                Assert.Equal("01:1,1,5 02:3,41,7 03:1,1,5", rows());
+                grid.CurrentCell = grid[0, 2];
+                Press(main, "tabPage4", "btnAutoDelete");
+                Assert.Equal("01:1,1,5 02:3,41,7", rows());
+                grid.CurrentCell = grid[1, 0];
+                ((ComboBox)grid.EditingControl).SelectedValue = "4";
+                grid.EndEdit();
+                Assert.Equal("01:4,1,5 02:3,41,7", rows());
+                F<ComboBox>(main, "cmbAutoSecAll").SelectedValue = "9";
+                Press(main, "tabPage4", "btnAutoSec");
+                Assert.Equal("01:4,1,9 02:3,41,9", rows());
+
+                Press(main, "tabPage4", "btnViewSettings");
+                Until(ui, () => unit.Applied == 1);
+                Assert.Equal("4,1,9,3,41,9", unit.Settings["view.autosequence"]);
             });
         }
     }
