@@ -344,5 +344,94 @@ namespace ICV_400.Tests
                 Assert.Equal("4,1,9,3,41,9", unit.Settings["view.autosequence"]);
             });
         }
+    
+
+        [Fact]
+        public void OtherGetShowsTheUnitsVersionMacAddressesAndName()
+        {
+            unit.Version = "2.10";
+            unit.MacAddress = "02:00:7f:00:00:aa";
+            unit.NtpMacAddress = "02:00:7f:00:00:bb";
+            unit.ModelName = "ICV-400-S1K";
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                Press(main, "tabPage5", "btnOtherGet");
+                Assert.Equal("2.10", F<TextBox>(main, "txbVersion").Text);
+                Assert.Equal("02:00:7f:00:00:aa", F<TextBox>(main, "txbmacaddress").Text);
+                Assert.Equal("02:00:7f:00:00:bb", F<TextBox>(main, "txbntpnwmacaddress").Text);
+                Assert.Equal("ICV-400-S1K", F<TextBox>(main, "txbIcvkishu").Text);
+                Assert.Empty(ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void RebootRunsOnlyWhenConfirmed()
+        {
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                ui.Answer = DialogResult.Cancel;
+                Press(main, "tabPage5", "btnReboot");
+                Ui.Pump(300);
+                Assert.Equal(0, unit.Rebooted);
+                Assert.True(F<Button>(main, "icvSet").Enabled);
+
+                ui.Answer = DialogResult.OK;
+                Press(main, "tabPage5", "btnReboot");
+                Until(ui, () => unit.Rebooted == 1);
+                Assert.Equal(new[] { "再起動します。再起動後は、取得しなおしてください。実行しますか？", "再起動します。再起動後は、取得しなおしてください。実行しますか？" }, ui.Messages);
+                Assert.False(F<Button>(main, "icvSet").Enabled);
+                Assert.False(F<Button>(main, "btnReboot").Enabled);
+            });
+        }
+
+        [Fact]
+        public void ModelCheckRefusesAnS1MAndAnotherDevice()
+        {
+            unit.ModelName = "ICV-400-S1M";
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                // Set first (a fresh window asks whether to write to an address other than the
+                // network tab's), then get, which also leaves Set disabled.
+                Ui.Click(main, "icvSet");
+                Until(ui, () => ui.Messages.Count == 3);
+                Assert.Equal("本ソフトウェアはICV-400-S1Mに使用できません。\nICV-400-S1M以外に接続して下さい。", ui.Messages[2]);
+                Ui.Click(main, "icvGet");
+                Until(ui, () => ui.Messages.Count == 5);
+                Assert.Equal("本ソフトウェアはICV-400-S1Mに使用できません。\nICV-400-S1M以外に接続して下さい。", ui.Messages[4]);
+                Assert.False(F<Button>(main, "icvSet").Enabled);
+
+                unit.ModelName = "NVR-8";
+                Ui.Click(main, "icvGet");
+                Until(ui, () => ui.Messages.Count == 7);
+                Assert.Equal("ICV-400を接続して下さい。", ui.Messages[6]);
+                Assert.DoesNotContain(unit.Requests, r => r.Split(',')[1] != "get" || r.Split(',')[3] != "name");
+                Assert.Equal("カメラ1", F<DataGridView>(main, "dgvCameraSettings")[5, 0].Value);
+            });
+        }
+
+        [Fact]
+        public void AnEmptyOrMalformedUnitAddressGetsTheCodesMessage()
+        {
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                var ip = F<TextBox>(main, "txbIP");
+                ip.Focus();
+                ip.Text = "127.0.0.256";
+                F<TextBox>(main, "txbDefaultGateWay").Parent.Parent.Focus();
+                F<Button>(main, "icvGet").Focus();
+                Ui.Pump(200);
+                Assert.Equal("IPアドレスを正しく設定して下さい。", ui.Messages.Single());
+
+                ip.Text = "";
+                Ui.Click(main, "icvGet");
+                Until(ui, () => ui.Messages.Count == 3);
+                Assert.Equal("ICV-400のIPアドレスが合っているか確認して下さい。\nICV-400の電源が入っているか確認して下さい。\nケーブルの接続を確認して下さい。", ui.Messages[2]);
+                Assert.Empty(unit.Requests);
+            });
+        }
     }
 }
