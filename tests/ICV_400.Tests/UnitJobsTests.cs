@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Stubs;
 using Xunit;
@@ -87,6 +86,7 @@ namespace ICV_400.Tests
             unit.Settings["view.border"] = "0";
             unit.Settings["view.autosequence"] = "2,4,7,3,41,9";
             unit.Settings["terminal.holdtime"] = "45";
+            unit.Settings["camera.page.1.2"] = "9";
             Ui.Run(ui =>
             {
                 var main = Open();
@@ -101,6 +101,9 @@ namespace ICV_400.Tests
                 Assert.Equal("1.5", cameras[17, 2].Value);
                 Assert.Equal("guard", cameras[18, 2].Value);
                 Assert.Equal("カメラ4", cameras[5, 3].Value);
+                var page1 = F<DataGridView>(main, "dgvAddCamera");
+                Assert.Equal(new[] { "01", "09", "03", "04" }, page1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+                Assert.Equal("カメラ9", page1[5, 1].Value);
                 Assert.Equal("127.0.0.53", F<TextBox>(main, "txbDNSServer").Text);
                 Assert.Equal("127.0.0.123", F<TextBox>(main, "txbNTPServerName").Text);
                 Tab(main, "tabPage3");
