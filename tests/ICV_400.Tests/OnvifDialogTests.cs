@@ -118,8 +118,8 @@ namespace ICV_400.Tests
                 Assert.Contains("GetProfiles", camera.Calls);
                 var grid = main.dgvCameraSettings;
                 Assert.Equal(new object[] { "StubVendor", "STUB-CAM-100", "自動", "640x360(SubStream)", "640x360(SubStream)",
-                    "rtsp://127.0.0.1:554/Profile_2/unicast", "rtsp://127.0.0.1:554/Profile_2/unicast", "ONVIF", camera.DeviceServiceUrl },
-                    new[] { 3, 4, 7, 8, 9, 10, 11, 14, 20 }.Select(c => grid[c, 0].Value));
+                    "rtsp://127.0.0.1:554/Profile_2/unicast", "rtsp://127.0.0.1:554/Profile_2/unicast", "H264", "H264", "ONVIF", camera.DeviceServiceUrl },
+                    new[] { 3, 4, 7, 8, 9, 10, 11, 12, 13, 14, 20 }.Select(c => grid[c, 0].Value));
             });
         }
 
