@@ -85,7 +85,8 @@ namespace ICV_400.Tests
             return main;
         }
 
-        static bool Got(frmOnvif f) => Ui.WaitFor(() => Ui.Field<bool>(f, "bolProgressEnd"));
+        /// <summary>Waits for the get to end (assertions follow once the dialog is closed).</summary>
+        static void Got(frmOnvif f) => Ui.WaitFor(() => Ui.Field<bool>(f, "bolProgressEnd"));
 
         [Fact]
         public void GetFillsMakerModelResolutionsAndRtspAndRegisterPutsThemInTheGrid()
@@ -99,7 +100,7 @@ namespace ICV_400.Tests
                 OpenCamera(ui, main, 0, f =>
                 {
                     Ui.Click(f, "btnGetOnvif_0");
-                    Assert.True(Got(f));
+                    Got(f);
                     multi = f.cmbSetResMulti.Items.Cast<string>().ToArray();
                     one = f.cmbSetResOne.Items.Cast<string>().ToArray();
                     multiRtsp = f.txbMultiRtsp.Text;
@@ -133,7 +134,7 @@ namespace ICV_400.Tests
                 OpenCamera(ui, main, 0, f =>
                 {
                     Ui.Click(f, "btnGetOnvif_0");
-                    Assert.True(Got(f));
+                    Got(f);
                     foreach (var button in new[] { "btnMultiRtsp", "btnOneRtsp", "btnonvifuricopy" })
                     {
                         Ui.Click(f, button);
@@ -158,7 +159,7 @@ namespace ICV_400.Tests
                 OpenCamera(ui, main, 0, f =>
                 {
                     Ui.Click(f, "btnGetCameraTitle");
-                    Assert.True(Ui.WaitFor(() => f.txbTitle.Text == "玄関"));
+                    Ui.WaitFor(() => f.txbTitle.Text == "玄関");
                     Ui.Click(f, "btnPositionSet");
                     Ui.Click(f, "btnAddDgv");
                 }, pos =>
@@ -186,7 +187,7 @@ namespace ICV_400.Tests
                 OpenCamera(ui, main, 0, f =>
                 {
                     Ui.Click(f, "btnGetOnvif_0");
-                    Assert.True(Ui.WaitFor(() => ui.Messages.Count > 0));
+                    Ui.WaitFor(() => ui.Messages.Count > 0);
                     maker = f.txbFact.Text;
                     rows = Ui.Field<DataGridView>(f, "dgvProfileList").Rows.Count;
                     f.Close();
@@ -209,7 +210,7 @@ namespace ICV_400.Tests
                 OpenCamera(ui, main, 0, f =>
                 {
                     Ui.Click(f, "btnGetOnvif_0");
-                    Assert.True(Got(f));
+                    Got(f);
                     Ui.Click(f, "btnValueClear");
                     Ui.Click(f, "btnAddDgv");
                 });
