@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -39,6 +37,7 @@ namespace ONVIF_GETSET
             {
                 a(eeb);
                 C();
+                GetSnapshotAndPresets();
                 // As in L(): with profiles the form is unlocked (m() -> D()), without them only N()'s two.
                 if (egn.Count > 0)
                 {
@@ -233,12 +232,12 @@ namespace ONVIF_GETSET
             egn.Clear();
             //オーディオエンコードのオプション設定
             egm.Clear();
+            AudioEncoderConfigurationOptions ret2 = null;
+            VideoEncoderConfigurationOptions ret1;
 
 
             foreach (Profile profile in efu.Profiles)
             {
-                AudioEncoderConfigurationOptions ret2 = null;
-                VideoEncoderConfigurationOptions ret1;
                 if (profile.AudioEncoderConfiguration == null)
                 {
                     ret2 = null;

@@ -27,7 +27,6 @@ namespace ONVIF_GETSET
         private void dgvProfileList_CellClick(object sender, DataGridViewCellEventArgs e) { }
         private void dgvProfileList_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e) { }
         private void dgvProfileList_KeyDown(object sender, KeyEventArgs e) { }
-        private void dgvPtzPreset_CellClick(object sender, DataGridViewCellEventArgs e) { }
         private void txbLoginUser_TextChanged(object sender, EventArgs e) { }
         private void txbLoginPass_TextChanged(object sender, EventArgs e) { }
         private void txbTitle_KeyPress(object sender, KeyPressEventArgs e) { }
@@ -53,10 +52,7 @@ namespace ONVIF_GETSET
         // Called by frmOnvif.9.
         private int GetCameraNo() => int.Parse(cmbCameraNo.Text);
         private void Err(Exception ex) => CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-        private void ChangeNetPara() { }                       // HonRe(), Hdr()
-        private void Rebootcom(string rec) { }                 // HonRe(): the SystemReboot reply
         private void Reload() { }                              // ReloadView()
-        private void cameraImmidiate() { }                     // pictureBox1_Click
 
         // Called by the bodies moved in from frmOnvif.3/.5 (frmOnvif.Joined.cs).
         private void chkResChange_CheckedChanged(object sender, EventArgs e) { }

@@ -28,13 +28,14 @@ namespace ICV_400.Tests
 
         /// <summary>
         /// Clicks column 0 of the camera grid's row as a mouse click does (current cell, then
-        /// CellClick); act runs on the frmOnvif FrmMain opens, after the timer's tick, and closes it.
+        /// CellClick); act runs on the frmOnvif FrmMain opens, after the timer's tick, and closes it;
+        /// other runs on each dialog frmOnvif opens.
         /// </summary>
-        static void OpenCamera(Ui ui, FrmMain main, int row, Action<frmOnvif> act)
+        static void OpenCamera(Ui ui, FrmMain main, int row, Action<frmOnvif> act, Action<Form> other = null)
         {
             var grid = main.dgvCameraSettings;
             var dialogs = new List<Form>();
-            ui.OnDialog = f => { dialogs.Add(f); if (f is frmOnvif onvif) f.BeginInvoke((Action)(() => act(onvif))); };
+            ui.OnDialog = f => { dialogs.Add(f); f.BeginInvoke((Action)(() => { if (f is frmOnvif onvif) act(onvif); else other(f); })); };
             grid.CurrentCell = grid[0, row];
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) });
@@ -84,7 +85,8 @@ namespace ICV_400.Tests
             return main;
         }
 
-        static bool Got(frmOnvif f) => Ui.WaitFor(() => Ui.Field<bool>(f, "bolProgressEnd"));
+        /// <summary>Waits for the get to end (assertions follow once the dialog is closed).</summary>
+        static void Got(frmOnvif f) => Ui.WaitFor(() => Ui.Field<bool>(f, "bolProgressEnd"));
 
         [Fact]
         public void GetFillsMakerModelResolutionsAndRtspAndRegisterPutsThemInTheGrid()
@@ -98,7 +100,7 @@ namespace ICV_400.Tests
                 OpenCamera(ui, main, 0, f =>
                 {
                     Ui.Click(f, "btnGetOnvif_0");
-                    Assert.True(Got(f));
+                    Got(f);
                     multi = f.cmbSetResMulti.Items.Cast<string>().ToArray();
                     one = f.cmbSetResOne.Items.Cast<string>().ToArray();
                     multiRtsp = f.txbMultiRtsp.Text;
@@ -117,8 +119,105 @@ namespace ICV_400.Tests
                 Assert.Contains("GetProfiles", camera.Calls);
                 var grid = main.dgvCameraSettings;
                 Assert.Equal(new object[] { "StubVendor", "STUB-CAM-100", "自動", "640x360(SubStream)", "640x360(SubStream)",
-                    "rtsp://127.0.0.1:554/Profile_2/unicast", "rtsp://127.0.0.1:554/Profile_2/unicast", "ONVIF", camera.DeviceServiceUrl },
-                    new[] { 3, 4, 7, 8, 9, 10, 11, 14, 20 }.Select(c => grid[c, 0].Value));
+                    "rtsp://127.0.0.1:554/Profile_2/unicast", "rtsp://127.0.0.1:554/Profile_2/unicast", "H264", "H264", "ONVIF", camera.DeviceServiceUrl },
+                    new[] { 3, 4, 7, 8, 9, 10, 11, 12, 13, 14, 20 }.Select(c => grid[c, 0].Value));
+            });
+        }
+
+        [Fact]
+        public void CopyButtonsPutTheRtspAndOnvifUrisOnTheClipboard()
+        {
+            Ui.Run(ui =>
+            {
+                var main = OpenWithCamera("admin123");
+                var copied = new List<string>();
+                OpenCamera(ui, main, 0, f =>
+                {
+                    Ui.Click(f, "btnGetOnvif_0");
+                    Got(f);
+                    foreach (var button in new[] { "btnMultiRtsp", "btnOneRtsp", "btnonvifuricopy" })
+                    {
+                        Ui.Click(f, button);
+                        copied.Add(Clipboard.GetText());
+                    }
+                    f.Close();
+                });
+
+                Assert.Equal(new[] { "rtsp://127.0.0.1:554/Profile_2/unicast", "rtsp://127.0.0.1:554/Profile_1/unicast", camera.DeviceServiceUrl }, copied);
+            });
+        }
+
+        [Fact]
+        public void TitleComesFromTheCameraAndItsPositionGoesToFrmMain()
+        {
+            Ui.Run(ui =>
+            {
+                camera.State.Title = "玄関";
+                var main = OpenWithCamera("admin123");
+                main.listNamePosition[0] = "900,600";
+                string shown = null;
+                OpenCamera(ui, main, 0, f =>
+                {
+                    Ui.Click(f, "btnGetCameraTitle");
+                    Ui.WaitFor(() => f.txbTitle.Text == "玄関");
+                    Ui.Click(f, "btnPositionSet");
+                    Ui.Click(f, "btnAddDgv");
+                }, pos =>
+                {
+                    Ui.Pump(300);
+                    shown = ((frmTitlePos)pos).getText;
+                    Ui.Click(pos, "btnSetTp");
+                });
+
+                Assert.Equal("玄関", shown);
+                Assert.Equal("玄関", main.dgvCameraSettings[5, 0].Value);
+                Assert.Equal("900,585", main.listNamePosition[0]);
+                Assert.Empty(ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void WrongPasswordShowsTheCodesMessageAndFillsNothing()
+        {
+            Ui.Run(ui =>
+            {
+                var main = OpenWithCamera("wrong");
+                string maker = null;
+                int rows = -1;
+                OpenCamera(ui, main, 0, f =>
+                {
+                    Ui.Click(f, "btnGetOnvif_0");
+                    Ui.WaitFor(() => ui.Messages.Count > 0);
+                    maker = f.txbFact.Text;
+                    rows = Ui.Field<DataGridView>(f, "dgvProfileList").Rows.Count;
+                    f.Close();
+                });
+
+                Assert.Equal(new[] { "カメラ本体もしくは、\nネットワーク経路に問題がある可能性があります。" }, ui.Messages);
+                Assert.Equal(1, camera.AuthFailures);
+                Assert.Equal(new[] { "GetSystemDateAndTime", "GetDeviceInformation" }, camera.Calls);
+                Assert.Equal("", maker);
+                Assert.Equal(0, rows);
+            });
+        }
+
+        [Fact]
+        public void ClearPutsBackTheDefaultsAndEmptiesWhatTheCameraGave()
+        {
+            Ui.Run(ui =>
+            {
+                var main = OpenWithCamera("admin123");
+                OpenCamera(ui, main, 0, f =>
+                {
+                    Ui.Click(f, "btnGetOnvif_0");
+                    Got(f);
+                    Ui.Click(f, "btnValueClear");
+                    Ui.Click(f, "btnAddDgv");
+                });
+
+                var grid = main.dgvCameraSettings;
+                Assert.Equal(new object[] { "192.168.1.100", "", "", "カメラ1", "TCP", "", "", "", "", "admin", "admin", "" },
+                    new[] { 2, 3, 4, 5, 6, 8, 9, 10, 11, 17, 18, 20 }.Select(c => grid[c, 0].Value));
             });
         }
     }
