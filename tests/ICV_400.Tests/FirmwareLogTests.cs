@@ -17,8 +17,16 @@ namespace ICV_400.Tests
         static UnitStub StartUnit()
         {
             var unit = new UnitStub { UpdateStepMilliseconds = 200 };
-            unit.Start();
-            unit.StartFtp(21);
+            try
+            {
+                unit.Start();
+                unit.StartFtp(21);
+            }
+            catch
+            {
+                unit.Dispose();
+                throw;
+            }
             return unit;
         }
 
