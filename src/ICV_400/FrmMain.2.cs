@@ -1382,7 +1382,7 @@ namespace ICV_400
                             groupBox17.Visible = true;
                             if (listTimeSettings.Count >= 7)
                             {
-                                dtprbttime.Value = DateTime.Parse(listTimeSettings[6] + ":" + listTimeSettings[7]);
+                                dtprbttime.Text = listTimeSettings[6] + ":" + listTimeSettings[7];
                                 rbtmodecb.SelectedIndex = Convert.ToInt32(listTimeSettings[8]);
                             }
                             else

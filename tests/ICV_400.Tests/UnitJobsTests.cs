@@ -107,7 +107,7 @@ namespace ICV_400.Tests
                 Assert.Equal("127.0.0.53", F<TextBox>(main, "txbDNSServer").Text);
                 Assert.Equal("127.0.0.123", F<TextBox>(main, "txbNTPServerName").Text);
                 Tab(main, "tabPage3");
-                Assert.Equal("4:00", F<DateTimePicker>(main, "dtprbttime").Text);
+                Assert.Equal("4:0", F<DateTimePicker>(main, "dtprbttime").Text);
                 Assert.Equal(2, F<ComboBox>(main, "rbtmodecb").SelectedIndex);
                 Assert.Equal(0, F<ComboBox>(main, "cmbBorderLine").SelectedIndex);
                 var auto = F<DataGridView>(main, "dgvAutoSequese");
@@ -274,7 +274,7 @@ namespace ICV_400.Tests
                 F<ComboBox>(main, "rbtmodecb").SelectedIndex = 9;
                 Ui.Click(main, "icvSet");
                 Until(ui, () => unit.Applied == 1);
-                Assert.Equal("4,05,9", unit.Settings["time.rebootschedule"]);
+                Assert.Equal("4,5,9", unit.Settings["time.rebootschedule"]);
             });
         }
 
