@@ -151,7 +151,6 @@ namespace ICV_400.Tests
                 Assert.Equal("255.255.0.0", F<TextBox>(main, "txbSubnetMask").Text);
             });
         }
-    
 
         [Fact]
         public void NetworkGetShowsTheUnitsAddressesAndSetWritesAChange()
@@ -260,7 +259,6 @@ namespace ICV_400.Tests
                 Assert.Empty(ui.Messages);
             });
         }
-    
 
         [Fact]
         public void RebootScheduleChangedOnTheTimeTabIsWrittenBySetAll()
@@ -347,7 +345,6 @@ namespace ICV_400.Tests
                 Assert.Equal("4,1,9,3,41,9", unit.Settings["view.autosequence"]);
             });
         }
-    
 
         [Fact]
         public void OtherGetShowsTheUnitsVersionMacAddressesAndName()
@@ -424,8 +421,7 @@ namespace ICV_400.Tests
                 var ip = F<TextBox>(main, "txbIP");
                 ip.Focus();
                 ip.Text = "127.0.0.256";
-                F<TextBox>(main, "txbDefaultGateWay").Parent.Parent.Focus();
-                F<Button>(main, "icvGet").Focus();
+                F<Button>(main, "icvGet").Focus(); // leaving the field runs its check
                 Ui.Pump(200);
                 Assert.Equal("IPアドレスを正しく設定して下さい。", ui.Messages.Single());
 
