@@ -13,7 +13,6 @@ namespace ONVIF_GETSET
     public partial class frmOnvif : Form
     {
         // Handlers the designer (frmOnvif.7.cs) wires, with no body anywhere.
-        private void btnGetOnvif_0_Click(object sender, EventArgs e) { }
         private void btnCreateProfile_Click(object sender, EventArgs e) { }
         private void btnUpdateProfile_Click(object sender, EventArgs e) { }
         private void BtnCancelConf_Click(object sender, EventArgs e) { }
@@ -32,7 +31,6 @@ namespace ONVIF_GETSET
         private void dgvProfileList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e) { }
         private void dgvProfileList_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e) { }
         private void dgvProfileList_KeyDown(object sender, KeyEventArgs e) { }
-        private void dgvPtzPreset_CellClick(object sender, DataGridViewCellEventArgs e) { }
         private void txbLoginUser_TextChanged(object sender, EventArgs e) { }
         private void txbLoginPass_TextChanged(object sender, EventArgs e) { }
         private void txbTitle_KeyPress(object sender, KeyPressEventArgs e) { }
@@ -52,11 +50,9 @@ namespace ONVIF_GETSET
         private void A(int mode) { }                           // ah(), ai()
         private void A(object sender, DataGridViewCellMouseEventArgs e) => dgvProfileList_CellMouseDown(sender, e); // ac(): the profile row click
         private void a() { }                                   // L(), P(): camera search that fills efh and sets efi to "完了"
-        private void a(object eeb) { }                         // L(), P(): capabilities
         private void SetScheduledDelay(object eeb) { }         // btnGetSettings_Click
         private void b() { }                                   // k(), o()
         private void c() { }                                   // w()
-        private void C() { }                                   // L(), P(), btnGetSettings_Click: read the profiles
         private void d() { }                                   // before each change and search
         private void D() { }                                   // after each change and search
         private void e(object sender, EventArgs e) { }         // after each set
@@ -69,10 +65,7 @@ namespace ONVIF_GETSET
         // Called by frmOnvif.9.
         private int GetCameraNo() => int.Parse(cmbCameraNo.Text);
         private void Err(Exception ex) => CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-        private void ChangeNetPara() { }                       // HonRe(), Hdr()
-        private void Rebootcom(string rec) { }                 // HonRe(): the SystemReboot reply
         private void Reload() { }                              // ReloadView()
-        private void cameraImmidiate() { }                     // pictureBox1_Click
 
         // Called by the bodies moved in from frmOnvif.3/.5 (frmOnvif.Joined.cs).
         private void chkResChange_CheckedChanged(object sender, EventArgs e) { }
