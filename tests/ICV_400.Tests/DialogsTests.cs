@@ -9,14 +9,6 @@ namespace ICV_400.Tests
     /// <summary>The dialogs FrmMain opens, through its buttons, on the 16-camera model the program starts.</summary>
     public class DialogsTests
     {
-        static FrmMain Open()
-        {
-            var main = new FrmMain(16);
-            main.Show();
-            Ui.Pump(200);
-            return main;
-        }
-
         /// <summary>
         /// Raises the button's Click as a press does (the button's tab need not be shown: the alarm
         /// tab appears only after a get from an ICV-400-S1/S1K, and that get enables btnNTPNW).
@@ -28,8 +20,7 @@ namespace ICV_400.Tests
         {
             var dialogs = new List<Form>();
             ui.OnDialog = f => { dialogs.Add(f); f.BeginInvoke((Action)(() => act(f))); };
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Ui.Field<Button>(main, button), new object[] { EventArgs.Empty });
+            Ui.Raise(Ui.Field<Button>(main, button), "OnClick", EventArgs.Empty);
             foreach (Form f in dialogs) f.Dispose();
         }
 
@@ -38,7 +29,7 @@ namespace ICV_400.Tests
         {
             Ui.Run(ui =>
             {
-                var main = Open();
+                var main = Ui.OpenMain();
                 bool dup = false;
                 Press(ui, main, "btnDivisionFrm", f =>
                 {
@@ -66,7 +57,7 @@ namespace ICV_400.Tests
         {
             Ui.Run(ui =>
             {
-                var main = Open();
+                var main = Ui.OpenMain();
                 string ipAfterRefusal = null;
                 Press(ui, main, "btnNTPNW", f =>
                 {
@@ -90,7 +81,7 @@ namespace ICV_400.Tests
         {
             Ui.Run(ui =>
             {
-                var main = Open();
+                var main = Ui.OpenMain();
                 Press(ui, main, "btnAlarmInputFrm", f =>
                 {
                     Ui.Field<ComboBox>(f, "cmbAlarmCam3").Text = "5";

@@ -32,9 +32,7 @@ namespace ICV_400.Tests
 
         static FrmMain Open()
         {
-            var main = new FrmMain(16);
-            main.Show();
-            Ui.Pump(200);
+            var main = Ui.OpenMain();
             Ui.Field<TextBox>(main, "txbIP").Text = "127.0.0.1";
             return main;
         }
@@ -45,8 +43,7 @@ namespace ICV_400.Tests
         /// </summary>
         static void Press(FrmMain main, string button)
         {
-            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(Ui.Field<Button>(main, button), new object[] { System.EventArgs.Empty });
+            Ui.Raise(Ui.Field<Button>(main, button), "OnClick", System.EventArgs.Empty);
         }
 
         /// <summary>The CommonDialog (file or folder dialog) whose form Mono shows, else null.</summary>

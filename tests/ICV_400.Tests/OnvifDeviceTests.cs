@@ -22,14 +22,6 @@ namespace ICV_400.Tests
 
         public void Dispose() { camera.Dispose(); }
 
-        static FrmMain Open()
-        {
-            var main = new FrmMain(16);
-            main.Show();
-            Ui.Pump(200);
-            return main;
-        }
-
         /// <summary>
         /// Writes the stand-in into camera 1's row (address with its port, ONVIF URL, user and
         /// password), clicks the row's column 0 as FrmMain's grid does, runs act on frmOnvif after
@@ -62,20 +54,14 @@ namespace ICV_400.Tests
         }
 
         /// <summary>Raises the button's Click as a press does (its tab page need not be shown).</summary>
-        static void Press(frmOnvif f, string button) => Raise(Ui.Field<Button>(f, button), "OnClick", EventArgs.Empty);
-
-        /// <summary>Raises a control's own event as the mouse does, so the handlers the designer wired run.</summary>
-        static void Raise(Control c, string on, EventArgs e)
-        {
-            c.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
-        }
+        static void Press(frmOnvif f, string button) => Ui.Raise(Ui.Field<Button>(f, button), "OnClick", EventArgs.Empty);
 
         [Fact]
         public void PtzMovesWhileHeldStopsOnReleaseAndGoesToTheClickedPreset()
         {
             Ui.Run(ui =>
             {
-                var main = Open();
+                var main = Ui.OpenMain();
                 string[] presets = null;
                 float held = 0, released = 0;
                 OnCamera(ui, main, f =>
@@ -85,15 +71,15 @@ namespace ICV_400.Tests
                     Assert.True(Ui.WaitFor(() => Ui.Field<bool>(f, "bolProgressEnd") && grid.Rows.Count > 0));
                     presets = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + ":" + r.Cells[2].Value).ToArray();
                     var right = Ui.Field<Button>(f, "btnOnvifPTZ_Right");
-                    Raise(right, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Ui.Raise(right, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                     Assert.True(Ui.WaitFor(() => camera.State.Ptz.ContinuousMoveCount == 1));
                     Ui.Pump(300);
-                    Raise(right, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Ui.Raise(right, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                     Assert.True(Ui.WaitFor(() => camera.State.Ptz.StopCount == 1));
                     lock (camera.SyncRoot) { camera.State.Ptz.Settle(); held = camera.State.Ptz.Pan; }
                     Ui.Pump(300);
                     lock (camera.SyncRoot) { camera.State.Ptz.Settle(); released = camera.State.Ptz.Pan; }
-                    Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(0, 1));
+                    Ui.Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(0, 1));
                     Assert.True(Ui.WaitFor(() => camera.State.Ptz.GotoPresetCount == 1));
                 });
 
@@ -114,7 +100,7 @@ namespace ICV_400.Tests
                 unit.Start();
                 Ui.Run(ui =>
                 {
-                    var main = Open();
+                    var main = Ui.OpenMain();
                     main.txbIP.Text = unit.Address;
                     ui.Answer = DialogResult.Yes;
                     TimeSpan afterPc = TimeSpan.MaxValue;
@@ -159,7 +145,7 @@ namespace ICV_400.Tests
                 unit.Start();
                 Ui.Run(ui =>
                 {
-                    var main = Open();
+                    var main = Ui.OpenMain();
                     main.txbIP.Text = unit.Address;
                     OnCamera(ui, main, f =>
                     {
@@ -200,7 +186,7 @@ namespace ICV_400.Tests
             }
             Ui.Run(ui =>
             {
-                var main = Open();
+                var main = Ui.OpenMain();
                 string title = null;
                 OnCamera(ui, main, f =>
                 {

@@ -18,14 +18,6 @@ namespace ICV_400.Tests
 
         public void Dispose() { camera.Dispose(); }
 
-        static FrmMain Open()
-        {
-            var main = new FrmMain(16);
-            main.Show();
-            Ui.Pump(200);
-            return main;
-        }
-
         /// <summary>
         /// Clicks column 0 of the camera grid's row as a mouse click does (current cell, then
         /// CellClick); act runs on the frmOnvif FrmMain opens, after the timer's tick, and closes it;
@@ -47,7 +39,7 @@ namespace ICV_400.Tests
         {
             Ui.Run(ui =>
             {
-                var main = Open();
+                var main = Ui.OpenMain();
                 var grid = main.dgvCameraSettings;
                 grid[2, 2].Value = "127.0.0.1:8080";
                 grid[20, 2].Value = "http://127.0.0.1:8080/onvif/device_service";
@@ -76,7 +68,7 @@ namespace ICV_400.Tests
         /// <summary>The camera grid's row 0 names the stand-in: its address with the port, its user and password, its device_service URL.</summary>
         FrmMain OpenWithCamera(string password)
         {
-            var main = Open();
+            var main = Ui.OpenMain();
             var grid = main.dgvCameraSettings;
             grid[2, 0].Value = "127.0.0.1:" + camera.Port;
             grid[17, 0].Value = "admin";

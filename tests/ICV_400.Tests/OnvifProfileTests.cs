@@ -27,9 +27,7 @@ namespace ICV_400.Tests
         /// </summary>
         void OpenCamera(Ui ui, Action<frmOnvif> act)
         {
-            var main = new FrmMain(16);
-            main.Show();
-            Ui.Pump(200);
+            var main = Ui.OpenMain();
             var grid = main.dgvCameraSettings;
             grid[2, 0].Value = "127.0.0.1:" + camera.Port;
             grid[18, 0].Value = "admin123";

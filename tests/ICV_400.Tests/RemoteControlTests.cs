@@ -27,17 +27,11 @@ namespace ICV_400.Tests
 
         static Button Connect(frmRemoteControl remote) => Ui.Field<Button>(remote, "btnConnect");
 
-        /// <summary>Raises a control's own event as the mouse or keyboard does, so the handlers the designer wired run.</summary>
-        static void Raise(Control c, string on, EventArgs e)
-        {
-            c.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
-        }
-
-        static void Click(frmRemoteControl remote, string label) => Raise(Ui.Field<Label>(remote, label), "OnClick", EventArgs.Empty);
-        static void Down(frmRemoteControl remote, string label) => Raise(Ui.Field<Label>(remote, label), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-        static void Up(frmRemoteControl remote, string label) => Raise(Ui.Field<Label>(remote, label), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-        static void KeyDown(frmRemoteControl remote, Keys key) => Raise(remote, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(key));
-        static void KeyUp(frmRemoteControl remote, Keys key) => Raise(remote, "OnKeyUp", new KeyEventArgs(key));
+        static void Click(frmRemoteControl remote, string label) => Ui.Raise(Ui.Field<Label>(remote, label), "OnClick", EventArgs.Empty);
+        static void Down(frmRemoteControl remote, string label) => Ui.Raise(Ui.Field<Label>(remote, label), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        static void Up(frmRemoteControl remote, string label) => Ui.Raise(Ui.Field<Label>(remote, label), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        static void KeyDown(frmRemoteControl remote, Keys key) => Ui.Raise(remote, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(key));
+        static void KeyUp(frmRemoteControl remote, Keys key) => Ui.Raise(remote, "OnKeyUp", new KeyEventArgs(key));
 
         static string[] Frames(UnitStub unit, int count)
         {

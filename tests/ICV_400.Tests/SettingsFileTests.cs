@@ -16,13 +16,6 @@ namespace ICV_400.Tests
         const string SaveAsk = "設定ファイルを新規保存します。\nよろしいですか？";
         const string WrongPassword = "パスワードが違います。";
 
-        static FrmMain Open()
-        {
-            var main = new FrmMain(16);
-            main.Show();
-            return main;
-        }
-
         /// <summary>Clicks a button of the last tab ("その他", the settings files), showing the tab first as a button clicks only when shown.</summary>
         static void Press(FrmMain main, string button)
         {
@@ -120,7 +113,7 @@ namespace ICV_400.Tests
         {
             Ui.Run(ui =>
             {
-                var main = Open();
+                var main = Ui.OpenMain();
                 Save(main, "site1", "pw");
 
                 Assert.Equal(new[] { SaveAsk }, ui.Messages);
@@ -141,7 +134,7 @@ namespace ICV_400.Tests
         {
             Ui.Run(ui =>
             {
-                var main = Open();
+                var main = Ui.OpenMain();
                 Change(main);
                 Save(main, "site1", "pw");
                 ClickFile(main, 0, "site1");
@@ -167,7 +160,7 @@ namespace ICV_400.Tests
         {
             Ui.Run(ui =>
             {
-                var main = Open();
+                var main = Ui.OpenMain();
                 Save(main, "site1", "pw");
                 Change(main);
                 ClickFile(main, 1, "site1");
@@ -186,7 +179,7 @@ namespace ICV_400.Tests
         {
             Ui.Run(ui =>
             {
-                var main = Open();
+                var main = Ui.OpenMain();
                 Save(main, "site1", "pw");
                 Save(main, "site2", "pw");
                 ClickFile(main, 2, "site1");
@@ -202,7 +195,7 @@ namespace ICV_400.Tests
         {
             Ui.Run(ui =>
             {
-                var main = Open();
+                var main = Ui.OpenMain();
                 Save(main, "site1", "pw");
                 byte[] file = File.ReadAllBytes(Path.Combine("Settings4", "site1.config"));
                 Change(main);
@@ -225,7 +218,7 @@ namespace ICV_400.Tests
         {
             Ui.Run(ui =>
             {
-                var main = Open();
+                var main = Ui.OpenMain();
                 var start = Snapshot(main);
                 Change(main);
                 Ui.Field<TextBox>(main, "txbipAddress").Text = "10.1.2.3";
@@ -243,12 +236,12 @@ namespace ICV_400.Tests
         {
             Ui.Run(ui =>
             {
-                var main = Open();
+                var main = Ui.OpenMain();
                 main.txbIP.Text = "127.0.0.1";
                 main.Close();
                 Assert.True(File.Exists("app.config"));
 
-                var next = Open();
+                var next = Ui.OpenMain();
                 Assert.Equal("127.0.0.1", next.txbIP.Text);
             });
         }

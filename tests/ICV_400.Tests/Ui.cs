@@ -79,6 +79,21 @@ namespace ICV_400.Tests
             WaitFor(() => false, milliseconds);
         }
 
+        /// <summary>The main window as the program opens it (16 cameras), shown.</summary>
+        public static FrmMain OpenMain()
+        {
+            var main = new FrmMain(16);
+            main.Show();
+            Pump(200);
+            return main;
+        }
+
+        /// <summary>Raises a control's own event (OnClick, OnMouseDown, ...) as the mouse or keyboard does, so the handlers the designer wired run.</summary>
+        public static void Raise(Control c, string on, EventArgs e)
+        {
+            c.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+        }
+
         public static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);

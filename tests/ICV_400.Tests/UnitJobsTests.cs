@@ -27,9 +27,7 @@ namespace ICV_400.Tests
 
         static FrmMain Open()
         {
-            var main = new FrmMain(16);
-            main.Show();
-            Ui.Pump(200);
+            var main = Ui.OpenMain();
             Ui.Field<TextBox>(main, "txbIP").Text = "127.0.0.1";
             return main;
         }
