@@ -34,6 +34,9 @@ namespace ICV_400
             // Clear and re-add only the visible pages, walking the array in its original order.
             // This way a page that is shown again goes back to its old place, not to the end.
             this._tabControl.SuspendLayout();
+            // The focus leaves the pages first: with it on a removed page, Mono's TabControl moves
+            // it while its selected index still points past the remaining pages, and throws.
+            this._tabControl.Focus();
             this._tabControl.TabPages.Clear();
 
             for (int i = 0; i < this._tabPageInfos.Length; i++)

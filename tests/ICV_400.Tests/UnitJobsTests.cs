@@ -364,6 +364,20 @@ namespace ICV_400.Tests
         }
 
         [Fact]
+        public void TheAlarmTabIsShownWhileTheFocusIsOnTheLastTab()
+        {
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                Tab(main, "tabPage5");
+                F<Button>(main, "btnOtherGet").Focus();
+                Ui.Click(main, "btnOtherGet");
+                Assert.Contains(F<TabPage>(main, "tabPage6"), F<TabControl>(main, "wizardTabControl1").TabPages.Cast<TabPage>());
+                Assert.Equal("ICV-400-S1", F<TextBox>(main, "txbIcvkishu").Text);
+            });
+        }
+
+        [Fact]
         public void RebootRunsOnlyWhenConfirmed()
         {
             Ui.Run(ui =>
