@@ -624,6 +624,29 @@ namespace ICV_400
             }
         }
 
+        /// <summary>The keys controlForm_PreviewKeyDown acts on, alone or in a pair.</summary>
+        private static readonly Keys[] remoteKeys = {
+            Keys.A, Keys.S, Keys.D, Keys.F, Keys.Space, Keys.D0, Keys.D1, Keys.D2, Keys.D3, Keys.D4,
+            Keys.Return, Keys.F1, Keys.Escape, Keys.Home, Keys.Left, Keys.Right, Keys.Up, Keys.Down,
+            Keys.Insert, Keys.Delete, Keys.Prior, Keys.Next, Keys.OemPipe, Keys.Back, Keys.Oemcomma,
+            Keys.OemPeriod, Keys.OemQuestion, Keys.OemBackslash, Keys.ControlKey
+        };
+
+        /// <summary>
+        /// Mono ignores `ActiveControl = null`, so the focus stays on the button that was clicked
+        /// and the form's PreviewKeyDown never fires. While a button holds the focus, the keys
+        /// the remote maps go to controlForm_PreviewKeyDown here, before the button can use them.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (ActiveControl is Button && remoteKeys.Contains(keyData & Keys.KeyCode))
+            {
+                controlForm_PreviewKeyDown(this, new PreviewKeyDownEventArgs(keyData));
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         /// <summary>
         /// Fires before the focused control handles the key, since the form has KeyPreview set.
         /// Held keys repeat this event, so keycnt blocks further sends until KeyUp clears it.

@@ -30,8 +30,19 @@ namespace ICV_400.Tests
         static void Click(frmRemoteControl remote, string label) => Ui.Raise(Ui.Field<Label>(remote, label), "OnClick", EventArgs.Empty);
         static void Down(frmRemoteControl remote, string label) => Ui.Raise(Ui.Field<Label>(remote, label), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
         static void Up(frmRemoteControl remote, string label) => Ui.Raise(Ui.Field<Label>(remote, label), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-        static void KeyDown(frmRemoteControl remote, Keys key) => Ui.Raise(remote, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(key));
-        static void KeyUp(frmRemoteControl remote, Keys key) => Ui.Raise(remote, "OnKeyUp", new KeyEventArgs(key));
+        /// <summary>
+        /// A key message as the message loop hands it on: pre-processing by the focused control
+        /// and its form first, then, unless that used it, the focused control's window procedure.
+        /// </summary>
+        static void Key(frmRemoteControl remote, int message, Keys key)
+        {
+            var focused = remote.ActiveControl;
+            var m = Message.Create(focused.Handle, message, (IntPtr)(int)key, IntPtr.Zero);
+            if (focused.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(focused, new object[] { m });
+        }
+        static void KeyDown(frmRemoteControl remote, Keys key) => Key(remote, 0x100, key);
+        static void KeyUp(frmRemoteControl remote, Keys key) => Key(remote, 0x101, key);
 
         static string[] Frames(UnitStub unit, int count)
         {
@@ -133,7 +144,9 @@ namespace ICV_400.Tests
                 Ui.Run(ui =>
                 {
                     var remote = OpenRemote(unit);
-                    KeyDown(remote, Keys.S); KeyUp(remote, Keys.S);
+                    // The preset button keeps the focus after its click; the keys go to the remote, not to it.
+                    Ui.Field<Button>(remote, "btnPtzMove").Focus();
+                    KeyDown(remote, Keys.S); KeyDown(remote, Keys.S); KeyUp(remote, Keys.S);
                     KeyDown(remote, Keys.Right); KeyDown(remote, Keys.Up);
                     KeyUp(remote, Keys.Up); KeyUp(remote, Keys.Right);
                     KeyDown(remote, Keys.ControlKey); KeyDown(remote, Keys.Left);
