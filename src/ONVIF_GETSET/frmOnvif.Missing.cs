@@ -13,7 +13,6 @@ namespace ONVIF_GETSET
     public partial class frmOnvif : Form
     {
         // Handlers the designer (frmOnvif.7.cs) wires, with no body anywhere.
-        private void BtnCancelConf_Click(object sender, EventArgs e) { }
         private void btnsdoff_Click(object sender, EventArgs e) { }
         private void btnOnvifPTZ_Right_Click(object sender, EventArgs e) { }
         private void btnOnvifPTZ_UP_Click(object sender, EventArgs e) { }

@@ -701,6 +701,7 @@ namespace ONVIF_GETSET
                     CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 }));
+                D();
             }
         }
 
@@ -710,7 +711,8 @@ namespace ONVIF_GETSET
         /// A profile row chosen (also ac()'s synthetic right click after each read): eha is its
         /// profile; the lists of the create/update group are filled (y()) and every list is set to
         /// the configurations the profile holds ("なし" for none); the encoder and audio settings
-        /// follow (cmbChangeEncToken_SelectedIndexChanged, BE()).
+        /// follow (cmbChangeEncToken_SelectedIndexChanged, BE(); for a profile without audio encoder
+        /// the encoding list is emptied, which btnpfAudioset_Click reads as "なし").
         /// </summary>
         private void dgvProfileList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
@@ -739,6 +741,24 @@ namespace ONVIF_GETSET
             SelectWithNone(enn, audioSource);
             SelectWithNone(enm, audioEncoder);
             if (profile.AudioEncoderConfiguration != null)
+            {
+                BE();
+            }
+            else
+            {
+                enh.DataSource = null;
+                enh.Items.Clear();
+            }
+        }
+
+        /// <summary>
+        /// キャンセル of the video and audio settings groups: the edits are dropped and the chosen
+        /// profile's encoder and audio settings are shown again as read, as its row click shows them.
+        /// </summary>
+        private void BtnCancelConf_Click(object sender, EventArgs e)
+        {
+            cmbChangeEncToken_SelectedIndexChanged(ejb, EventArgs.Empty);
+            if (efu.Profiles[eha].AudioEncoderConfiguration != null)
             {
                 BE();
             }

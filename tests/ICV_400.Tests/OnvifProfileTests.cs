@@ -165,6 +165,51 @@ namespace ICV_400.Tests
         }
 
         [Fact]
+        public void CancelShowsAgainTheSettingsTheCameraHolds()
+        {
+            Ui.Run(ui => OpenCamera(ui, f =>
+            {
+                Get(f);
+                Page(f, 0);
+                Row(f, 0);
+                C<NumericUpDown>(f, "numericBitrate").Value = 777;
+                Ui.Click(f, "BtnCancelConf");
+                Page(f, 1);
+                C<ComboBox>(f, "cmbAudioEncoding").SelectedItem = AudioEncoding.AAC;
+                C<ComboBox>(f, "cmbAudioBitRate").SelectedItem = 128;
+                Ui.Click(f, "button6");
+                Assert.Equal(new object[] { 4096m, AudioEncoding.G711, 64 }, new object[] { C<NumericUpDown>(f, "numericBitrate").Value,
+                    C<ComboBox>(f, "cmbAudioEncoding").SelectedItem, C<ComboBox>(f, "cmbAudioBitRate").SelectedItem });
+            }));
+        }
+
+        [Fact]
+        public void AudioSetWithoutAudioEncoderSaysSoAndAFailedSetLeavesTheTabUsable()
+        {
+            Ui.Run(ui =>
+            {
+                OpenCamera(ui, f =>
+                {
+                    Get(f);
+                    Page(f, 1);
+                    Row(f, 0);
+                    Row(f, 2);
+                    Ui.Click(f, "btnpfAudioset");
+                    Assert.True(Ui.WaitFor(() => ui.Messages.Count == 1 && C<bool>(f, "bolProgressEnd")));
+                    Ui.Pump(1000);
+                    Assert.True(C<Button>(f, "btnPfSet").Enabled);
+
+                    // A set that fails (the camera gone) also leaves the tab usable.
+                    camera.Stop();
+                    Row(f, 0);
+                    Ui.Click(f, "btnpfAudioset");
+                    Assert.True(Ui.WaitFor(() => ui.Messages.Count == 3 && C<Button>(f, "btnPfSet").Enabled));
+                });
+                Assert.Equal("AudioEncoderが[なし]の場合は設定できません。", ui.Messages[0]);
+            });
+        }
+
+        [Fact]
         public void ProfilesAreCreatedUpdatedAndDeletedOnTheCameraAndAFixedOneIsKept()
         {
             Ui.Run(ui =>
