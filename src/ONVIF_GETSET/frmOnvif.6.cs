@@ -487,6 +487,7 @@ namespace ONVIF_GETSET {
                             }
                             if (!eea.Contains(vendorModel)) {
                                 this.Invoke(new Action(() => {
+                                    eou.Rows.Add("", ipAddress, modelName);
                                 }));
                             }
                             // Added even when already present, so eea can hold duplicates. The
