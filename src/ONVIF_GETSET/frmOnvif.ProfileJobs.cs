@@ -711,8 +711,7 @@ namespace ONVIF_GETSET
         /// A profile row chosen (also ac()'s synthetic right click after each read): eha is its
         /// profile; the lists of the create/update group are filled (y()) and every list is set to
         /// the configurations the profile holds ("なし" for none); the encoder and audio settings
-        /// follow (cmbChangeEncToken_SelectedIndexChanged, BE(); for a profile without audio encoder
-        /// the encoding list is emptied, which btnpfAudioset_Click reads as "なし").
+        /// follow (BtnCancelConf_Click).
         /// </summary>
         private void dgvProfileList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
@@ -737,23 +736,16 @@ namespace ONVIF_GETSET
             SelectWithNone(elp, IndexOfToken(ego.Item6?.Configurations?.Select(c => c.token), profile.MetadataConfiguration?.token));
             emg.SelectedIndex = videoSource < emg.Items.Count ? videoSource : -1;
             ejb.SelectedIndex = videoEncoder < ejb.Items.Count ? videoEncoder : -1;
-            cmbChangeEncToken_SelectedIndexChanged(ejb, EventArgs.Empty);
             SelectWithNone(enn, audioSource);
             SelectWithNone(enm, audioEncoder);
-            if (profile.AudioEncoderConfiguration != null)
-            {
-                BE();
-            }
-            else
-            {
-                enh.DataSource = null;
-                enh.Items.Clear();
-            }
+            BtnCancelConf_Click(sender, e);
         }
 
         /// <summary>
-        /// キャンセル of the video and audio settings groups: the edits are dropped and the chosen
-        /// profile's encoder and audio settings are shown again as read, as its row click shows them.
+        /// キャンセル of the video and audio settings groups, and the end of a profile row click:
+        /// the edits are dropped and the chosen profile's encoder and audio settings are shown as
+        /// read (for a profile without audio encoder the encoding list is emptied, which
+        /// btnpfAudioset_Click reads as "なし").
         /// </summary>
         private void BtnCancelConf_Click(object sender, EventArgs e)
         {
@@ -761,6 +753,11 @@ namespace ONVIF_GETSET
             if (efu.Profiles[eha].AudioEncoderConfiguration != null)
             {
                 BE();
+            }
+            else
+            {
+                enh.DataSource = null;
+                enh.Items.Clear();
             }
         }
 
