@@ -122,7 +122,7 @@ namespace ONVIF_GETSET
 
         /// <summary>
         /// Deletes the profile of the grid's current row, with no confirmation prompt (joined
-        /// with frmOnvif.11 deleteBtn_Click, which held the DeleteProfile call).
+        /// with lines adapted from frmOnvif.11 deleteBtn_Click, which held the DeleteProfile call).
         /// </summary>
         private void btnDeleteProfile_Click(object sender, EventArgs e)
         {

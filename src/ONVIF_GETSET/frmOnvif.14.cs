@@ -154,6 +154,10 @@ namespace ONVIF_GETSET
             });
         }
 
+        /// <summary>
+        /// Writes codec, bitrate, sample rate and multicast from the controls into the selected
+        /// audio encoder configuration, then sends it to the camera.
+        /// </summary>
         private async void grpAudioSourceSetting_Enter(object sender, EventArgs e)
         {
             this.btnAudioSourceSet.Visible = true;
@@ -161,6 +165,126 @@ namespace ONVIF_GETSET
 
             await Task.Run(() =>
             {
+                try
+                {
+                    if (bolEditRowPending)
+                    {
+                        bolEditRowPending = false;
+                        this.Invoke((Action)(() => editCellsIndex = this.dgwList.CurrentCell.RowIndex));
+                    }
+                    PrepareConnection();
+
+                    try
+                    {
+                        bolBreakFlag = false;
+                        onvifConnector = new OnvifConnector();
+                        onvifBinding = onvifConnector.CreateBinding();
+                        deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, strUserName, strPassword, onvifBinding);
+                        deviceDateTime = deviceClient.GetSystemDateAndTime();
+                        onvifConnector.SetCameraDateTime(deviceDateTime);
+                        deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, strUserName, strPassword, onvifBinding);
+                    }
+                    catch (Exception)
+                    {
+                        bolBreakFlag = true;
+                        ErrorMessage();
+                    }
+                    if (!bolBreakFlag)
+                    {
+                        // Media用通信バインディング、エンドポイント
+                        mediaClient = onvifConnector.CreateMediaClient(strUserName, strPassword, onvifBinding, mediaXAddr);
+                    }
+
+
+                    //プロファイル番号を変換
+                    int iPrfNo = 0;
+                    // Looks up the position of the "なし" entry so the code can tell whether the
+                    // list begins with a none item.
+                    int noneIndex = (int)this.Invoke((Func<int>)(() => this.cmbAudioEncoderConfigName.FindStringExact("なし")));
+                    if (noneIndex == 0)
+                    {
+                        this.Invoke((Action)(() => iPrfNo = this.cmbAudioEncoderConfigName.SelectedIndex - 1));
+                    }
+                    else
+                    {
+                        this.Invoke((Action)(() => iPrfNo = this.cmbAudioEncoderConfigName.SelectedIndex));
+                    }
+                    // This line runs unconditionally and replaces the result of the branch above,
+                    // so iPrfNo is always SelectedIndex - 1. For example, SelectedIndex 2 gives
+                    // Configurations[1].
+                    this.Invoke((Action)(() => iPrfNo = this.cmbAudioEncoderConfigName.SelectedIndex - 1));
+
+                    // G711 is the default, so any encoding name not matched below is sent as G711.
+                    ZENLAVEL.ServiceReference2.AudioEncoding enc = ZENLAVEL.ServiceReference2.AudioEncoding.G711;
+                    string encodingName = "";
+                    this.Invoke((Action)(() => encodingName = this.cmbAudioEncoding.SelectedItem.ToString()));
+                    switch (encodingName)
+                    {
+                        case "G711":
+                            enc = ZENLAVEL.ServiceReference2.AudioEncoding.G711;
+                            break;
+                        case "G726":
+                            enc = ZENLAVEL.ServiceReference2.AudioEncoding.G726;
+                            break;
+                        case "AAC":
+                            enc = ZENLAVEL.ServiceReference2.AudioEncoding.AAC;
+                            break;
+                    }
+                    string bitrate = "";
+                    string samprate = "";
+                    this.Invoke((Action)(() => bitrate = this.cmbAudioBitrate.SelectedItem.ToString()));
+                    this.Invoke((Action)(() => samprate = this.cmbAudioSampleRate.SelectedItem.ToString()));
+
+                    getConfigCaptions.Item4.Configurations[iPrfNo].Encoding = enc;
+                    // int.Parse throws on a non-numeric item, and the outer handler turns that
+                    // into an error dialog.
+                    getConfigCaptions.Item4.Configurations[iPrfNo].Bitrate = int.Parse(bitrate);
+                    getConfigCaptions.Item4.Configurations[iPrfNo].SampleRate = int.Parse(samprate);
+
+
+                    // The checkbox is read directly on the worker thread here, not through Invoke
+                    // as the combo boxes are.
+                    if (this.chkFixedIp.Checked)
+                    {
+                        // Port and TTL are parsed from the text boxes. Non-numeric text throws
+                        // before anything is sent.
+                        getConfigCaptions.Item4.Configurations[iPrfNo].Multicast.Address.Type = ZENLAVEL.ServiceReference2.IPType.IPv4;
+                        getConfigCaptions.Item4.Configurations[iPrfNo].Multicast.Address.IPv4Address = this.txbMultiCastIPAddress.Text;
+                        getConfigCaptions.Item4.Configurations[iPrfNo].Multicast.Port = Int32.Parse(this.txbMultiCastPort.Text);
+                        getConfigCaptions.Item4.Configurations[iPrfNo].Multicast.TTL = Int32.Parse(this.txbTimeToLive.Text);
+                    }
+                    else
+                    {
+                        // Only the address is reset when the box is unchecked. Port and TTL keep
+                        // the values the camera reported.
+                        getConfigCaptions.Item4.Configurations[iPrfNo].Multicast.Address.IPv4Address = "0.0.0.0";
+                    }
+
+                    try
+                    {
+                        // If Set fails, the code tries to add the configuration to the profile
+                        // instead.
+                        mediaClient.SetAudioEncoderConfiguration(getConfigCaptions.Item4.Configurations[iPrfNo], true);
+
+                    }
+                    catch (Exception)
+                    {
+                        mediaClient.AddAudioEncoderConfiguration(getProfilesResponse.Profiles[iProfName].token, getConfigCaptions.Item4.Configurations[iPrfNo].token);
+
+                    }
+                    Finish(sender, e);
+                }
+                catch (Exception ex)
+                {
+                    bolProgressEnd = true;
+                    bolfp = true;
+                    Thread.Sleep(500);
+                    this.Invoke((Action)(delegate
+                    {
+                        CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                    }));
+                }
             });
         }
 
@@ -168,6 +292,47 @@ namespace ONVIF_GETSET
         {
         }
 
+        /// <summary>
+        /// Moves the camera to the preset named in column 1 of the clicked row. It reuses the
+        /// existing onvifConnector, so a connection must already have been made.
+        /// </summary>
+        private async void btnMove_Click(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                await Task.Run(() =>
+                {
+                    try
+                    {
+                        onvifBinding = onvifConnector.CreateBinding();
+                        deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, strUserName, strPassword, onvifBinding);
+                        deviceDateTime = deviceClient.GetSystemDateAndTime();
+                        // The clock is synced before the client is rebuilt, following the same
+                        // order as the other handlers.
+                        onvifConnector.SetCameraDateTime(deviceDateTime);
+                        deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, strUserName, strPassword, onvifBinding);
+
+                        ptzClient = onvifConnector.CreatePtzClient(strUserName, strPassword, onvifBinding, ptzXAddr);
+
+                        string preset = dgvPreset[1, e.RowIndex].Value.ToString();
+                        // A default PTZSpeed is passed with no values set. Errors in this block
+                        // are discarded, so a failed move shows nothing.
+                        ptzClient.GotoPreset(getProfilesResponse.Profiles[iProfName].token, preset, new ZENLAVEL.ServiceReference4.PTZSpeed());
+                    }
+                    catch (Exception)
+                    {
+                    }
+                });
+            }
+            catch (Exception ex)
+            {
+                this.Invoke((Action)(delegate
+                {
+                    CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                }));
+            }
+        }
 
     }
 }

@@ -33,12 +33,21 @@ namespace ONVIF_GETSET
         {
             try
             {
+                //通信先設定
                 ariseCameraAccess();
+                matchingr = onvifAccess.ariseBinding();
 
                 try
                 {
                     bolms3 = false;
 
+                    // The first proxy is used only to read the camera clock. The proxy is built
+                    // again after that time is handed to onvifAccess, so every call from here on
+                    // goes through a proxy created after that step.
+                    device = onvifAccess.ariseDeviceAccess(deviceUrl, user, pass, matchingr);
+                    deviceDateTime = device.GetSystemDateAndTime();
+                    onvifAccess.ariseCalenderAccess(deviceDateTime);
+                    device = onvifAccess.ariseDeviceAccess(deviceUrl, user, pass, matchingr);
                 }
                 catch(Exception)
                 {
@@ -49,9 +58,12 @@ namespace ONVIF_GETSET
                     UdpClose();
                 }
 
+                //機種やメーカー、ファームバージョン等の機器情報を取得
+                deviceinfo = device.GetDeviceInformation(new GetDeviceInformationRequest());
                 GetCapabilitiesResponse capa = device.GetCapabilities(new GetCapabilitiesRequest());
 
 
+                mediaUrl = device.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.Media.XAddr;
                 ZENLAVEL.ServiceReference1.ImagingCapabilities imagingCapa = device.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.Imaging;
                 if (imagingCapa != null)
                 {
@@ -77,10 +89,12 @@ namespace ONVIF_GETSET
                     Invoke(new Action(ms3para));
                 }
 
+                //media機能のデバイスアドレスを取得
                 if (!bolms3)
                 {
                     // When bolms3 is set the media, imaging and PTZ proxies are not rebuilt, and
                     // the ones created by an earlier run are reused.
+                    porxyMedia = onvifAccess.ariseMediaAccess(user, pass, matchingr, mediaUrl);   //デバイス(Media)
                 }
 
 
@@ -90,10 +104,60 @@ namespace ONVIF_GETSET
                 }
 
 
+                profiles = porxyMedia.GetProfiles(new GetProfilesRequest());//プロファイル取得
+
+                ptzCapabilities = device.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.PTZ;
+
+                // Each configuration list is read on its own. A failure leaves that list null, so
+                // later steps must test it before use.
+                try
+                {
+                    alVideoEncoders = porxyMedia.GetVideoEncoderConfigurations(new GetVideoEncoderConfigurationsRequest());//EncoderConfigurations設
+                }
+                catch (Exception)
+                {
+                    alVideoEncoders = null;
+                }
+
+                try
+                {
+                    alVideoSource = porxyMedia.GetVideoSourceConfigurations(new GetVideoSourceConfigurationsRequest());    //VideoSourceConfigurations設定取得
+                }
+                catch (Exception)
+                {
+                    alVideoSource = null;
+                }
+
+                try
+                {
+                    alAudioSource = porxyMedia.GetAudioSourceConfigurations(new GetAudioSourceConfigurationsRequest());    //AudioSourceConfigurations設定取得
+                }
+                catch (Exception)
+                {
+                    alAudioSource = null;
+                }
+
+                try
+                {
+                    alAudioEncoders = porxyMedia.GetAudioEncoderConfigurations(new GetAudioEncoderConfigurationsRequest());//EncoderConfigurations設
+                }
+                catch (Exception)
+                {
+                    alAudioEncoders = null;
+                }
+
+                try
+                {
+
+                    alMetadata = porxyMedia.GetMetadataConfigurations(new GetMetadataConfigurationsRequest());    //MetadataConfigurations設定取得
+                }
+                catch (Exception)
+                {
+                    alMetadata = null;
+                }
 
 
-
-
+                //Ptz　AbsoluteMove の取得
                 try
                 {
                     if (ptzCapabilities != null)
@@ -101,7 +165,9 @@ namespace ONVIF_GETSET
                         PtzUrl = device.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.PTZ.XAddr;
                         if (!bolms3)
                         {
+                            porxyPTZ = onvifAccess.ariseMediaPTZService(user, pass, matchingr, PtzUrl);   //デバイス(PTZ)
                         }
+                        ptzConfig = porxyPTZ.GetConfigurations(new ZENLAVEL.ServiceReference4.GetConfigurationsRequest());
                         node.Clear();
                         PTZConfig.Clear();
                         foreach (ZENLAVEL.ServiceReference4.PTZConfiguration ptz in ptzConfig.PTZConfiguration)
@@ -114,6 +180,7 @@ namespace ONVIF_GETSET
                 }
                 catch (Exception)
                 {
+                    ptzConfig = null;
                 }
 
 
@@ -132,8 +199,67 @@ namespace ONVIF_GETSET
 
                 }
 
+                StreamSetup streamConfig = new StreamSetup();
+                streamConfig.Stream = StreamType.RTPMulticast;
+                streamConfig.Transport = new ZENLAVEL.ServiceReference2.Transport();
+                streamConfig.Transport.Protocol = TransportProtocol.UDP;
+                streamConfig.Transport.Tunnel = null;
 
+                StreamSetup uniConfig = new StreamSetup();
+                uniConfig.Stream = StreamType.RTPUnicast;
+                uniConfig.Transport = new ZENLAVEL.ServiceReference2.Transport();
+                // Unicast streams use UDP for the one model named here and RTSP for every other
+                // model. The two checks are mutually exclusive, so exactly one of them runs.
+                if (deviceinfo.Model == "IPD-BX110")
+                {
+                    uniConfig.Transport.Protocol = TransportProtocol.UDP;//for IPD-BX110?
+                }
+                if (deviceinfo.Model != "IPD-BX110")
+                {
+                    uniConfig.Transport.Protocol = TransportProtocol.RTSP;//
+                }
+                uniConfig.Transport.Tunnel = null;
 
+                try
+                {
+                    foreach (var profile in profiles.Profiles)
+                    {
+                        if (profile.VideoSourceConfiguration != null && profile.VideoEncoderConfiguration != null)
+                        {
+                            // Only profiles with both a video source and a video encoder are asked
+                            // for a snapshot address. If any request throws, support is marked
+                            // false, but the addresses already collected stay in the list.
+                            lstsnapUri.Add(porxyMedia.GetSnapshotUri(profile.token).Uri);
+                        }
+                    }
+                    if (lstsnapUri.Count > 0)
+                    {
+                        blsnapshotSupport = true;
+                    }
+                }
+                catch
+                {
+                    blsnapshotSupport = false;
+                }
+
+                //取得したデータを保存　PRAで使用
+                motokoushin = new Tuple<
+                    GetVideoSourceConfigurationsResponse,
+                    GetVideoEncoderConfigurationsResponse,
+                    GetAudioSourceConfigurationsResponse,
+                    GetAudioEncoderConfigurationsResponse,
+                    ZENLAVEL.ServiceReference4.GetConfigurationsResponse,
+                    GetMetadataConfigurationsResponse
+                    >
+                    (
+                    alVideoSource,
+                    alVideoEncoders,
+                    alAudioSource,
+                    alAudioEncoders,
+                    ptzConfig,
+                    alMetadata
+                    );
+                int profileint = 0;
                 //前回のプロファイルの設定を控える
                 var previousSettings = new Dictionary<int, //プロファイルの数
                Tuple<//保持するクラス
@@ -146,9 +272,76 @@ namespace ONVIF_GETSET
                VideoEncoderConfigurationOptions//ビデオエンコードのオプション設定
                >
                >(g);
+                g.Clear();
+                //オーディオエンコードのオプション設定
+                o.Clear();
 
 
+                foreach (Profile profile in profiles.Profiles)
+                {
+                    if (profile.AudioEncoderConfiguration == null)
+                    {
+                        ret2 = null;
+                    }
+                    else
+                    {
+                        try
+                        {
+                            ret2 = porxyMedia.GetAudioEncoderConfigurationOptions(profile.AudioEncoderConfiguration.token, profile.token);
+                        }
+                        catch (Exception ex)
+                        {
+                            Console.WriteLine(ex.Message);
+                        }
 
+                    }
+
+                    //取得したデータを保存　PRAで使用
+
+                    if (profile.VideoEncoderConfiguration == null)
+                    {
+                        ret1 = null;
+                    }
+                    else
+                    {
+
+                        // Unlike the audio options call, a failure here is not caught. It ends the
+                        // method through the outer catch.
+                        ret1 = porxyMedia.GetVideoEncoderConfigurationOptions(profile.VideoEncoderConfiguration.token, profile.token);
+
+                    }
+
+
+                    // g and o share the same key, the profile's position in profiles.Profiles
+                    // starting at 0. This lets both be read with one index.
+                    g.Add(profileint,
+                       Tuple.Create
+                       (
+                       profile.VideoSourceConfiguration,
+                       profile.VideoEncoderConfiguration,
+                       profile.AudioSourceConfiguration,
+                       profile.AudioEncoderConfiguration,
+                       profile.PTZConfiguration,
+                       profile.MetadataConfiguration,
+                       ret1
+                       )
+                       );
+                    o.Add(profileint,
+                       Tuple.Create
+                       (
+                       ret2
+                       )
+                    );
+                    profileint += 1;
+                }
+
+                //前回起動時のVideoEncないと次回以降起動した時動かないので初期化
+                streamUri.Clear();
+                streamUniUri.Clear();
+                uniUri.Clear();
+                mlUri.Clear();
+                twoenc.Clear();
+                vwoenc.Clear();
 
                 //VIDEOENCODEの数
                 foreach (Profile profile in profiles.Profiles)
@@ -173,12 +366,84 @@ namespace ONVIF_GETSET
                 }
 
                 Invoke(new Action(profw));
+                //プロファイル情報を登録数分ループ
                 foreach (Profile profile in profiles.Profiles)
                 {
                     //for 800
                     if (profile.VideoSourceConfiguration != null &&
                         profile.VideoEncoderConfiguration != null)
                     {
+                        if (
+                        //映像形式がH264なら
+                        profile.VideoEncoderConfiguration.Encoding == VideoEncoding.H264
+                        )
+                        {
+                            int hight = profile.VideoEncoderConfiguration.Resolution.Height;
+                            int width = profile.VideoEncoderConfiguration.Resolution.Width;
+
+                            //縦×横≦2073600(WUXGA, 1080p, HDTV, FullHD)
+                            if (hight * width <= 2073600)
+                            {
+
+                                try
+                                {
+                                    // These dictionaries are keyed by profile token.
+                                    // Dictionary.Add throws on a duplicate key, so two profiles
+                                    // sharing a token end the whole method in the outer catch.
+                                    streamUri.Add(profile.token, porxyMedia.GetStreamUri(streamConfig, profile.token).Uri);					//プロファイルIDにたいして映像受信URLを格納  H264実装してない映像サーバがあるため
+                                }
+                                catch (Exception)
+                                {
+                                    // An empty string keeps the token present as a key, so lookups
+                                    // by token still find an entry when the camera refuses the
+                                    // stream address.
+                                    streamUri.Add(profile.token, "");
+                                }
+                                try
+                                {
+                                    uniUri.Add(profile.token, porxyMedia.GetStreamUri(uniConfig, profile.token).Uri);					//プロファイルIDにたいして映像受信URLを格納  H264実装してない映像サーバがあるため
+
+                                    twoenc.Add(profile.VideoEncoderConfiguration.Resolution.Width + "x" + profile.VideoEncoderConfiguration.Resolution.Height + "(" + profile.Name + ")");
+
+                                }
+                                catch (Exception)
+                                {
+                                    uniUri.Add(profile.token, "");
+                                    // "0x0" marks a profile whose unicast address could not be
+                                    // read, while its entry still keeps the same position as the
+                                    // others.
+                                    twoenc.Add("0x0"+"(" + profile.Name + ")");
+                                }
+                            }
+                            //縦×横≦345600(VGA, PAL)
+                            if (hight * width <= 345600)
+                            {
+                                try
+                                {
+                                    streamUniUri.Add(profile.token, porxyMedia.GetStreamUri(streamConfig, profile.token).Uri);					//プロファイルIDにたいして映像受信URLを格納  H264実装してない映像サーバがあるため
+                                }
+                                catch (Exception)
+                                {
+                                    streamUniUri.Add(profile.token, "");
+                                }
+                                try
+                                {
+                                    mlUri.Add(profile.token, porxyMedia.GetStreamUri(uniConfig, profile.token).Uri);
+
+                                    vwoenc.Add(profile.VideoEncoderConfiguration.Resolution.Width + "x" + profile.VideoEncoderConfiguration.Resolution.Height + "(" + profile.Name + ")");
+                                }
+                                catch (Exception)
+                                {
+                                    mlUri.Add(profile.token, "");
+                                    vwoenc.Add("0x0" + "(" + profile.Name + ")");
+                                }
+
+                            }
+
+
+
+
+                        }
 
                         Invoke(new Action(profi));
 
@@ -207,14 +472,22 @@ namespace ONVIF_GETSET
                         Invoke(new Action(hideH264));
                     }
                 }
+                //A set_ptzの値設定をしないとCHANGEタブが動かない(0だとズームが0倍になる)
+                //PTZが設定されている場合
 
 
 
                 if (ptzCapabilities != null && profiles.Profiles.Length != 0)
                 {
+                    // The PTZ options are read from the first profile only. The speed vectors
+                    // start at their default values and are filled later.
                     if (profiles.Profiles[0].PTZConfiguration != null)
                     {
                         PtzUrl = device.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.PTZ.XAddr;
+                        ptzopt = porxyPTZ.GetConfigurationOptions(profiles.Profiles[0].PTZConfiguration.token);
+                        ptzVector = new ZENLAVEL.ServiceReference4.PTZSpeed();
+                        ptzVector.PanTilt = new ZENLAVEL.ServiceReference4.Vector2D();
+                        ptzVector.Zoom = new ZENLAVEL.ServiceReference4.Vector1D();
                     }
                 }
                 // profileToken is rebuilt on every run. ProChaUp checks new tokens against it.
@@ -438,6 +711,55 @@ namespace ONVIF_GETSET
         }
         #endregion
 
+        #region 関数(2)
+        /// <summary>
+        /// スナップショット取得
+        /// </summary>
+        private void Snapshotget()
+        {
+            if (lstsnapUri.Count == 0)
+            {
+                return;
+            }
+
+            try
+            {
+                string url = "";
+                //スナップショットイメージのリクエスト先
+                Action img = delegate
+                {
+                    // The address is read on the UI thread. Only the first collected snapshot
+                    // address is ever fetched.
+                    url = lstsnapUri[0];
+                };
+                Invoke(img);
+
+                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
+                // The timeout is in milliseconds, so this is 20 seconds. The credentials answer
+                // the camera's HTTP authentication challenge.
+                req.Timeout = 20000;
+                req.KeepAlive = false;
+                req.Credentials = new NetworkCredential(user, pass);
+                System.Threading.Thread.Sleep(100);
+
+                //スナップショットイメージを取得
+                HttpWebResponse res = (HttpWebResponse)req.GetResponse();
+
+                Stream resStream = res.GetResponseStream();    //Streamの受け取り
+
+                Bitmap img1 = new Bitmap(resStream);//画像のロード
+
+                imgSnapshot.Image = img1;//pictureboxに表示
+
+                res.Close();
+                resStream.Close();
+            }
+            catch (Exception)
+            {
+                Invoke(new Action(snapshotError));
+            }
+        }
+        #endregion
         #region 関数(3)
         /// <summary>
         /// カメラ設定
@@ -615,5 +937,148 @@ namespace ONVIF_GETSET
         }
         #endregion
 
+        #region 関数(8)
+        /// <summary>
+        /// アドレス表示
+        /// </summary>
+        /// <param name="by"></param>
+        /// <param name="cf"></param>
+        private void lnlHttp_LinkClicked(Object by, LinkLabelLinkClickedEventArgs cf)
+        {
+            if (txbIP.Text == "") 
+                return;
+
+            string url = "http://" + txbIP.Text;
+
+            Uri uri;
+            // A host that does not form a valid absolute URI is ignored rather than passed to the
+            // browser.
+            if (!Uri.TryCreate(url, UriKind.Absolute, out uri))
+                return;
+
+            Process.Start("IExplore.exe", uri.AbsoluteUri);
+        }
+        #endregion
+       
+        #region 関数(9)
+        /// <summary>
+        /// This walks depth-first, adding each control before its children, so nested controls of
+        /// every level are included.
+        /// </summary>
+        public static List<T> GetAllControls<T>(System.Windows.Forms.Control top) where T : System.Windows.Forms.Control
+        {
+
+            List<T> ret = new List<T>();
+            foreach (System.Windows.Forms.Control control in top.Controls)
+            {
+                if (control is T)
+                    ret.Add((T)control);
+
+                ret.AddRange(GetAllControls<T>(control));
+            }
+
+            return ret;
+        }
+        #endregion
+        #region 関数(10)
+        public static void EnableDoubleBuffering(System.Windows.Forms.Control control)
+        {
+            // DoubleBuffered is protected on Control, so it can only be set from outside through
+            // reflection with NonPublic.
+            control.GetType().InvokeMember(
+            "DoubleBuffered",
+            BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.SetProperty,
+            null, //Binder
+            control,
+            new object[] { true });
+        }
+        #endregion
+
+        #region 関数(11)
+        private void Main_tabs_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            SolidBrush BackColor, FontColor;
+
+            // The selected tab uses the system highlight colour with white text, and other tabs
+            // use grey with black text. The text is drawn 4 pixels lower and centred horizontally.
+            if (tcOnvif.SelectedIndex == e.Index)
+            {
+                BackColor = new SolidBrush(SystemColors.Highlight); // Windows system highlight color
+                FontColor = new SolidBrush(Color.White);
+            }
+            else
+            {
+                BackColor = new SolidBrush(Color.LightGray);
+                FontColor = new SolidBrush(Color.Black);
+            }
+
+            e.Graphics.FillRectangle(BackColor, e.Bounds);
+
+            StringFormat sf = new StringFormat();
+            // Padding relocates the text of tab on the desired height
+            RectangleF rectTab = new RectangleF(e.Bounds.X, e.Bounds.Y + 4, e.Bounds.Width, e.Bounds.Height); // Padding of 4
+            //ここタブのテキスの中央設定
+            sf.Alignment = StringAlignment.Center;
+
+            e.Graphics.DrawString(tcOnvif.TabPages[e.Index].Text, tcOnvif.Font, FontColor, rectTab, sf);
+        }
+        #endregion
+
+        #region 関数(12)
+        private void Profile_tab_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            SolidBrush BackColor, FontColor;
+
+            if (profileTabs.SelectedIndex == e.Index)
+            {
+                BackColor = new SolidBrush(SystemColors.Highlight); // Windows system highlight color
+                FontColor = new SolidBrush(Color.White);
+            }
+            else
+            {
+                BackColor = new SolidBrush(Color.LightGray);
+                FontColor = new SolidBrush(Color.Black);
+            }
+            e.Graphics.FillRectangle(BackColor, e.Bounds);
+
+            StringFormat sf = new StringFormat();
+            // Padding relocates the text of tab on the desired height
+            RectangleF rectTab = new RectangleF(e.Bounds.X, e.Bounds.Y + 4, e.Bounds.Width, e.Bounds.Height); // Padding of 4
+            //ここタブのテキスの中央設定
+            sf.Alignment = StringAlignment.Center;
+
+            e.Graphics.DrawString(profileTabs.TabPages[e.Index].Text, profileTabs.Font, FontColor, rectTab, sf);
+
+        }
+        #endregion
+
+        #region 関数(13)
+        private void Device_tab_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            //デバイス設定用のタブコントロール設定
+
+            SolidBrush BackColor, FontColor;
+
+            if (devTabs.SelectedIndex == e.Index)
+            {
+                BackColor = new SolidBrush(SystemColors.Highlight); //ハイライト状態
+                FontColor = new SolidBrush(Color.White);
+            }
+            else
+            {
+                BackColor = new SolidBrush(Color.LightGray);
+                FontColor = new SolidBrush(Color.Black);
+            }
+            e.Graphics.FillRectangle(BackColor, e.Bounds);
+
+            StringFormat sf = new StringFormat();
+            // Padding relocates the text of tab on the desired height
+            RectangleF rectTab = new RectangleF(e.Bounds.X, e.Bounds.Y + 4, e.Bounds.Width, e.Bounds.Height); // Padding of 4
+            //ここタブのテキスの中央設定
+            sf.Alignment = StringAlignment.Center;
+
+            e.Graphics.DrawString(devTabs.TabPages[e.Index].Text, devTabs.Font, FontColor, rectTab, sf);
+        }
+        #endregion
     }
 }

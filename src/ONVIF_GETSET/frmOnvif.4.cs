@@ -303,6 +303,13 @@ namespace ONVIF_GETSET
             }
         }
 
+        /// <summary>
+        /// 画質の値を表示する
+        /// </summary>
+        void TrbQuality_ValueChanged(object sender, EventArgs e)
+        {
+            lblQuality.Text = trbQuality.Value.ToString();
+        }
 
         /// <summary>
         /// 設定反映ボタン
@@ -383,7 +390,179 @@ namespace ONVIF_GETSET
             Task.Factory.StartNew(AsyncActionOfCameraAdd);
         }
 
+        /// <summary>
+        /// 本体とのTCP接続
+        /// </summary>
+        private bool ConnectTcp(int timeout)
+        {
+            try
+            {
+                tcpClient = new TcpClient(AddressFamily.InterNetwork);
+                string host = ((ZENLAVEL.FrmMain)Owner).txbIP.Text;
+                // The fixed port 29001 on the owner form's IP is the main unit's control port.
+                int port = 29001;
 
+                //5秒以内に接続できなければエラー
+                IAsyncResult connectResult = tcpClient.BeginConnect(host, port, null, null);
+                // If BeginConnect has not finished within 5000 ms, the throw sends control to the
+                // catch. There the flags end the progress display and TcpConnectError is shown on
+                // the UI thread.
+                if (!connectResult.AsyncWaitHandle.WaitOne(5000, true))
+                    throw new ApplicationException();
+
+                tcpStream = tcpClient.GetStream();
+                // Reads and writes share the caller's timeout, in milliseconds. ReceiveTcpWait
+                // later raises the read timeout to 10000.
+                tcpStream.ReadTimeout = timeout;
+                tcpStream.WriteTimeout = timeout;
+                return true;
+            }
+            catch (Exception)
+            {
+                bolProgressEnd = true;
+                bolfp = true;
+                Thread.Sleep(500);
+                this.Invoke(new Action(TcpConnectError));
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 受信データを文字列にする
+        /// </summary>
+        private void ReadTcpData(int bufferSize)
+        {
+            receiveMemory = new MemoryStream();
+            receiveBuffer = new byte[bufferSize];
+            receiveSize = 0;
+
+            //データが無くなるまで受信する
+            do
+            {
+                // A read of 0 bytes means the peer closed the connection, so the loop stops with
+                // whatever was gathered.
+                receiveSize = tcpStream.Read(receiveBuffer, 0, receiveBuffer.Length);
+                if (receiveSize == 0)
+                {
+                    Console.WriteLine("サーバーが切断しました。");
+                    break;
+                }
+                receiveMemory.Write(receiveBuffer, 0, receiveSize);
+            } while (tcpStream.DataAvailable);
+
+            // GetBuffer can be longer than the data, so decoding is limited to Length. With
+            // bufferSize 256 and three reads of 256, 256 and 40 bytes, 552 bytes are decoded as
+            // UTF-8.
+            receiveText = Encoding.UTF8.GetString(receiveMemory.GetBuffer(), 0, (int)receiveMemory.Length);
+            receiveMemory.Close();
+        }
+
+        /// <summary>
+        /// 受信した文字列を返す
+        /// </summary>
+        public string gettcprec()
+        {
+            try
+            {
+                ReadTcpData(256);
+                return receiveText;
+            }
+            catch (Exception ex)
+            {
+                Thread.Sleep(500);
+                // On failure the stream, the buffer and the client are closed, and an empty string
+                // is returned. Callers must treat "" as a failed read.
+                tcpStream.Close();
+                receiveMemory.Close();
+                tcpClient.Close();
+                this.Invoke(new Action(() =>
+                {
+                    MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }));
+                return "";
+            }
+        }
+
+        /// <summary>
+        /// 受信(大きいバッファ)
+        /// </summary>
+        private bool ReceiveTcp()
+        {
+            try
+            {
+                ReadTcpData(2048);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                bolProgressEnd = true;
+                bolfp = true;
+                Thread.Sleep(500);
+                this.Invoke(new Action(() =>
+                {
+                    MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }));
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 受信(10秒待つ)
+        /// </summary>
+        private bool ReceiveTcpWait()
+        {
+            try
+            {
+                // The 10-second timeout stays on the stream after this call, so later reads on the
+                // same connection also use it.
+                tcpStream.ReadTimeout = 10000;
+                ReadTcpData(256);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                bolProgressEnd = true;
+                bolfp = true;
+                Thread.Sleep(500);
+                this.Invoke(new Action(() =>
+                {
+                    MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }));
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Positionボタン
+        /// </summary>
+        void BtnPosition_Click(object sender, EventArgs e)
+        {
+            if (txbTitle.Text == "")
+                return;
+
+            ZENLAVEL.frmTitlePos f = new ZENLAVEL.frmTitlePos();
+            f.StartPosition = FormStartPosition.CenterParent;
+            f.GetTextX = xpos;
+            f.GetTextY = ypos;
+            //タイトルの色取得
+            f.getText = txbTitle.Text;
+
+            //選択しているカメラ番号を取得
+            f.GetTextID = (int.Parse(cmbCameraNo.Text) - 1).ToString();
+            f.GetFontSize = fontSize;
+
+            // The font size "0", "1" or "2" picks the dialog size. Any other value keeps
+            // frmTitlePos's own default size.
+            if (f.getFontSize == "0")
+                f.frmSize = new System.Drawing.Size(770, 392);
+            else if (f.getFontSize == "1")
+                f.frmSize = new System.Drawing.Size(764, 390);
+            else if (f.getFontSize == "2")
+                f.frmSize = new System.Drawing.Size(764, 385);
+
+            if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                ((ZENLAVEL.FrmMain)Owner).listNamePosition[int.Parse(cmbCameraNo.Text) - 1] = f.getText;
+        }
 
         /// <summary>
         /// カメラ設定->ICVボタン
@@ -504,8 +683,137 @@ namespace ONVIF_GETSET
                 this.Invoke(new Action(WitePorts));
         }
 
+        /// <summary>
+        /// 画面クリアボタン
+        /// </summary>
+        void Button4_Click(object sender, EventArgs e)
+        {
+            txbIP.Text = "192.168.1.100";
+            txbUSER.Text = "admin";
+            txbPASS.Text = "admin";
+            txbModel.Text = "";
+            txbFact.Text = "";
+            // The default title is the camera number without leading zeros: "007" becomes "カメラ7".
+            txbTitle.Text = "カメラ" + int.Parse(cmbCameraNo.Text).ToString();
+            numShosoku.Value = 30;
+            numKasokudo.Value = 3;
+            cmbTCPUDP.SelectedIndex = 1;
+            cmbSetResMulti.DataSource = null;
+            cmbSetResOne.DataSource = null;
+            // A dummy item is added and then cleared. After DataSource is set to null, this leaves
+            // both combos with an empty Items list.
+            cmbSetResMulti.Items.Add(new object());
+            cmbSetResOne.Items.Add(new object());
+            cmbSetResMulti.Items.Clear();
+            cmbSetResOne.Items.Clear();
+            txbMultiRtsp.Text = "";
+            txbOneRtsp.Text = "";
 
+            //H265選択のチェックを外す
+            chkMultiH265.Checked = false;
+            chkOneH265.Checked = false;
+            chkSameRes.Checked = false;
+            chkManual.Checked = false;
 
+            pnlCameraInput.Enabled = true;
+            pnlStreamInput.Enabled = true;
+            txbonvifuri.Text = "";
+            deviceUrl = "";
+            cmbPtzmlist.SelectedIndex = -1;
+        }
+
+        /// <summary>
+        /// リセットボタン
+        /// </summary>
+        void btnUpdateCamara_Click(object sender, EventArgs e)
+        {
+            DialogResult result =
+            CenterMessageBox.Show(this, "カメラのWEB設定画面を開いている場合は閉じてください。\n" +
+                "AXISのPTZカメラを操作する場合は、管理者権限のHTTPアクセス用ユーザー名とパスワードを入力して下さい。\n" +
+                "Allow password typeをUnencrypted Onlyに変更します。"
+            , "注意", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+
+            if (result == DialogResult.OK)
+            {
+                Task.Factory.StartNew(AsyncActionOfUpdate);
+            }
+        }
+
+        /// <summary>
+        /// カメラ再起動ボタン
+        /// </summary>
+        void BtnCameraReboot_Click(object sender, EventArgs e)
+        {
+            System.Windows.Forms.DialogResult result =
+                CenterMessageBox.Show(this, "カメラを再起動しますか？\n※対応していないカメラもあります。"
+                , "注意", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            if (result == DialogResult.Yes)
+            {
+                Task.Factory.StartNew(AsyncActionOfReboot);
+            }
+        }
+
+        /// <summary>
+        /// カメラ初期化ボタン
+        /// </summary>
+        void BtnCameraFormat_Click(object sender, EventArgs e)
+        {
+            System.Windows.Forms.DialogResult result =
+                CenterMessageBox.Show(this, "カメラの設定をネットワーク設定を除いて初期化しますか？\n※対応していないカメラもあります。"
+                , "注意", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            if (result == DialogResult.Yes)
+            {
+                Task.Factory.StartNew(AsyncFormat);
+            }
+        }
+
+        /// <summary>
+        /// Urlコピーボタン
+        /// </summary>
+        void BtnRtspclip_Click(object sender, EventArgs e)
+        {
+            ActiveControl = null;
+
+            //クリップボード
+            if (txbonvifuri.Text == "")
+                return;
+
+            Clipboard.Clear();
+            Clipboard.SetDataObject(txbonvifuri.Text);
+        }
+
+        //***
+        /// <summary>
+        /// VLCButton
+        /// </summary>
+        void BtnMulti_Click(object sender, EventArgs e)
+        {
+            // The player path is fixed. Process.Start throws if the program is not at that
+            // location. The user name and password are passed as RTSP options.
+            Process.Start(@"C:\Program Files (x86)\VideoLAN\VLC\vlc.exe", QuoteArgument(txbMultiRtsp.Text) + " --rtsp-user=" + QuoteArgument(txbUSER.Text) + @" --rtsp-pwd=" + QuoteArgument(txbPASS.Text));
+        }
+
+        /// <summary>
+        /// VLCButton2
+        /// </summary>
+        void BtnOne_Click(object sender, EventArgs e)
+        {
+            Process.Start(@"C:\Program Files (x86)\VideoLAN\VLC\vlc.exe", QuoteArgument(txbOneRtsp.Text) + " --rtsp-user=" + QuoteArgument(txbUSER.Text) + @" --rtsp-pwd=" + QuoteArgument(txbPASS.Text));
+        }
+
+        /// <summary>
+        /// コマンドライン引数を引用符で囲む
+        /// </summary>
+        static string QuoteArgument(string value)
+        {
+            // This uses Windows command-line quoting. Backslashes in front of a quote are doubled,
+            // and the quote is escaped. Example: a\"b becomes a\\\"b.
+            string escaped = Regex.Replace(value ?? "", @"(\\*)""", @"$1$1\""");
+            // Trailing backslashes are doubled so they cannot escape the closing quote. Example:
+            // C:\dir\ becomes "C:\dir\\".
+            escaped = Regex.Replace(escaped, @"(\\+)$", "$1$1");
+            return "\"" + escaped + "\"";
+        }
 
         //***
         /// <summary>
@@ -711,6 +1019,36 @@ namespace ONVIF_GETSET
             }
         }
 
+        /// <summary>
+        /// エンコード方式の選択が変わった場合
+        /// </summary>
+        void CmbEncoding_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (cmbEncoding.SelectedItem == null)
+                    return;
+
+                if ((string)cmbEncoding.SelectedItem == "H264")
+                {
+                    //H264のプロファイルを選択できるようにする
+                    cmbH264Profile.DataSource = listEncoderOptions[selectEncoderNo].Item7.H264.H264ProfilesSupported;
+                    lblH264Profile.Enabled = true;
+                    cmbH264Profile.Enabled = true;
+                    cmbH264Profile.SelectedIndex = listEncoderOptions[selectEncoderNo].Item7.H264.H264ProfilesSupported.ToList()
+                        .IndexOf(encoderConfigs.Item2.Configurations[cmbEncoderConfig.SelectedIndex].H264.H264Profile);
+                }
+                else
+                {
+                    lblH264Profile.Enabled = false;
+                    cmbH264Profile.Enabled = false;
+                    cmbH264Profile.SelectedIndex = -1;
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
 
         /// <summary>
         /// PTZボタンを押した場合
@@ -736,5 +1074,114 @@ namespace ONVIF_GETSET
             Task.Factory.StartNew(PtzStop);
         }
 
+        #region Drawing.Bitmapイベント
+
+        /// <summary>
+        /// マイナスイベント   
+        /// </summary>
+        void BtnMinus_Paint(object sender, PaintEventArgs e)
+        {
+            //ボタンコントロールを作成
+            Button b = (Button)sender;
+
+            //文字列の表示に使用するStringFormatを作成
+            //初期値を指定して、共通の書式指定機能を指定
+            StringFormat sf = new StringFormat();
+
+            //長方形(Rectangle構造体)の中央に揃える
+            sf.Alignment = StringAlignment.Center;
+            sf.LineAlignment = StringAlignment.Center;
+
+            //アクセスキーを表示する
+            sf.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
+
+            //色、大きさ位置
+            Brush br = new SolidBrush(b.ForeColor);
+            // The minus sign is drawn 1 pixel right of centre, while the plus sign is drawn at
+            // exact centre.
+            e.Graphics.DrawString("-", b.Font, br, b.Width / 2 + 1, b.Height / 2, sf);
+
+            br.Dispose();
+
+            sf.Dispose();
+        }
+
+        /// <summary>
+        /// プラスイベント        
+        /// </summary>
+        void BtnPuls_Paint(object sender, PaintEventArgs e)
+        {
+            //ボタンコントロールを作成
+            Button b = (Button)sender;
+
+            //文字列の表示に使用するStringFormatを作成
+            //初期値を指定して、共通の書式指定機能を指定
+            StringFormat sf = new StringFormat();
+
+            //長方形(Rectangle構造体)の中央に揃える
+            sf.Alignment = StringAlignment.Center;
+            sf.LineAlignment = StringAlignment.Center;
+
+            //アクセスキーを表示する
+            sf.HotkeyPrefix = System.Drawing.Text.HotkeyPrefix.Show;
+
+            //色、大きさ位置
+            Brush br = new SolidBrush(b.ForeColor);
+            e.Graphics.DrawString("+", b.Font, br, b.Width / 2, b.Height / 2, sf);
+
+            br.Dispose();
+
+            sf.Dispose();
+        }
+        #endregion
+
+        /// <summary>
+        /// 最大値の加算
+        /// </summary>
+        void NumberUpBtn_Click(object sender, EventArgs e)
+        {
+            //手動の設定でリストを初期化
+            changeiitalizelst = true;
+            selectno = int.Parse(cmbCameraNo.Text.ToString());
+
+            // The number stops at the owner's addCameraMaxValue. The text is padded to three
+            // digits, so 7 becomes "008".
+            if (selectno == ((ZENLAVEL.FrmMain)Owner).addCameraMaxValue)
+                return;
+
+            cmbCameraNo.Text = (selectno + 1).ToString("000");
+            num1.Enabled = true;
+            num2.Enabled = true;
+            cmbSetNumber.Enabled = true;
+            rdoCamAdd.Enabled = true;
+            lblSetResMulti.Enabled = true;
+            lblSetResOne.Enabled = true;
+        }
+
+        /// <summary>
+        /// 最大値の滅算
+        /// </summary>
+        void NumberDownBtn_Click(object sender, EventArgs e)
+        {
+            //手動の設定でリストを初期化
+            changeiitalizelst = true;
+
+            // This uses the combo index, not the parsed text. Index 0 is camera 001, the lower
+            // limit.
+            selectno = cmbCameraNo.SelectedIndex;
+
+            if (selectno == 0)
+                return;
+
+            selectno = cmbCameraNo.SelectedIndex - 1;
+            cmbCameraNo.Text = (selectno + 1).ToString("000");
+
+            num1.Enabled = true;
+            num2.Enabled = true;
+            cmbSetNumber.Enabled = true;
+            rdoCamAdd.Enabled = true;
+            lblSetResMulti.Enabled = true;
+            lblSetResOne.Enabled = true;
+        }
     }
 }

@@ -17,6 +17,145 @@ namespace ONVIF_GETSET
 {
     public partial class frmOnvif : Form
     {
+        /// <summary>
+        /// Mirrors the chosen camera number into the owner's settings grid, then, unless only
+        /// selection is wanted or discovery is running, fills every field from that camera's row of
+        /// arrayCameraSettingsMain. The selected index is used as the row index in both the grid
+        /// and the array, so the combo and the grid rows must stay in the same order.
+        /// </summary>
+        private void cmbCameraNo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // With camera-select-only checked, only the owner grid's selection follows the combo
+            // and no fields are reloaded.
+            if (this.chkCameraSelectOnly.Checked == true)
+            {
+                ((FrmMain)this.Owner).dgvCameraSettings.CurrentCell = ((FrmMain)this.Owner).dgvCameraSettings[0, this.cmbCameraNo.SelectedIndex];
+                ((FrmMain)this.Owner).dgvCameraSettings.Rows[cmbCameraNo.SelectedIndex].Selected = true;
+
+                return;
+            }
+
+            ((FrmMain)this.Owner).dgvCameraSettings.CurrentCell = ((FrmMain)this.Owner).dgvCameraSettings[0, this.cmbCameraNo.SelectedIndex];
+            ((FrmMain)this.Owner).dgvCameraSettings.Rows[cmbCameraNo.SelectedIndex].Selected = true;
+
+            // Fields are loaded only when bolDgvOnvifDicover is false; while it is true, changing
+            // the camera only moves the owner grid selection.
+            if (bolDgvOnvifDicover == false)
+            {
+                cmbCame = this.cmbCameraNo.SelectedIndex;
+
+                this.init_Physical();
+
+                // The combo text shows the one-based camera number padded to three digits, for
+                // example index 4 gives "005".
+                this.cmbCameraNo.Text = (cmbCame + 1).ToString("000");
+
+                this.btnDown.Enabled = true;
+                this.btnUp.Enabled = true;
+                this.btnCamRecordView.Enabled = true;
+                this.btnSetteing.Enabled = true;
+                this.btnRetry.Enabled = true;
+                this.btnRetry2.Enabled = true;
+
+                // Column 5 holds the connection mode; when it equals the "手動" value, the discover
+                // button is shown in place of the get-settings button, and the other way round for
+                // any other value.
+                if (Convert.ToString(arrayCameraSettingsMain[cmbCame, 5]) == "手動")
+                {
+                    this.Invoke(new Action(() => { this.btnOnvifdescover.Visible = true; this.btnCamGetSettings.Visible = false; }));
+                }
+                else
+                {
+                    this.Invoke(new Action(() => { this.btnOnvifdescover.Visible = false; this.btnCamGetSettings.Visible = true; }));
+                }
+                this.txbIP.Text = arrayCameraSettingsMain[cmbCame, 0];
+                deviceUrl = arrayCameraSettingsMain[cmbCame, 16];
+                this.txbonvifuri.Text = arrayCameraSettingsMain[cmbCame, 16];
+                this.txbFact.Text = arrayCameraSettingsMain[cmbCame, 1];
+                this.txbModel.Text = arrayCameraSettingsMain[cmbCame, 2];
+                this.txbTitle.Text = arrayCameraSettingsMain[cmbCame, 3];
+
+                // Convert.ToString never returns null for a null string argument in this overload,
+                // so this test depends on how the library treats the element type; an empty string
+                // is stored so the Add below has a non-null item.
+                if (Convert.ToString(arrayCameraSettingsMain[cmbCame, 6]) == null)
+                { 
+                    arrayCameraSettingsMain[cmbCame, 6] = "";
+                }
+                // One stored entry is added to the list for the multicast resolution here, and
+                // then the first entry is selected.
+                this.cmbSetResMulti.Items.Add(Convert.ToString(arrayCameraSettingsMain[cmbCame, 6]));
+                if (cmbSetResMulti.Items.Count != 0)
+                { 
+                    this.cmbSetResMulti.SelectedIndex = 0;
+                }
+
+                if (Convert.ToString(arrayCameraSettingsMain[cmbCame, 7]) == null)
+                {
+                    arrayCameraSettingsMain[cmbCame, 7] = "";
+                }
+                this.cmbSetResOne.Items.Add(Convert.ToString(arrayCameraSettingsMain[cmbCame, 7]));
+                if (cmbSetResOne.Items.Count != 0)
+                {
+                    this.cmbSetResOne.SelectedIndex = 0;
+                }
+
+                this.numShosoku.Text = Convert.ToString(arrayCameraSettingsMain[cmbCame, 11]);
+                this.numKasokudo.Text = Convert.ToString(arrayCameraSettingsMain[cmbCame, 12]);
+                this.txbUSER.Text = Convert.ToString(arrayCameraSettingsMain[cmbCame, 13]);
+                this.txbPASS.Text = Convert.ToString(arrayCameraSettingsMain[cmbCame, 14]);
+                this.txbMultiRtsp.Text = Convert.ToString(arrayCameraSettingsMain[cmbCame, 8]);
+                this.txbOneRtsp.Text = Convert.ToString(arrayCameraSettingsMain[cmbCame, 9]);
+
+                // DataSource is cleared first because Items cannot be changed while the combo is
+                // data-bound; the list is then reset to the single stored value from column 10.
+                this.cmbPtzmlist.DataSource = null;
+                this.cmbPtzmlist.Items.Add(new object());
+                this.cmbPtzmlist.Items.Clear();
+                this.cmbPtzmlist.Items.Add(Convert.ToString(arrayCameraSettingsMain[cmbCame, 10]));
+                this.cmbPtzmlist.SelectedIndex = 0;
+
+                // Column 4 maps the transport text to the combo index: UDP gives 0, TCP gives 1,
+                // MULTI gives 2. Any other text leaves both cmbTCPUDPNo and the selection
+                // unchanged.
+                if (Convert.ToString(arrayCameraSettingsMain[cmbCame, 4]) == "UDP")
+                {
+                    cmbTCPUDPNo = 0;
+                    this.cmbTCPUDP.SelectedIndex = 0;
+                }
+                if (Convert.ToString(arrayCameraSettingsMain[cmbCame, 4]) == "TCP")
+                {
+                    cmbTCPUDPNo = 1;
+                    this.cmbTCPUDP.SelectedIndex = 1;
+                }
+                if (Convert.ToString(arrayCameraSettingsMain[cmbCame, 4]) == "MULTI")
+                {
+                    cmbTCPUDPNo = 2;
+                    this.cmbTCPUDP.SelectedIndex = 2;
+                }
+                // Transport stays read-only after loading; it is only re-enabled on the non-easy
+                // path in cmbSetResMulti_SelectedIndexChanged.
+                this.cmbTCPUDP.Enabled = false;
+
+                bolCmbCameraNoChanged = false;
+            }
+        }
+        /// <summary>
+        /// Blocks tabs 1 to 3 while manual setup is on or the ONVIF device URI is empty, because
+        /// those tabs need settings read from the device.
+        /// </summary>
+        private void tabONVIF_Selecting(Object sender, TabControlCancelEventArgs e)
+        {
+            if ((e.TabPageIndex == 1) || (e.TabPageIndex == 2) || (e.TabPageIndex == 3))
+            {
+                if ((this.txbonvifuri.Text == "") || (this.chkManual.Checked == true))
+                {
+                    CenterMessageBox.Show(this, "手動設定時、または、ONVIF Device Uriが空欄の場合は設定と確認はできません。\n"
+                                              + "手動設定のチェックを外して、カメラの設定を取得してから行って下さい。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    e.Cancel = true;
+                }
+            }
+        }
         
         /// <summary>
         /// Fills the multicast RTSP field from the saved dictionaries at the selected index. This
@@ -296,6 +435,21 @@ namespace ONVIF_GETSET
                     this.cmbProfile.DataSource = null;
                 }
 
+            }
+        }
+        private void chkHighSettings_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.chkHighSettings.CheckState == CheckState.Checked)
+            {
+                this.txbMulAdress.Enabled = true;
+                this.tmlPort.Enabled = true;
+                this.numTTL.Enabled = true;
+            }
+            else
+            {
+                this.txbMulAdress.Enabled = false;
+                this.tmlPort.Enabled = false;
+                this.numTTL.Enabled = false;
             }
         }
 
@@ -612,11 +766,27 @@ namespace ONVIF_GETSET
         {
         }
 
+        private void frmOnvif_FormClosing(object sender, FormClosingEventArgs e)
+        {
+        }
 
         private void numBitrate_ValueChanged(object sender, EventArgs e)
         {
         }
 
+        private void cmbTCPUDP_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (this.cmbTCPUDP.SelectedIndex == 2)
+            {
+                this.EasyParametera.Checked = true;
+                this.chkMulticast.Checked = true;
+            }
+            else
+            {
+                this.EasyParametera.Checked = false;
+                this.chkMulticast.Checked = false;
+            }
+        }
 
         /// <summary>
         /// Locks the form and shows progress, then runs the real work on a worker task. The flags

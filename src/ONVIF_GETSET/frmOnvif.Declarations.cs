@@ -119,7 +119,7 @@ namespace ONVIF_GETSET {
 		UdpClient ehe;
 		SortOrder ehf;
 
-		// Names the bodies moved in from frmOnvif.3/.4/.5 use for controls the designer does not show.
+		// Names the bodies adapted from frmOnvif.3/.4/.5 use for controls the designer does not show.
 		TabControl cmbkeihou = new TabControl(), cmbCamerakeihou = new TabControl(), cmbBitRatekeihou = new TabControl();
 		Button btnRegister = new Button(), btnSetMenu = new Button();
 		CheckBox chkCv1Multi = new CheckBox(), chkCv1One = new CheckBox(), chkResChange = new CheckBox(),

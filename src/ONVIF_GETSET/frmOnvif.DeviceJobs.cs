@@ -7,16 +7,14 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using ICV_400;
 using ZENLAVEL.ServiceReference1;
-using ZENLAVEL.ServiceReference4;
 
 namespace ONVIF_GETSET
 {
     /// <summary>
     /// The camera's maintenance and PTZ: the members frmOnvif.9's reboot and factory default
     /// (HonRe, Hdr) call, written from those callers; the snapshot (its addresses are read with the
-    /// get, as frmOnvif.2.cs's DoONVIF read them; Snapshotget moved in from there) and the PTZ
-    /// presets (the grid is filled after the get; a click moves the camera, frmOnvif.14.cs's
-    /// btnMove_Click moved in).
+    /// get, as frmOnvif.2.cs's DoONVIF read them; Snapshotget adapted from there) and the PTZ
+    /// preset row's click (adapted from frmOnvif.14.cs's btnMove_Click).
     /// </summary>
     public partial class frmOnvif : Form
     {
@@ -44,10 +42,9 @@ namespace ONVIF_GETSET
 
         /// <summary>
         /// Runs after the get's C() on its worker thread (DoONVIF): the snapshot addresses of the
-        /// profiles, the presets of the first profile (the one the PTZ buttons move) into
-        /// dgvPtzPreset, then the snapshot, shown as a click on the picture shows it.
+        /// profiles, then the snapshot, shown as a click on the picture shows it.
         /// </summary>
-        private void GetSnapshotAndPresets()
+        private void GetSnapshot()
         {
             try
             {
@@ -70,27 +67,6 @@ namespace ONVIF_GETSET
             {
                 blsnapshotSupport = false;
             }
-
-            PTZPreset[] presets = null;
-            try
-            {
-                if (efw != null && efu.Profiles.Length != 0 && efu.Profiles[0].PTZConfiguration != null)
-                {
-                    presets = efw.GetPresets(new GetPresetsRequest(efu.Profiles[0].token)).Preset;
-                }
-            }
-            catch (Exception)
-            {
-                // A camera without presets leaves the list empty.
-            }
-            Invoke(new Action(() =>
-            {
-                dgvPtzPreset.Rows.Clear();
-                foreach (PTZPreset preset in presets ?? new PTZPreset[0])
-                {
-                    dgvPtzPreset.Rows.Add(Column11.Text, preset.token, preset.Name);
-                }
-            }));
 
             Invoke(new EventHandler(pictureBox1_Click), eli, EventArgs.Empty);
         }

@@ -9,7 +9,7 @@ namespace ONVIF_GETSET
 {
     /// <summary>
     /// カメラ設定取得 (btnGetOnvif_0): the camera's information, profiles, resolutions and stream
-    /// URIs. The reading is frmOnvif.2.cs's DoONVIF, moved here and split as frmOnvif.8.cs's L()/P()
+    /// URIs. The reading is adapted from frmOnvif.2.cs's DoONVIF, split as frmOnvif.8.cs's L()/P()
     /// call it (a(eeb) connects, C() reads the profiles), with its names adapted to the designer
     /// version's fields; what it reads is shown through the designer version's own fills
     /// (frmOnvif.8.cs t, T, U, ad, aa, ac, n). L()/P() first look the camera up by WS-Discovery
@@ -37,7 +37,7 @@ namespace ONVIF_GETSET
             {
                 a(eeb);
                 C();
-                GetSnapshotAndPresets();
+                GetSnapshot();
                 // As in L(): with profiles the form is unlocked (m() -> D()), without them only N()'s two.
                 if (egn.Count > 0)
                 {

@@ -19,7 +19,7 @@ using ICV_400;
 namespace ONVIF_GETSET
 {
     /// <summary>
-    /// Bodies moved in from the pieces of other versions of this form (frmOnvif.2/.3/.4/.5), which
+    /// Bodies adapted from the pieces of other versions of this form (frmOnvif.2/.3/.4/.5), which
     /// stay out of the build, and the designer's handlers joined to the bodies that do their job.
     /// </summary>
     public partial class frmOnvif : Form
@@ -35,7 +35,7 @@ namespace ONVIF_GETSET
         private void ClearOnvifInfo() => K();
         private void frmOnvif_Shown(object sender, EventArgs e) { if (bolCheckBoxManual) SetManualMode(); }
 
-        // ---- moved from frmOnvif.3.cs (its other lines stay out of the build) ----
+        // ---- adapted from frmOnvif.3.cs (its other lines stay out of the build) ----
         #region フォーム初期化
 
         private void frmOnvif_Load(object sender, EventArgs e)
@@ -607,7 +607,7 @@ namespace ONVIF_GETSET
             }
         }
 
-        // ---- moved from frmOnvif.5.cs (its other lines stay out of the build) ----
+        // ---- adapted from frmOnvif.5.cs (its other lines stay out of the build) ----
         /// <summary>
         /// Mirrors the chosen camera number into the owner's settings grid, then, unless only
         /// selection is wanted or discovery is running, fills every field from that camera's row of
@@ -782,7 +782,7 @@ namespace ONVIF_GETSET
             }
         }
 
-        // ---- moved from frmOnvif.2.cs (its other lines stay out of the build) ----
+        // ---- adapted from frmOnvif.2.cs (its other lines stay out of the build) ----
         #region 関数(8)
         /// <summary>
         /// アドレス表示
@@ -927,7 +927,7 @@ namespace ONVIF_GETSET
         }
         #endregion
 
-        // ---- moved from frmOnvif.4.cs (its other lines stay out of the build) ----
+        // ---- adapted from frmOnvif.4.cs (its other lines stay out of the build) ----
         /// <summary>
         /// 画質の値を表示する
         /// </summary>

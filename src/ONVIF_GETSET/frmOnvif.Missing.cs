@@ -53,7 +53,7 @@ namespace ONVIF_GETSET
         private void Err(Exception ex) => CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
         private void Reload() { }                              // ReloadView()
 
-        // Called by the bodies moved in from frmOnvif.3/.5 (frmOnvif.Joined.cs).
+        // Called by the bodies adapted from frmOnvif.3/.5 (frmOnvif.Joined.cs).
         private void chkResChange_CheckedChanged(object sender, EventArgs e) { }
         private void ManualModeUiReset() { }
         private void ManualModeUiResetSkip() { }

@@ -10,7 +10,7 @@ namespace ONVIF_GETSET
 {
     /// <summary>
     /// The profile jobs of the dialog (profiles tab): the video encoder and audio settings of a
-    /// profile, and creating, updating and deleting profiles. Bodies moved in from frmOnvif.11 and
+    /// profile, and creating, updating and deleting profiles. Bodies adapted from frmOnvif.11 and
     /// frmOnvif.14 (other versions of this form, out of the build) with their names pointed at
     /// this form's, and the helpers the set handlers call, written from their callers.
     /// </summary>
@@ -486,7 +486,7 @@ namespace ONVIF_GETSET
 
         /// <summary>
         /// btnSetOnvif_1_Click's work: the video source (cmbUseVideoSource) and video encoder
-        /// (cmbChangeEncToken) chosen are applied to the selected profile. Moved from
+        /// (cmbChangeEncToken) chosen are applied to the selected profile. Adapted from
         /// frmOnvif.11 btnStore_Click.
         /// </summary>
         private void SetVideoSourceConfiguration()
@@ -578,7 +578,7 @@ namespace ONVIF_GETSET
         /// <summary>
         /// Writes codec, bitrate, sample rate and multicast from the controls into the selected
         /// audio encoder configuration, then sends it to the camera: btnpfAudioset_Click's work.
-        /// Moved from frmOnvif.14 grpAudioSourceSetting_Enter.
+        /// Adapted from frmOnvif.14 grpAudioSourceSetting_Enter.
         /// </summary>
         private void SetAudioConfiguration()
         {

@@ -107,7 +107,6 @@ namespace Stubs
     public class PtzPreset
     {
         public string Token;
-        public string Name;
         public float Pan, Tilt, Zoom;
     }
 
@@ -129,8 +128,7 @@ namespace Stubs
         public float Pan, Tilt, Zoom;
         public float VelocityPan, VelocityTilt, VelocityZoom;
         public DateTime MoveStartUtc, MoveEndUtc;
-        public int ContinuousMoveCount, StopCount, GotoPresetCount;
-        public string LastPresetToken;
+        public int ContinuousMoveCount, StopCount;
 
         public bool PanTiltMoving { get { return (VelocityPan != 0 || VelocityTilt != 0) && DateTime.UtcNow < MoveEndUtc; } }
         public bool ZoomMoving { get { return VelocityZoom != 0 && DateTime.UtcNow < MoveEndUtc; } }
@@ -201,15 +199,12 @@ namespace Stubs
         public List<AudioEncoderConfig> AudioEncoderConfigurations;
         public List<PtzConfig> PtzConfigurations;
         public List<MetadataConfig> MetadataConfigurations;
-        /// <summary>Profile tokens that StartMulticastStreaming started.</summary>
-        public HashSet<string> MulticastStreaming;
 
         /// <summary>Imaging settings by video source token.</summary>
         public Dictionary<string, ImagingSettings> Imaging;
 
         public PtzHead Ptz;
         public List<PtzPreset> Presets;
-        public List<string> AuxiliaryCommands;
 
         /// <summary>Manual or NTP.</summary>
         public string DateTimeType;
@@ -294,16 +289,14 @@ namespace Stubs
                 new CameraProfile { Token = "Profile_3", Name = "JpegStream", Fixed = false, VideoSourceToken = "VideoSourceConfig_1",
                     VideoEncoderToken = "VideoEncoderConfig_3", PtzToken = "PTZConfig_1" },
             };
-            MulticastStreaming = new HashSet<string>();
             Imaging = new Dictionary<string, ImagingSettings> { { VideoSourceToken, new ImagingSettings() } };
             Ptz = new PtzHead { MoveStartUtc = DateTime.UtcNow, MoveEndUtc = DateTime.UtcNow };
             Presets = new List<PtzPreset>
             {
-                new PtzPreset { Token = "1", Name = "Preset1", Pan = -0.5f, Tilt = 0f, Zoom = 0f },
-                new PtzPreset { Token = "2", Name = "Preset2", Pan = 0.5f, Tilt = 0.25f, Zoom = 0.5f },
-                new PtzPreset { Token = "3", Name = "Preset3", Pan = 0f, Tilt = -0.5f, Zoom = 1f },
+                new PtzPreset { Token = "1", Pan = -0.5f, Tilt = 0f, Zoom = 0f },
+                new PtzPreset { Token = "2", Pan = 0.5f, Tilt = 0.25f, Zoom = 0.5f },
+                new PtzPreset { Token = "3", Pan = 0f, Tilt = -0.5f, Zoom = 1f },
             };
-            AuxiliaryCommands = new List<string> { "tt:Wiper|On", "tt:Wiper|Off" };
             DateTimeType = "Manual";
             DaylightSavings = false;
             TimeZone = "UTC0";

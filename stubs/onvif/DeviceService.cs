@@ -130,8 +130,7 @@ namespace Stubs
         private XElement SystemReboot(SoapCall c)
         {
             State.RebootCount++;
-            // What a reboot ends: multicast sessions and a running PTZ move.
-            State.MulticastStreaming.Clear();
+            // What a reboot ends: a running PTZ move.
             State.Ptz.Stop(true, true);
             return new XElement(Tds + "SystemRebootResponse",
                 new XElement(Tds + "Message", "Rebooting (reboot " + State.RebootCount + ")"));

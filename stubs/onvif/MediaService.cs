@@ -1,5 +1,5 @@
 // Stands in for the ONVIF Media service (ver10, trt:) of the camera: profiles, their
-// configurations and options, stream and snapshot URIs, multicast start/stop.
+// configurations and options, stream and snapshot URIs.
 namespace Stubs
 {
     using System;
@@ -49,21 +49,6 @@ namespace Stubs
 
             operations[Trt + "GetStreamUri"] = GetStreamUri;
             operations[Trt + "GetSnapshotUri"] = GetSnapshotUri;
-            operations[Trt + "StartMulticastStreaming"] = c =>
-            {
-                CameraProfile p = Profile(c);
-                if (p.VideoEncoderToken == null)
-                {
-                    throw Receiver("The profile has no video encoder", "ter:Action", "ter:IncompleteConfiguration");
-                }
-                State.MulticastStreaming.Add(p.Token);
-                return new XElement(Trt + "StartMulticastStreamingResponse");
-            };
-            operations[Trt + "StopMulticastStreaming"] = c =>
-            {
-                State.MulticastStreaming.Remove(Profile(c).Token);
-                return new XElement(Trt + "StopMulticastStreamingResponse");
-            };
         }
 
         /// <summary>Add{kind}Configuration(ProfileToken, ConfigurationToken) and Remove{kind}Configuration(ProfileToken).</summary>
@@ -145,7 +130,6 @@ namespace Stubs
                 throw Receiver("Profile " + p.Token + " is fixed", "ter:Action", "ter:DeletionOfFixedProfile");
             }
             State.Profiles.Remove(p);
-            State.MulticastStreaming.Remove(p.Token);
             return new XElement(Trt + "DeleteProfileResponse");
         }
 

@@ -1,5 +1,5 @@
-// Stands in for the ONVIF PTZ service (ver20, tptz:) of the camera: its PTZ configuration, its one
-// PTZ node and the node's spaces, continuous move / stop, presets and status.
+// Stands in for the ONVIF PTZ service (ver20, tptz:) of the camera: its PTZ configuration and its
+// spaces, continuous move / stop, go to preset and status.
 namespace Stubs
 {
     using System;
@@ -20,7 +20,6 @@ namespace Stubs
         {
             operations[Tptz + "GetConfigurations"] = c => new XElement(Tptz + "GetConfigurationsResponse",
                 State.PtzConfigurations.Select(p => PtzConfigurationXml(Tptz + "PTZConfiguration", p)));
-            operations[Tptz + "GetNode"] = GetNode;
             operations[Tptz + "GetConfigurationOptions"] = c =>
             {
                 string token = Required(c.Op, "ConfigurationToken");
@@ -50,15 +49,7 @@ namespace Stubs
                     throw Sender("No preset " + token, "ter:InvalidArgVal", "ter:NoToken");
                 }
                 State.Ptz.MoveTo(preset.Pan, preset.Tilt, preset.Zoom);
-                State.Ptz.GotoPresetCount++;
-                State.Ptz.LastPresetToken = token;
                 return new XElement(Tptz + "GotoPresetResponse");
-            };
-            operations[Tptz + "GetPresets"] = c =>
-            {
-                PtzProfile(c);
-                return new XElement(Tptz + "GetPresetsResponse", State.Presets.Select(p => new XElement(Tptz + "Preset",
-                    new XAttribute("token", p.Token), T("Name", p.Name), PositionXml("PTZPosition", p.Pan, p.Tilt, p.Zoom))));
             };
             operations[Tptz + "GetStatus"] = c =>
             {
@@ -112,22 +103,6 @@ namespace Stubs
                 Space1D("ContinuousZoomVelocitySpace", ZoomVelocitySpace, -1, 1),
                 Space1D("PanTiltSpeedSpace", PanTiltSpeedSpace, 0, 1),
                 Space1D("ZoomSpeedSpace", ZoomSpeedSpace, 0, 1));
-        }
-
-        private XElement GetNode(SoapCall c)
-        {
-            string token = Required(c.Op, "NodeToken");
-            if (token != CameraState.PtzNodeToken)
-            {
-                throw Sender("No PTZ node " + token, "ter:InvalidArgVal", "ter:NoEntity");
-            }
-            return new XElement(Tptz + "GetNodeResponse",
-                new XElement(Tptz + "PTZNode", new XAttribute("token", token), new XAttribute("FixedHomePosition", X(false)),
-                    T("Name", token),
-                    Spaces("SupportedPTZSpaces"),
-                    T("MaximumNumberOfPresets", 16),
-                    T("HomeSupported", X(false)),
-                    State.AuxiliaryCommands.Select(a => T("AuxiliaryCommands", a))));
         }
 
         /// <summary>The request's profile, which must hold a PTZ configuration.</summary>

@@ -57,19 +57,16 @@ namespace ICV_400.Tests
         static void Press(frmOnvif f, string button) => Ui.Raise(Ui.Field<Button>(f, button), "OnClick", EventArgs.Empty);
 
         [Fact]
-        public void PtzMovesWhileHeldStopsOnReleaseAndGoesToTheClickedPreset()
+        public void PtzMovesWhileHeldAndStopsOnRelease()
         {
             Ui.Run(ui =>
             {
                 var main = Ui.OpenMain();
-                string[] presets = null;
                 float held = 0, released = 0;
                 OnCamera(ui, main, f =>
                 {
                     Ui.Click(f, "btnGetOnvif_0");
-                    var grid = Ui.Field<DataGridView>(f, "dgvPtzPreset");
-                    Assert.True(Ui.WaitFor(() => Ui.Field<bool>(f, "bolProgressEnd") && grid.Rows.Count > 0));
-                    presets = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + ":" + r.Cells[2].Value).ToArray();
+                    Assert.True(Ui.WaitFor(() => Ui.Field<bool>(f, "bolProgressEnd")));
                     var right = Ui.Field<Button>(f, "btnOnvifPTZ_Right");
                     Ui.Raise(right, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                     Assert.True(Ui.WaitFor(() => camera.State.Ptz.ContinuousMoveCount == 1));
@@ -79,15 +76,10 @@ namespace ICV_400.Tests
                     lock (camera.SyncRoot) { camera.State.Ptz.Settle(); held = camera.State.Ptz.Pan; }
                     Ui.Pump(300);
                     lock (camera.SyncRoot) { camera.State.Ptz.Settle(); released = camera.State.Ptz.Pan; }
-                    Ui.Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(0, 1));
-                    Assert.True(Ui.WaitFor(() => camera.State.Ptz.GotoPresetCount == 1));
                 });
 
-                Assert.Equal(new[] { "1:Preset1", "2:Preset2", "3:Preset3" }, presets);
                 Assert.InRange(held, 0.2f, 1f);
                 Assert.Equal(held, released);
-                Assert.Equal("2", camera.State.Ptz.LastPresetToken);
-                Assert.Equal(new[] { 0.5f, 0.25f }, new[] { camera.State.Ptz.Pan, camera.State.Ptz.Tilt });
                 Assert.Empty(ui.Messages);
             });
         }

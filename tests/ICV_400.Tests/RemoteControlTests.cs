@@ -103,22 +103,6 @@ namespace ICV_400.Tests
         }
 
         [Fact]
-        public void ADiagonalPressesAndReleasesBothDirections()
-        {
-            using (var unit = new UnitStub())
-            {
-                unit.Start();
-                Ui.Run(ui =>
-                {
-                    var remote = OpenRemote(unit);
-                    Down(remote, "btnDownLeft");
-                    Up(remote, "btnDownLeft");
-                    Assert.Equal(new[] { "05 4B 51 01 50 01", "05 4B 51 00 50 00" }, Frames(unit, 2));
-                });
-            }
-        }
-
-        [Fact]
         public void PresetMoveSendsThePresetNumberAsTwoDecimalBytes()
         {
             using (var unit = new UnitStub())

@@ -64,14 +64,6 @@ namespace ZENLAVEL.ServiceReference2 {
         [return: MessageParameter(Name = "MediaUri")]
         MediaUri GetSnapshotUri(string ProfileToken);
 
-        [OperationContract(Action = "http://www.onvif.org/ver10/media/wsdl/StartMulticastStreaming", ReplyAction = "*")]
-        [XmlSerializerFormat(SupportFaults = true)]
-        void StartMulticastStreaming(string ProfileToken);
-
-        [OperationContract(Action = "http://www.onvif.org/ver10/media/wsdl/StopMulticastStreaming", ReplyAction = "*")]
-        [XmlSerializerFormat(SupportFaults = true)]
-        void StopMulticastStreaming(string ProfileToken);
-
         [OperationContract(Action = "http://www.onvif.org/ver10/media/wsdl/AddVideoSourceConfiguration", ReplyAction = "*")]
         [XmlSerializerFormat(SupportFaults = true)]
         void AddVideoSourceConfiguration(string ProfileToken, string ConfigurationToken);

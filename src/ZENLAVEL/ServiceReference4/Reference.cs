@@ -10,11 +10,6 @@ namespace ZENLAVEL.ServiceReference4 {
         [XmlSerializerFormat(SupportFaults = true)]
         GetConfigurationsResponse GetConfigurations(GetConfigurationsRequest request);
 
-        [OperationContract(Action = "http://www.onvif.org/ver20/ptz/wsdl/GetNode", ReplyAction = "*")]
-        [XmlSerializerFormat(SupportFaults = true)]
-        [return: MessageParameter(Name = "PTZNode")]
-        PTZNode GetNode(string NodeToken);
-
         [OperationContract(Action = "http://www.onvif.org/ver20/ptz/wsdl/GetConfigurationOptions", ReplyAction = "*")]
         [XmlSerializerFormat(SupportFaults = true)]
         [return: MessageParameter(Name = "PTZConfigurationOptions")]
@@ -31,10 +26,6 @@ namespace ZENLAVEL.ServiceReference4 {
         [OperationContract(Action = "http://www.onvif.org/ver20/ptz/wsdl/GotoPreset", ReplyAction = "*")]
         [XmlSerializerFormat(SupportFaults = true)]
         void GotoPreset(string ProfileToken, string PresetToken, PTZSpeed Speed);
-
-        [OperationContract(Action = "http://www.onvif.org/ver20/ptz/wsdl/GetPresets", ReplyAction = "*")]
-        [XmlSerializerFormat(SupportFaults = true)]
-        GetPresetsResponse GetPresets(GetPresetsRequest request);
     }
 
     [MessageContract(WrapperName = "GetConfigurations", WrapperNamespace = "http://www.onvif.org/ver20/ptz/wsdl", IsWrapped = true)]
@@ -43,22 +34,6 @@ namespace ZENLAVEL.ServiceReference4 {
     [MessageContract(WrapperName = "GetConfigurationsResponse", WrapperNamespace = "http://www.onvif.org/ver20/ptz/wsdl", IsWrapped = true)]
     public class GetConfigurationsResponse {
         [MessageBodyMember(Namespace = "http://www.onvif.org/ver20/ptz/wsdl", Order = 0)] [XmlElement("PTZConfiguration")] public PTZConfiguration[] PTZConfiguration;
-    }
-
-    [MessageContract(WrapperName = "GetPresets", WrapperNamespace = "http://www.onvif.org/ver20/ptz/wsdl", IsWrapped = true)]
-    public class GetPresetsRequest {
-        [MessageBodyMember(Namespace = "http://www.onvif.org/ver20/ptz/wsdl", Order = 0)] public string ProfileToken;
-
-        public GetPresetsRequest() { }
-
-        public GetPresetsRequest(string ProfileToken) {
-            this.ProfileToken = ProfileToken;
-        }
-    }
-
-    [MessageContract(WrapperName = "GetPresetsResponse", WrapperNamespace = "http://www.onvif.org/ver20/ptz/wsdl", IsWrapped = true)]
-    public class GetPresetsResponse {
-        [MessageBodyMember(Namespace = "http://www.onvif.org/ver20/ptz/wsdl", Order = 0)] [XmlElement("Preset")] public PTZPreset[] Preset;
     }
 
     [MessageContract(WrapperName = "ContinuousMove", WrapperNamespace = "http://www.onvif.org/ver20/ptz/wsdl", IsWrapped = true)]
@@ -85,15 +60,6 @@ namespace ZENLAVEL.ServiceReference4 {
         public string Name { get; set; }
         public string NodeToken { get; set; }
     }
-
-    [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
-    public class PTZPreset {
-        [XmlAttribute] public string token { get; set; }
-        public string Name { get; set; }
-    }
-
-    [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
-    public class PTZNode { [XmlElement("AuxiliaryCommands")] public string[] AuxiliaryCommands { get; set; } }
 
     [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
     public class PTZConfigurationOptions { public PTZSpaces Spaces { get; set; } }
