@@ -67,7 +67,6 @@ namespace Stubs
     {
         public string Token;
         public string Name;
-        public string NodeToken;
         public string DefaultPTZTimeout = "PT5S";
     }
 
@@ -130,8 +129,6 @@ namespace Stubs
         public DateTime MoveStartUtc, MoveEndUtc;
         public int ContinuousMoveCount, StopCount;
 
-        public bool PanTiltMoving { get { return (VelocityPan != 0 || VelocityTilt != 0) && DateTime.UtcNow < MoveEndUtc; } }
-        public bool ZoomMoving { get { return VelocityZoom != 0 && DateTime.UtcNow < MoveEndUtc; } }
 
         /// <summary>Folds the motion up to now into Pan/Tilt/Zoom and restarts the move from here.</summary>
         public void Settle()
@@ -189,7 +186,6 @@ namespace Stubs
     {
         public const string VideoSourceToken = "VideoSource_1";
         public const string AudioSourceToken = "AudioSource_1";
-        public const string PtzNodeToken = "PTZNode_1";
         public const int MaxProfiles = 8;
 
         public List<CameraProfile> Profiles;
@@ -274,7 +270,7 @@ namespace Stubs
             };
             PtzConfigurations = new List<PtzConfig>
             {
-                new PtzConfig { Token = "PTZConfig_1", Name = "PTZConfig_1", NodeToken = PtzNodeToken },
+                new PtzConfig { Token = "PTZConfig_1", Name = "PTZConfig_1" },
             };
             MetadataConfigurations = new List<MetadataConfig>
             {

@@ -1,5 +1,5 @@
 // Stands in for the ONVIF PTZ service (ver20, tptz:) of the camera: its PTZ configuration and its
-// spaces, continuous move / stop, go to preset and status.
+// spaces, continuous move / stop and go to preset.
 namespace Stubs
 {
     using System;
@@ -51,34 +51,15 @@ namespace Stubs
                 State.Ptz.MoveTo(preset.Pan, preset.Tilt, preset.Zoom);
                 return new XElement(Tptz + "GotoPresetResponse");
             };
-            operations[Tptz + "GetStatus"] = c =>
-            {
-                PtzProfile(c);
-                PtzHead head = State.Ptz;
-                head.Settle();
-                return new XElement(Tptz + "GetStatusResponse",
-                    new XElement(Tptz + "PTZStatus",
-                        PositionXml("Position", head.Pan, head.Tilt, head.Zoom),
-                        T("MoveStatus", T("PanTilt", head.PanTiltMoving ? "MOVING" : "IDLE"), T("Zoom", head.ZoomMoving ? "MOVING" : "IDLE")),
-                        T("UtcTime", XmlConvert.ToString(State.CameraUtcNow(), XmlDateTimeSerializationMode.Utc))));
-            };
         }
 
         private XElement PtzConfigurationXml(XName name, PtzConfig p)
         {
             XElement e = ConfigurationXml(name, p.Token, p.Name);
-            e.Add(T("NodeToken", p.NodeToken),
-                T("DefaultContinuousPanTiltVelocitySpace", PanTiltVelocitySpace),
+            e.Add(T("DefaultContinuousPanTiltVelocitySpace", PanTiltVelocitySpace),
                 T("DefaultContinuousZoomVelocitySpace", ZoomVelocitySpace),
                 T("DefaultPTZTimeout", p.DefaultPTZTimeout));
             return e;
-        }
-
-        private static XElement PositionXml(string name, float pan, float tilt, float zoom)
-        {
-            return T(name,
-                T("PanTilt", new XAttribute("x", X(pan)), new XAttribute("y", X(tilt)), new XAttribute("space", PanTiltPositionSpace)),
-                T("Zoom", new XAttribute("x", X(zoom)), new XAttribute("space", ZoomPositionSpace)));
         }
 
         private static XElement Range(string name, float min, float max) { return T(name, T("Min", X(min)), T("Max", X(max))); }

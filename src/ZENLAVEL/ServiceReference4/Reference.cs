@@ -58,7 +58,6 @@ namespace ZENLAVEL.ServiceReference4 {
     public class PTZConfiguration {
         [XmlAttribute] public string token { get; set; }
         public string Name { get; set; }
-        public string NodeToken { get; set; }
     }
 
     [XmlType(Namespace = "http://www.onvif.org/ver10/schema")]
