@@ -754,7 +754,7 @@ namespace ICV_400
                     // not, this page is removed from its list.
                     if (Convert.ToInt32(arrayPageSettings[pageNo, 0, i]) == temp) temp2++;
                 }
-                if (temp2 == 0)
+                if (temp2 == 0 && temp > 0)
                 {
                     string allTemp = "";
                     if (dgvCameraSettings.Columns.Count == 21)

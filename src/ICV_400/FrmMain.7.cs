@@ -465,8 +465,10 @@ namespace ICV_400
                     }
                     else
                     {
+                        // The following row takes the removed one's place (Mono's CellEnter gives
+                        // its old index).
                         dgvAutoSequese.Rows.RemoveAt(dgvAutoSequese.CurrentRow.Index);
-                        listAutoSequence.RemoveAt(dgvAutoSequese.CurrentRow.Index);
+                        listAutoSequence.RemoveAt(dgvAutoCellIndex = dgvAutoSequese.CurrentRow.Index);
                     }
                 }
                 if(dgvAutoSequese.CurrentRow != null)

@@ -119,6 +119,28 @@ namespace ICV_400.Tests
         }
 
         [Fact]
+        public void ACameraIsRegisteredIntoAnEmptySlotOfAPage()
+        {
+            unit.Settings["camera.page.1.3"] = "0";
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                GetAll(ui, main);
+                var cameras = F<DataGridView>(main, "dgvCameraSettings");
+                cameras.CurrentCell = cameras[1, 4];
+                ui.OnDialog = f =>
+                {
+                    Ui.Field<ComboBox>(f, "cmbAddPageCh").SelectedIndex = 2;
+                    Ui.Click(f, "btnAdd");
+                    f.Close();
+                };
+                Ui.Raise(cameras, "OnCellClick", new DataGridViewCellEventArgs(1, 4));
+                Assert.Equal("05", F<DataGridView>(main, "dgvAddCamera")[1, 2].Value);
+                Assert.Equal("P1 P2 ", cameras[cameras.Columns.Count - 2, 4].Value);
+            });
+        }
+
+        [Fact]
         public void SetAllChecksTheNetworkFieldsThenWritesAndAppliesWhatIsReadBack()
         {
             Ui.Run(ui =>
@@ -324,23 +346,23 @@ namespace ICV_400.Tests
                 grid.CurrentCell = grid[0, 1];
                 Press(main, "tabPage4", "btnAutoInsert");
                 Assert.Equal("01:2,41,6 02:1,1,5 03:3,41,7 04:1,1,5", rows());
-                grid.CurrentCell = grid[0, 0];
-                Press(main, "tabPage4", "btnAutoDelete");
-                Assert.Equal("01:1,1,5 02:3,41,7 03:1,1,5", rows());
                 grid.CurrentCell = grid[0, 2];
                 Press(main, "tabPage4", "btnAutoDelete");
-                Assert.Equal("01:1,1,5 02:3,41,7", rows());
+                Assert.Equal("01:2,41,6 02:1,1,5 03:1,1,5", rows());
+                grid.CurrentCell = grid[0, 2];
+                Press(main, "tabPage4", "btnAutoDelete");
+                Assert.Equal("01:2,41,6 02:1,1,5", rows());
                 grid.CurrentCell = grid[1, 0];
                 ((ComboBox)grid.EditingControl).SelectedValue = "4";
                 grid.EndEdit();
-                Assert.Equal("01:4,1,5 02:3,41,7", rows());
+                Assert.Equal("01:4,41,6 02:1,1,5", rows());
                 F<ComboBox>(main, "cmbAutoSecAll").SelectedValue = "9";
                 Press(main, "tabPage4", "btnAutoSec");
-                Assert.Equal("01:4,1,9 02:3,41,9", rows());
+                Assert.Equal("01:4,41,9 02:1,1,9", rows());
 
                 Press(main, "tabPage4", "btnViewSettings");
                 Until(ui, () => unit.Applied == 1);
-                Assert.Equal("4,1,9,3,41,9", unit.Settings["view.autosequence"]);
+                Assert.Equal("4,41,9,1,1,9", unit.Settings["view.autosequence"]);
             });
         }
 
