@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Stubs;
 using Xunit;
@@ -442,6 +443,69 @@ namespace ICV_400.Tests
                 Until(ui, () => ui.Messages.Count == 3);
                 Assert.Equal("ICV-400のIPアドレスが合っているか確認して下さい。\nICV-400の電源が入っているか確認して下さい。\nケーブルの接続を確認して下さい。", ui.Messages[2]);
                 Assert.Empty(unit.Requests);
+            });
+        }
+
+        /// <summary>
+        /// A message as the message loop hands it on: a mouse button to the window under it, a key
+        /// to the focused control, or the window when none has the focus (pre-processing first,
+        /// then, unless that used it, its window procedure). A key's modifiers ride in wParam:
+        /// Mono adds the pressed ones to it.
+        /// </summary>
+        static void Send(Control control, int message, int wParam, int lParam = 0)
+        {
+            var m = Message.Create(control.Handle, message, (IntPtr)wParam, (IntPtr)lParam);
+            if (message < 0x200 && control.PreProcessControlMessage(ref m) == PreProcessControlState.MessageProcessed) return;
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { m });
+        }
+
+        static void ClickCell(DataGridView grid, int column, int row)
+        {
+            var r = grid.GetCellDisplayRectangle(column, row, false);
+            Send(grid, 0x201, 1, (r.Y + 5) << 16 | (r.X + 5));
+            Send(grid, 0x202, 0, (r.Y + 5) << 16 | (r.X + 5));
+        }
+
+        static Control Focused(Control c) => c.Focused ? c : c.Controls.Cast<Control>().Select(Focused).FirstOrDefault(f => f != null);
+
+        static void Key(FrmMain main, Keys key) => Send(Focused(main) ?? main, 0x100, (int)key);
+
+        [Fact]
+        public void DeleteOnAClickedRowHeaderResetsTheRow()
+        {
+            unit.Settings["camera.2.ipAddress"] = "10.1.2.22";
+            unit.Settings["camera.2.manufacturer"] = "ACME";
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                GetAll(ui, main);
+                var cameras = F<DataGridView>(main, "dgvCameraSettings");
+                ClickCell(cameras, -1, 1);
+                Key(main, Keys.Delete);
+                Assert.Equal(new object[] { "192.168.1.100", "", "", "カメラ2", "TCP", "自動" }, Enumerable.Range(2, 6).Select(c => cameras[c, 1].Value));
+            });
+        }
+
+        [Fact]
+        public void ARowCopiedAndPastedOnAnotherIsWrittenBySetAll()
+        {
+            unit.Settings["camera.2.ipAddress"] = "10.1.2.22";
+            unit.Settings["camera.2.manufacturer"] = "ACME";
+            unit.Settings["camera.2.model"] = "Dock22";
+            Ui.Run(ui =>
+            {
+                var main = Open();
+                GetAll(ui, main);
+                var cameras = F<DataGridView>(main, "dgvCameraSettings");
+                ClickCell(cameras, -1, 1);
+                Key(main, Keys.Control | Keys.C);
+                ClickCell(cameras, 2, 3);
+                Key(main, Keys.Control | Keys.V);
+                Assert.Equal(new object[] { "10.1.2.22", "ACME", "Dock22", "カメラ2" }, Enumerable.Range(2, 4).Select(c => cameras[c, 3].Value));
+                Ui.Click(main, "icvSet");
+                Until(ui, () => unit.Applied == 1);
+                Assert.Equal("10.1.2.22", unit.Settings["camera.4.ipAddress"]);
+                Assert.Equal("Dock22", unit.Settings["camera.4.model"]);
             });
         }
     }
