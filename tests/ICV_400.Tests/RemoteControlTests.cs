@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Stubs;
 using Xunit;
@@ -30,17 +29,7 @@ namespace ICV_400.Tests
         static void Click(frmRemoteControl remote, string label) => Ui.Raise(Ui.Field<Label>(remote, label), "OnClick", EventArgs.Empty);
         static void Down(frmRemoteControl remote, string label) => Ui.Raise(Ui.Field<Label>(remote, label), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
         static void Up(frmRemoteControl remote, string label) => Ui.Raise(Ui.Field<Label>(remote, label), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-        /// <summary>
-        /// A key message as the message loop hands it on: pre-processing by the focused control
-        /// and its form first, then, unless that used it, the focused control's window procedure.
-        /// </summary>
-        static void Key(frmRemoteControl remote, int message, Keys key)
-        {
-            var focused = remote.ActiveControl;
-            var m = Message.Create(focused.Handle, message, (IntPtr)(int)key, IntPtr.Zero);
-            if (focused.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
-                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(focused, new object[] { m });
-        }
+        static void Key(frmRemoteControl remote, int message, Keys key) => Ui.Send(remote.ActiveControl, message, (int)key);
         static void KeyDown(frmRemoteControl remote, Keys key) => Key(remote, 0x100, key);
         static void KeyUp(frmRemoteControl remote, Keys key) => Key(remote, 0x101, key);
 

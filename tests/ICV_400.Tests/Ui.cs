@@ -94,6 +94,19 @@ namespace ICV_400.Tests
             c.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
         }
 
+        /// <summary>
+        /// A message as the message loop hands it on: a mouse button to the window under it, a key
+        /// to the focused control, or the window when none has the focus (pre-processing first,
+        /// then, unless that used it, its window procedure). A key's modifiers ride in wParam:
+        /// Mono adds the pressed ones to it.
+        /// </summary>
+        public static void Send(Control control, int message, int wParam, int lParam = 0)
+        {
+            var m = Message.Create(control.Handle, message, (IntPtr)wParam, (IntPtr)lParam);
+            if (message < 0x200 && control.PreProcessControlMessage(ref m) == PreProcessControlState.MessageProcessed) return;
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { m });
+        }
+
         public static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Stubs;
 using Xunit;
@@ -468,29 +467,16 @@ namespace ICV_400.Tests
             });
         }
 
-        /// <summary>
-        /// A message as the message loop hands it on: a mouse button to the window under it, a key
-        /// to the focused control, or the window when none has the focus (pre-processing first,
-        /// then, unless that used it, its window procedure). A key's modifiers ride in wParam:
-        /// Mono adds the pressed ones to it.
-        /// </summary>
-        static void Send(Control control, int message, int wParam, int lParam = 0)
-        {
-            var m = Message.Create(control.Handle, message, (IntPtr)wParam, (IntPtr)lParam);
-            if (message < 0x200 && control.PreProcessControlMessage(ref m) == PreProcessControlState.MessageProcessed) return;
-            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { m });
-        }
-
         static void ClickCell(DataGridView grid, int column, int row)
         {
             var r = grid.GetCellDisplayRectangle(column, row, false);
-            Send(grid, 0x201, 1, (r.Y + 5) << 16 | (r.X + 5));
-            Send(grid, 0x202, 0, (r.Y + 5) << 16 | (r.X + 5));
+            Ui.Send(grid, 0x201, 1, (r.Y + 5) << 16 | (r.X + 5));
+            Ui.Send(grid, 0x202, 0, (r.Y + 5) << 16 | (r.X + 5));
         }
 
         static Control Focused(Control c) => c.Focused ? c : c.Controls.Cast<Control>().Select(Focused).FirstOrDefault(f => f != null);
 
-        static void Key(FrmMain main, Keys key) => Send(Focused(main) ?? main, 0x100, (int)key);
+        static void Key(FrmMain main, Keys key) => Ui.Send(Focused(main) ?? main, 0x100, (int)key);
 
         [Fact]
         public void DeleteOnAClickedRowHeaderResetsTheRow()
