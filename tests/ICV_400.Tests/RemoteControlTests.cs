@@ -11,7 +11,8 @@ namespace ICV_400.Tests
     /// <summary>The remote control window (main window, その他 tab, リモコン) and the key frames it sends to the unit's port 29000.</summary>
     public class RemoteControlTests
     {
-        /// <summary>Opens the remote control from the main window with the unit at 127.0.0.1 and waits for its connect on Load.</summary>
+        /// <summary>Opens the remote control from the main window with the unit at 127.0.0.1 and waits for its connect on Load
+        /// and for the end of its "接続中" animation (under Mono, its Invoke on a closed window runs on the task's thread).</summary>
         static frmRemoteControl OpenRemote(UnitStub unit)
         {
             var main = new FrmMain(16);
@@ -20,7 +21,7 @@ namespace ICV_400.Tests
             Ui.Field<TabControl>(main, "wizardTabControl1").SelectedTab = Ui.Field<TabPage>(main, "tabPage5");
             Ui.Click(main, "btnRemote");
             var remote = Application.OpenForms.OfType<frmRemoteControl>().Single();
-            if (unit != null) Assert.True(Ui.WaitFor(() => Connect(remote).Text == "切断" && unit.KeyConnections == 1), Connect(remote).Text + "/" + Ui.Field<Label>(remote, "label1").Text + "/" + unit.KeyConnections);
+            if (unit != null) Assert.True(Ui.WaitFor(() => Connect(remote).Text == "切断" && unit.KeyConnections == 1 && Ui.Field<Label>(remote, "label1").Text == ""), Connect(remote).Text + "/" + Ui.Field<Label>(remote, "label1").Text + "/" + unit.KeyConnections);
             return remote;
         }
 
@@ -151,7 +152,7 @@ namespace ICV_400.Tests
                     Click(remote, "btn2p");
 
                     Ui.Click(remote, "btnConnect");
-                    Assert.True(Ui.WaitFor(() => Connect(remote).Text == "切断" && unit.KeyConnections == 2));
+                    Assert.True(Ui.WaitFor(() => Connect(remote).Text == "切断" && unit.KeyConnections == 2 && Ui.Field<Label>(remote, "label1").Text == ""));
                     Click(remote, "btn3p");
                     Assert.Equal(new[] { "02 50 01", "02 50 03" }, Frames(unit, 2));
                 });
