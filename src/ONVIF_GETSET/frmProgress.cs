@@ -35,6 +35,9 @@ namespace ONVIF_GETSET
             this.Invoke((Action)delegate
             {
                 Close();
+                // Mono ignores Close() while another form shown modally (the camera dialog) is the
+                // active one; the window then goes here, as .NET's Close() disposes it.
+                if (!IsDisposed) Dispose();
             });
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ONVIF_GETSET;
 using Stubs;
@@ -55,6 +56,19 @@ namespace ICV_400.Tests
 
         static T C<T>(frmOnvif f, string name) => Ui.Field<T>(f, name);
 
+        [DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")] static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        [DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>What a desktop's window manager does when the dialog is clicked: it gets the X input focus, and Mono takes it for the active form.</summary>
+        static void Activate(Form f)
+        {
+            var display = XOpenDisplay(IntPtr.Zero);
+            XSetInputFocus(display, f.Handle, 1, IntPtr.Zero);
+            XCloseDisplay(display);
+            Ui.Pump(100);
+        }
+
         /// <summary>Waits until the reading after a change (or カメラ設定取得) has ended and unlocked the tab.</summary>
         static void Settled(frmOnvif f, Func<bool> camera)
         {
@@ -92,6 +106,7 @@ namespace ICV_400.Tests
                 OpenCamera(ui, f =>
                 {
                     Get(f);
+                    Activate(f);
                     Page(f, 0);
                     Row(f, 0);
                     Assert.Equal("VideoEncoderConfig_1", C<ComboBox>(f, "cmbChangeEncToken").Text);
@@ -106,6 +121,8 @@ namespace ICV_400.Tests
                     C<NumericUpDown>(f, "numericMcastTTL").Value = 7;
                     Ui.Click(f, "btnPfSet");
                     Settled(f, () => camera.State.VideoEncoderConfigurations[0].Width == 1280);
+                    // The change's progress window goes once the reading after it has ended.
+                    Assert.True(Ui.WaitFor(() => !Application.OpenForms.OfType<frmProgress>().Any(), 3000), "the progress window stays");
 
                     // The JPEG profile is given the sub stream's encoder and the first video source.
                     Row(f, 2);
