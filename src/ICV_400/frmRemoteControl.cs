@@ -861,6 +861,8 @@ namespace ICV_400
         /// </summary>
         private void controlForm_KeyUp(object sender, KeyEventArgs e)
         {
+            // Mono's button clicks itself on Space's key-up; the keys ProcessCmdKey took stay from it.
+            e.Handled = ActiveControl is Button && remoteKeys.Contains(e.KeyCode);
             keycnt = 0;
 
             if (socket == null)

@@ -120,6 +120,8 @@ namespace ICV_400.Tests
                     var remote = OpenRemote(unit);
                     // The preset button keeps the focus after its click; the keys go to the remote, not to it.
                     Ui.Field<Button>(remote, "btnPtzMove").Focus();
+                    // Space's key-up does not click it either (Mono's button clicks on it).
+                    KeyDown(remote, Keys.Space); KeyUp(remote, Keys.Space);
                     KeyDown(remote, Keys.S); KeyDown(remote, Keys.S); KeyUp(remote, Keys.S);
                     KeyDown(remote, Keys.Right); KeyDown(remote, Keys.Up);
                     KeyUp(remote, Keys.Up); KeyUp(remote, Keys.Right);
@@ -127,10 +129,10 @@ namespace ICV_400.Tests
                     KeyUp(remote, Keys.Left); KeyUp(remote, Keys.ControlKey);
                     KeyDown(remote, Keys.Return); KeyUp(remote, Keys.Return);
                     Assert.Equal(new[] {
-                        "02 50 02",
+                        "03 4B 2C 01", "03 4B 2C 00", "02 50 02",
                         "03 4B 4F 01", "05 4B 52 01 4F 01", "03 4B 52 00", "03 4B 4F 00",
                         "03 4B 36 01", "03 4B 36 00", "03 4B 50 00",
-                        "03 4B 28 01", "03 4B 28 00" }, Frames(unit, 10));
+                        "03 4B 28 01", "03 4B 28 00" }, Frames(unit, 12));
                 });
             }
         }
