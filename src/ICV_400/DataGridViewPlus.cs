@@ -18,16 +18,17 @@ namespace DataGridViewPlus
         }
 
         /// <summary>
-        /// Ctrl+C copies the selection (Mono's grid does not); Ctrl+V pastes tab-separated lines
-        /// into the rows from the selected row on, from its first cell, before the KeyDown
-        /// handlers run.
+        /// Ctrl+C copies the selection as text (Mono's grid does not copy, and Mono cannot read
+        /// another program's text once the grid's data object was on the clipboard); Ctrl+V pastes
+        /// tab-separated lines into the rows from the selected row on, from its first cell, before
+        /// the KeyDown handlers run.
         /// </summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (e.KeyData == (Keys.Control | Keys.C))
             {
                 DataObject data = GetClipboardContent();
-                if (data != null) Clipboard.SetDataObject(data);
+                if (data != null) Clipboard.SetDataObject(data.GetText());
             }
             else if (e.KeyData == (Keys.Control | Keys.V))
             {

@@ -514,6 +514,12 @@ namespace ICV_400.Tests
                 Until(ui, () => unit.Applied == 1);
                 Assert.Equal("10.1.2.22", unit.Settings["camera.4.ipAddress"]);
                 Assert.Equal("Dock22", unit.Settings["camera.4.model"]);
+                // Another program's two lines, put on the clipboard after the grid's own copy, land in rows 07 and 08.
+                var xclip = System.Diagnostics.Process.Start("sh", "-c \"printf 'x\\ty\\t10.9.9.7\\nx\\ty\\t10.9.9.8\\n' | xclip -i -selection clipboard\"");
+                Assert.True(Ui.WaitFor(() => xclip.HasExited));
+                ClickCell(cameras, 2, 6);
+                Key(main, Keys.Control | Keys.V);
+                Assert.Equal(new object[] { "10.9.9.7", "10.9.9.8" }, new[] { cameras[2, 6].Value, cameras[2, 7].Value });
             });
         }
     }
