@@ -304,6 +304,8 @@ namespace ICV_400
             var fp = new frmProgressMain();
             Task.Factory.StartNew(() =>
             {
+                try
+                {
                 Task.Factory.StartNew(() =>
                 {
                     fp.StartPosition = FormStartPosition.CenterParent;
@@ -494,8 +496,8 @@ namespace ICV_400
                     this.Invoke(new Action(() =>
                     {
                         // The DHCP reply is used directly as the combo box index. A non-numeric
-                        // reply makes Convert.ToInt32 throw inside Invoke, and nothing on this
-                        // path catches it.
+                        // reply makes Convert.ToInt32 throw inside Invoke, and the catch below
+                        // handles it.
                         cmbDHCP.SelectedIndex = Convert.ToInt32(listNetWorkSettings[0]);
                         txbipAddress.Text = listNetWorkSettings[1];
                         txbSubnetMask.Text = listNetWorkSettings[2];
@@ -516,6 +518,24 @@ namespace ICV_400
                     {
                         Thread.Sleep(10);
                     };
+                }
+                }
+                catch (Exception ex)
+                {
+                    if (ns != null)
+                        ns.Close();
+                    if (tcp != null)
+                        tcp.Close();
+
+                    Thread.Sleep(500);
+                    this.bolinputend = true;
+
+                    while (fp.pend == false)
+                    {
+                        Thread.Sleep(10);
+                    };
+
+                    this.Invoke(new Action(() => CenterMessageBox.Show(this, ex.Message)));
                 }
             });
         }
@@ -540,6 +560,8 @@ namespace ICV_400
             var fp = new frmProgressMain();
             Task.Factory.StartNew(() =>
             {
+                try
+                {
                 Task.Factory.StartNew(() =>
                 {
                     fp.StartPosition = FormStartPosition.CenterParent;
@@ -752,6 +774,24 @@ namespace ICV_400
                     {
                         Thread.Sleep(10);
                     };
+                }
+                }
+                catch (Exception ex)
+                {
+                    if (ns != null)
+                        ns.Close();
+                    if (tcp != null)
+                        tcp.Close();
+
+                    Thread.Sleep(500);
+                    this.bolinputend = true;
+
+                    while (fp.pend == false)
+                    {
+                        Thread.Sleep(10);
+                    };
+
+                    this.Invoke(new Action(() => CenterMessageBox.Show(this, ex.Message)));
                 }
             });
         }
