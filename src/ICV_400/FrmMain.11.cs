@@ -593,6 +593,8 @@ namespace ICV_400
                 
 
                 //ここから（初期化作業2：PTZ通常スピードまで）
+                try
+                {
 
                 for (int i = 0; i < addCameraMaxValue; i++)
                 {
@@ -700,8 +702,7 @@ namespace ICV_400
                         if (ret.Length > 0 && ret[ret.Length - 1].Length > 0)
                             rett = ret[ret.Length - 1].Substring(0, ret[ret.Length - 1].Length - 1);
                         // The entry is built as "field5,name". Fields are read without a length
-                        // check, so a reply with fewer than 6 fields throws, and this method has
-                        // no catch block.
+                        // check, so a reply with fewer than 6 fields throws into the catch below.
                         listNamePositionSource.Add(ret[5] + "," + rett);
 
                         x++;
@@ -719,6 +720,20 @@ namespace ICV_400
                 while (fp.pend == false)
                 {
                     Thread.Sleep(10);
+                }
+                }
+                catch (Exception error)
+                {
+                    if (ns != null) ns.Close();
+                    if (tcp != null) tcp.Close();
+                    Thread.Sleep(500);
+                    bolinputend = true;
+
+                    while (fp.pend == false)
+                    {
+                        Thread.Sleep(10);
+                    }
+                    this.Invoke((Action)(() => CenterMessageBox.Show(this, error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error)));
                 }
             });
         }
