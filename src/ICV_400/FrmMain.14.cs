@@ -39,6 +39,7 @@ namespace ICV_400
             // waits for the progress form and shows the message.
             Task.Factory.StartNew(() =>
             {
+                bool bolDlgStarted = false;
                 try
                 {
                     //設定の取得ボタンを無効に
@@ -170,6 +171,7 @@ namespace ICV_400
                     // Cleared before the progress dialog opens. Setting it to true later tells
                     // that dialog to close.
                     bolinputend = false;
+                    bolDlgStarted = true;
 
                     // ShowDialog blocks, so it is started from its own task and marshalled to the
                     // UI thread. The worker carries on with the download meanwhile.
@@ -491,8 +493,8 @@ namespace ICV_400
                                                         System.IO.File.Copy(stxVB, logdisppath, true);
                                                         System.IO.File.Delete(stxVB);
                                                     }
+                                                    lnum++;
                                                 }
-                                                lnum++;
                                             }
                                         }
                                     }
@@ -580,7 +582,7 @@ namespace ICV_400
                     sw.Stop();
                     bolendconnect = true;
                     bolinputend = true;
-                    while (!fp.pend)
+                    while (bolDlgStarted && !fp.pend)
                         Thread.Sleep(10);
                     this.Invoke(new Action(() => CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error)));
                     //設定の取得ボタンを有効に
