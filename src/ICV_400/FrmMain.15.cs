@@ -297,7 +297,7 @@ namespace ICV_400
                             // Compares against the first three characters of the path, e.g. "C:\",
                             // which matches the form GetLogicalDrives returns; this relies on the
                             // drive-letter check made before the task started.
-                            if (buf3 == txbLogPath.Text.Substring(0, 3))
+                            if (string.Equals(buf3, txbLogPath.Text.Substring(0, 3), StringComparison.OrdinalIgnoreCase))
                             {
                                 System.IO.DriveInfo di1 = new System.IO.DriveInfo(buf3);
                                 // An equal size also counts as too little space, so the download
