@@ -428,7 +428,7 @@ namespace ICV_400
 
                     // Latency exists from 1.21 on. Older units leave column 15, and the grid drops
                     // its latency column further down.
-                    if (fver >= 1.21f)
+                    if (fver >= 1.21)
                     {
                         //映像遅延時間取得
                         for (int a = 1; a <= addCameraMaxValue; a++)
@@ -449,7 +449,7 @@ namespace ICV_400
                     }
 
                     //ver.1.32及びver.2.02以降はプロファイルトークン及びソーストークン取得
-                    if (fver == 1.32f || fver >= 2.02f)
+                    if (fver == 1.32 || fver >= 2.02f)
                     {
                         for (int a = 1; a <= addCameraMaxValue; a++)
                         {
@@ -975,7 +975,7 @@ namespace ICV_400
                     }
 
                     //画面分割設定取得
-                    string[] pageMode = null;
+                    string[] pageMode = new string[0];
                     // Only the 4-camera layout defines split modes, "21" and "41".
                     if (pageCameraMaxValue == 4)
                     {
@@ -1263,11 +1263,11 @@ namespace ICV_400
                         // The grid has 22 columns with latency and 21 without. Latency sits at
                         // grid column 17, which is array column 15 offset by the 2 leading grid
                         // columns.
-                        if (fver < 1.21f && dgvCameraSettings.Columns.Count == 22)
+                        if (fver < 1.21 && dgvCameraSettings.Columns.Count == 22)
                         {
                             dgvCameraSettings.Columns.RemoveAt(17);
                         }
-                        if (fver >= 1.21f && dgvCameraSettings.Columns.Count == 21)
+                        if (fver >= 1.21 && dgvCameraSettings.Columns.Count == 21)
                         {
                             DataGridViewTextBoxColumn dgvcss = new DataGridViewTextBoxColumn();
                             dgvcss.Name = "Column41";
