@@ -79,12 +79,12 @@ namespace ICV_400
                 frmOnvif.fontSize = listViewSettings1[2];
                 frmOnvif.checkbol = bolchekArray;
                 frmOnvif.txbIP.Text = dgvCameraSettings[2, e.RowIndex].Value.ToString();
-                if ((varVersionCheckN09 == 0 && varVersionCheck < 1.21f) || (varVersionCheckN09 == 1 && dgvCameraSettings.Columns.Count == 21))
+                if ((varVersionCheckN09 == 0 && varVersionCheck < 1.21) || (varVersionCheckN09 == 1 && dgvCameraSettings.Columns.Count == 21))
                 {
                     frmOnvif.deviceUrl = Convert.ToString(dgvCameraSettings[20, e.RowIndex].Value);
                     frmOnvif.txbonvifuri.Text = Convert.ToString(dgvCameraSettings[20, e.RowIndex].Value);
                 }
-                else if ((varVersionCheckN09 == 0 && varVersionCheck >= 1.21f) || (varVersionCheckN09 == 1 && dgvCameraSettings.Columns.Count == 22))
+                else if ((varVersionCheckN09 == 0 && varVersionCheck >= 1.21) || (varVersionCheckN09 == 1 && dgvCameraSettings.Columns.Count == 22))
                 {
                     frmOnvif.deviceUrl = Convert.ToString(dgvCameraSettings[21, e.RowIndex].Value);
                     frmOnvif.txbonvifuri.Text = Convert.ToString(dgvCameraSettings[21, e.RowIndex].Value);
@@ -122,12 +122,12 @@ namespace ICV_400
                 frmOnvif.ptzfactname = Convert.ToString(dgvCameraSettings[14, e.RowIndex].Value);
                 frmOnvif.numShosoku.Text = Convert.ToString(dgvCameraSettings[15, e.RowIndex].Value);
                 frmOnvif.numKasokudo.Text = Convert.ToString(dgvCameraSettings[16, e.RowIndex].Value);
-                if ((varVersionCheckN09 == 0 && varVersionCheck < 1.21f) || (varVersionCheckN09 == 1 && dgvCameraSettings.Columns.Count == 21))
+                if ((varVersionCheckN09 == 0 && varVersionCheck < 1.21) || (varVersionCheckN09 == 1 && dgvCameraSettings.Columns.Count == 21))
                 {
                     frmOnvif.txbUSER.Text = Convert.ToString(dgvCameraSettings[17, e.RowIndex].Value);
                     frmOnvif.txbPASS.Text = Convert.ToString(dgvCameraSettings[18, e.RowIndex].Value);
                 }
-                else if ((varVersionCheckN09 == 0 && varVersionCheck >= 1.21f) || (varVersionCheckN09 == 1 && dgvCameraSettings.Columns.Count == 22))
+                else if ((varVersionCheckN09 == 0 && varVersionCheck >= 1.21) || (varVersionCheckN09 == 1 && dgvCameraSettings.Columns.Count == 22))
                 {
                     frmOnvif.numLatency.Text = Convert.ToString(dgvCameraSettings[17, e.RowIndex].Value);
                     frmOnvif.txbUSER.Text = Convert.ToString(dgvCameraSettings[18, e.RowIndex].Value);
@@ -182,11 +182,11 @@ namespace ICV_400
                     arrayCameraSettings[dgvCameraSettings.CurrentCell.RowIndex, 12] = frmOnvif.cmbPtzmlist.Text;
                     arrayCameraSettings[dgvCameraSettings.CurrentCell.RowIndex, 13] = frmOnvif.numShosoku.Text;
                     arrayCameraSettings[dgvCameraSettings.CurrentCell.RowIndex, 14] = frmOnvif.numKasokudo.Text;
-                    if (varVersionCheck >= 1.21f) arrayCameraSettings[dgvCameraSettings.CurrentCell.RowIndex, 15] = frmOnvif.numLatency.Text;//バージョンが1.21以上なら・・・
+                    if (varVersionCheck >= 1.21) arrayCameraSettings[dgvCameraSettings.CurrentCell.RowIndex, 15] = frmOnvif.numLatency.Text;//バージョンが1.21以上なら・・・
                     arrayCameraSettings[dgvCameraSettings.CurrentCell.RowIndex, 16] = frmOnvif.txbUSER.Text;
                     arrayCameraSettings[dgvCameraSettings.CurrentCell.RowIndex, 17] = frmOnvif.txbPASS.Text;
                     arrayCameraSettings[dgvCameraSettings.CurrentCell.RowIndex, 19] = frmOnvif.txbonvifuri.Text;
-                    if ((varVersionCheck == 1.32f || varVersionCheck >= 2.02f))
+                    if ((varVersionCheck == 1.32 || varVersionCheck >= 2.02f))
                     {
                         if (frmOnvif.arrayCameraSettingsMain[dgvCameraSettings.CurrentCell.RowIndex, 20].Length > 0) arrayCameraSettings[dgvCameraSettings.CurrentCell.RowIndex, 20] = frmOnvif.arrayCameraSettingsMain[dgvCameraSettings.CurrentCell.RowIndex, 20];//cmbKObantaimujunsa
                         if (frmOnvif.arrayCameraSettingsMain[dgvCameraSettings.CurrentCell.RowIndex, 21].Length > 0) arrayCameraSettings[dgvCameraSettings.CurrentCell.RowIndex, 21] = frmOnvif.arrayCameraSettingsMain[dgvCameraSettings.CurrentCell.RowIndex, 21];
@@ -214,7 +214,7 @@ namespace ICV_400
                     dgvCameraSettings[14, dgvCameraSettings.CurrentCell.RowIndex].Value = frmOnvif.cmbPtzmlist.Text;
                     dgvCameraSettings[15, dgvCameraSettings.CurrentCell.RowIndex].Value = frmOnvif.numShosoku.Text;
                     dgvCameraSettings[16, dgvCameraSettings.CurrentCell.RowIndex].Value = frmOnvif.numKasokudo.Text;
-                    if (varVersionCheck < 1.21f)
+                    if ((varVersionCheckN09 == 0 && varVersionCheck < 1.21) || (varVersionCheckN09 == 1 && dgvCameraSettings.Columns.Count == 21))
                     {
                         dgvCameraSettings[17, dgvCameraSettings.CurrentCell.RowIndex].Value = frmOnvif.txbUSER.Text;
                         dgvCameraSettings[18, dgvCameraSettings.CurrentCell.RowIndex].Value = frmOnvif.txbPASS.Text;
@@ -343,7 +343,7 @@ namespace ICV_400
                 rijndaelManaged.Padding = PaddingMode.PKCS7;
 
                 //パスワードから共有キーと初期化ベクターを作成
-                Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(txbSettingPass.Text, 16);
+                Rfc2898DeriveBytes deriveBytes = new Rfc2898DeriveBytes(Password, 16);
                                                                         
                 byte[] salt = new byte[16];
                 salt = deriveBytes.Salt;
