@@ -142,7 +142,7 @@ namespace ICV_400
 						}
 						// The two token items are written only for these file versions. They sit
 						// at array slots 20 and 21, after the regular items.
-						if (FileVer == 1.32f || FileVer >= 2.02f)
+						if (FileVer == 1.32 || FileVer >= 2.02f)
 						{
 							listcamera.Add(new string[] { "プロファイルトークン", arrayCameraSettings[row, 20] });
 							listcamera.Add(new string[] { "ソーストークン", arrayCameraSettings[row, 21] });
@@ -354,7 +354,7 @@ namespace ICV_400
 
 							}
 						}
-						if (FileVer == 1.32f || FileVer >= 2.02f)
+						if (FileVer == 1.32 || FileVer >= 2.02f)
 						{
 							try
 							{
@@ -397,7 +397,7 @@ namespace ICV_400
 					for (int equip = 0; equip < addCameraMaxValue; equip++)
 					{
 						diff_cam = 0;
-						for (int camera_num = 0; camera_num < camera_cnt-2; camera_num++)
+						for (int camera_num = 0; camera_num < dgvCameraSettings.Columns.Count - 2; camera_num++)
 						{
 							if (dgvCameraSettings.Columns.Count == 21 && camera_num == 15)
 								diff_cam = 1;
@@ -672,9 +672,9 @@ namespace ICV_400
 				tcpset();
 
 				//リモート IP
-				string address = txbIP.Text;
+				string address = (string)this.Invoke(new Func<string>(() => txbIP.Text));
 				//リモートポート
-				if (IPAddress.IsLoopback(IPAddress.Parse(txbIP.Text))) tcpsetlocal();
+				if (IPAddress.IsLoopback(IPAddress.Parse(address))) tcpsetlocal();
 				int port = 29001;
 				//通信切断
 				if (tcp.Connected)
