@@ -387,10 +387,8 @@ namespace ICV_400
                                 varrayr.Add(str47);
                                 carray.Add(v);
                                 // Manual cameras always send both streams with mode 2, whatever v
-                                // is. Automatic cameras send only the sub stream when v is 1, both
-                                // when v is 2, and nothing when v is 0. With v of 1, the
-                                // sub-stream fields are sent even when the non-empty stream was
-                                // the main one.
+                                // is. Automatic cameras send only the non-empty stream when v is
+                                // 1, both when v is 2, and nothing when v is 0.
                                 if (Convert.ToString(this.dgvCameraSettings[7, i - 1].Value) == "手動")
                                 {
                                     // rtsp returns a complete byte frame, so it is written as is,
@@ -408,7 +406,7 @@ namespace ICV_400
                                 {
                                     if (v == 1)
                                     {
-                                        List<byte> retstr = sc.rtsp(commandno.ToString("0000"), i, v, str85, str86, str47, str49);
+                                        List<byte> retstr = str47 != "" ? sc.rtsp(commandno.ToString("0000"), i, v, str85, str86, str47, str49) : sc.rtsp(commandno.ToString("0000"), i, v, str83, str84, str45, str48);
                                         ns.Write(retstr.ToArray(), 0, retstr.ToArray().Length);
                                         commandno++;
                                         if (!tcprec())
@@ -1150,9 +1148,9 @@ namespace ICV_400
                                 string actionmode = sc.actionmode(commandno.ToString("0000"), Convert.ToInt32(listAlarmSettings[1]));
                                 send = Encoding.ASCII.GetBytes("\u0002" + actionmode + "\u0003");
                                 ns.Write(send, 0, send.Length);
-                                // No reply is read after actionmode. Its response is still waiting
-                                // and is read by the tcprec call after polarity.
                                 commandno++;
+                                if (!tcprec())
+                                    throw new Exception();
 
 
                                 if (commandno == 9999)
