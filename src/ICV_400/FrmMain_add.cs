@@ -28,7 +28,7 @@ namespace ICV_400 {
                 ns.ReadTimeout = 10000;
                 // When the two IP text boxes differ, nothing is read and the call counts as
                 // success.
-                if (txbIP.Text != txbipAddress.Text) return true;
+                if ((bool)this.Invoke(new Func<bool>(() => txbIP.Text != txbipAddress.Text))) return true;
                 ms = new MemoryStream();
                 resBytes = new byte[256];
                 resSize = 0;
@@ -67,6 +67,7 @@ namespace ICV_400 {
                                 (ret.Length > i + 3 && ret[i + 3].Length > 0) ? ret[i + 3].Substring(0, ret[i + 3].Length - 1) : "", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand)));
                         break;
                     }
+                    if (resSize == 0) break;
                 } while (true);
                 if (ms != null) ms.Close();
                 return true;
