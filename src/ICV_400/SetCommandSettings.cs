@@ -160,8 +160,8 @@ namespace ICV_400
         public String PTZaccel(String header, int cameraNo, double PTZaccel)
         {
             // double.ToString() uses the current culture, so on a machine with a comma decimal
-            // separator 1.5 becomes "1,5". That adds an extra field to the command.
-            return header + ",set,camera,camera," + cameraNo.ToString() + ",PTZaccel," + PTZaccel.ToString();
+            // separator 1.5 would become "1,5". The invariant culture keeps the decimal point.
+            return header + ",set,camera,camera," + cameraNo.ToString() + ",PTZaccel," + PTZaccel.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public String isManualURL(String header, int cameraNo, int isManualURL)
         {
