@@ -46,7 +46,7 @@ namespace ICV_400
         private string MakeWSSEHeader(string userName, string password)
         {
             //現在の時刻をTicksで取得する
-            var created = new DateTime(DateTime.Now.Ticks);
+            var created = new DateTime(DateTime.UtcNow.Ticks, DateTimeKind.Utc);
 
             //ナンスを作る
             string nonce = GenNounce(40);
@@ -58,8 +58,8 @@ namespace ICV_400
             //ダイジェストを作成する
             var digestTxt = GenDigest(password, created, nonce);
 
-            //作成時刻をISO 8601 形式"yyyy-MM-ddTHH:mm:ss"の文字列に変換する
-            var createdTxt = created.ToString("s");
+            //作成時刻をISO 8601 形式"yyyy-MM-ddTHH:mm:ssZ"(UTC)の文字列に変換する
+            var createdTxt = created.ToString("s") + "Z";
 
             //ヘッダを作成する
             //UsernameTokenプロファイルでデジタルダイジェストフォームを使って認証を行う
@@ -86,10 +86,10 @@ namespace ICV_400
             using (var sha1 = new SHA1Managed())
             {
                 //ナンス、作成時刻、パスワードを足して文字列にしてアスキーコードでバイト指定する
-                var toHashTxt = nonce + created.ToString("s") + password;
+                var toHashTxt = nonce + created.ToString("s") + "Z" + password;
                 // The nonce hashed here is the Base64 text, not the random bytes. Decoding the
-                // header's Nonce field gives back exactly this text. Created is local time with no
-                // zone suffix.
+                // header's Nonce field gives back exactly this text. Created is UTC with a "Z"
+                // suffix.
                 var toHashBytes = Encoding.ASCII.GetBytes(toHashTxt);
 
                 hash = sha1.ComputeHash(toHashBytes);
