@@ -229,10 +229,10 @@ namespace ICV_400
                         ((FrmMain)this.Owner).chIndex = cmbAddPageCh.SelectedIndex;
                         ((FrmMain)this.Owner).addCamera();
                         // ページとCHが上限値(16)の時は連動を終了
-                        if (cmbAddPage.SelectedIndex == 15 && cmbAddPageCh.SelectedIndex == 15)
+                        if (cmbAddPage.SelectedIndex == intPage - 1 && cmbAddPageCh.SelectedIndex == intCh - 1)
                         {
-                            // Ends the linked run only at the last page (index 15) and the last
-                            // channel (index 15); on any other page a full channel row goes on to
+                            // Ends the linked run only at the last page (intPage - 1) and the last
+                            // channel (intCh - 1); on any other page a full channel row goes on to
                             // the next page.
                             return;
                         }
