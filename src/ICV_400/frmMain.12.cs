@@ -100,9 +100,9 @@ namespace ICV_400
                                 cameraItems.Add(new string[] { dgvCameraSettings.Columns[item + 2 - skip].HeaderText, arrayCameraSettings[cam, item] });
                             }
                         }
-                        // These are float literals widened to double for comparison with the
-                        // parsed version. The two tokens are read from array columns 20 and 21.
-                        if (version == 1.32f || version >= 2.02f)
+                        // These are compared with the parsed version, the lower bound as a float
+                        // literal widened to double. The two tokens are read from array columns 20 and 21.
+                        if (version == 1.32 || version >= 2.02f)
                         {
                             cameraItems.Add(new string[] { "プロファイルトークン", arrayCameraSettings[cam, 20] });
                             cameraItems.Add(new string[] { "ソーストークン", arrayCameraSettings[cam, 21] });
