@@ -218,7 +218,7 @@ namespace ICV_400
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    divtemp.Clear();
+                    divtemp = new List<string[]>();
                     divtemp.Add(new string[] { "1", "2" });
                     divtemp.Add(new string[] { "1", "2", "3", "4" });
                     listDivision.Add(divtemp);
@@ -785,7 +785,13 @@ namespace ICV_400
                     btnTimeSyncICV.Click += new System.EventHandler(this.btnTimeSyncICV_Click);
                     bolTimeSettings = true;
                 }
-            });
+            }).ContinueWith(t =>
+            {
+                if (ns != null) ns.Close();
+                if (tcp != null) tcp.Close();
+                btnTimeSyncICV.Click += new System.EventHandler(this.btnTimeSyncICV_Click);
+                bolTimeSettings = true;
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
         /// <summary>
         /// ICVリモコンを開くボタンクリックイベント
