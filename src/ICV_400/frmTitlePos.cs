@@ -21,7 +21,8 @@ namespace ICV_400
         public float realX;
         public float realY;
         private Font font = null;
-        private bool mouseUp = false;
+        private volatile bool mouseUp = false;
+        private volatile int pressCount = 0;
         Size size;
         float x;
         float y;
@@ -598,22 +599,21 @@ namespace ICV_400
         }
 
         /// <summary>
-        /// While the button is held down, TitleMove is repeated every 150 ms on a worker task. Only
-        /// btn_MouseUp stops the loop.
+        /// While the button is held down, TitleMove is repeated every 150 ms from a worker task. 
+        /// btn_MouseUp or a new press stops the loop.
         /// </summary>
         private void btn_MouseDown(object sender, MouseEventArgs e)
         {
+            mouseUp = false;
+            int press = ++pressCount;
             //キーが押されている間、キーを繰り返して押されたように処理するタスク
             Task.Factory.StartNew(() =>
             {
-                while (!mouseUp)
+                while (!mouseUp && press == pressCount)
                 {
-                    this.TitleMove(sender, e);
+                    this.Invoke((Action)(() => this.TitleMove(sender, e)));
                     System.Threading.Thread.Sleep(150);
                 }
-                // The flag is reset after the loop ends, so the next press starts a new repeat
-                // instead of stopping at once.
-                this.mouseUp = false;
             });
         }
 
