@@ -85,9 +85,9 @@ namespace LORVEVEL
         private string GenerateHeader(string userName, string password)
         {
             string utcString;
-            // Taken from the local clock, yet the format below adds a literal Z. Five fractional
+            // Taken from the UTC clock, matching the literal Z added by the format below. Five fractional
             // digits give e.g. 2024-01-02T03:04:05.12345Z.
-            DateTime created = new DateTime(DateTime.Now.Ticks);
+            DateTime created = DateTime.UtcNow;
             // 40 random bytes become a 56-character base64 string. The header carries that string
             // base64-encoded again (76 characters).
             string nonce = GenerateNonce(40);
