@@ -86,6 +86,8 @@ namespace LORVEVEL
         {
             if (byr == 0)
                 return;
+            if (dgvCameraSettings[2, rowIndex].Value == null)
+                return;
 
             string strCameraIP = dgvCameraSettings[2, rowIndex].Value.ToString(); //IPアドレス
             string strRowCh = (rowIndex + 1).ToString(ShowForm.a("E"));
