@@ -329,12 +329,20 @@ namespace LORVEVEL
                     sc.ListNamePosition = listNamePosition;
                     sc.ListNetWorkSettings = list_NetWorkSettings;
                     sc.ListTimeSettings = list_TimeSettings;
-                    // Older title-view lists are padded with two zero entries. The 1600 load path
-                    // reads the six-entry layout, with index 2 skipped, once Count reaches 6.
+                    // Older title-view lists are padded with zero entries. A five-entry 1600 list
+                    // gets a zero at index 2, because the 1600 load path reads the six-entry layout,
+                    // with index 2 skipped, once Count reaches 6.
                     if (list_TitleView.Count < 6)
                     {
-                        list_TitleView.Add(Resources.Num_0);
-                        list_TitleView.Add(Resources.Num_0);
+                        if (strModelName == Resources.Model_1600 && list_TitleView.Count == 5)
+                        {
+                            list_TitleView.Insert(2, Resources.Num_0);
+                        }
+                        else
+                        {
+                            list_TitleView.Add(Resources.Num_0);
+                            list_TitleView.Add(Resources.Num_0);
+                        }
                     }
                     sc.ListTitleView = list_TitleView;
                     sc.ListViewSettings1 = list_ViewSettings;
@@ -470,7 +478,7 @@ namespace LORVEVEL
                     }
                     for (int rowC = 0; rowC < addCameraMaxValue; rowC++)
                     {
-                        for (int columnC = 0; columnC < cameraColumn - 2; columnC++)
+                        for (int columnC = 0; columnC < dgvCameraSettings.Columns.Count - 2; columnC++)
                         {
                             dgvCameraSettings[2 + columnC, rowC].Value = arrayCameraSettings[rowC, columnC];
                         }
