@@ -214,11 +214,11 @@ namespace LORVEVEL
         public String gettcprecfile()
         {
             // Here the read timeout is the normal end of the transfer: the loop reads until Read
-            // throws, and only that exception stores the gathered data.
+            // throws or returns 0, and either way the gathered data is stored.
             try
             {
-                // If the peer closes cleanly and Read returns 0, no exception is thrown and this
-                // default from Values.SAVE() is returned instead of the received bytes.
+                // This default from Values.SAVE() is returned only when no received bytes are
+                // stored.
                 String SAVEData = Values.SAVE();
 
                 // Stream取得
@@ -242,6 +242,7 @@ namespace LORVEVEL
                             {
                                 ms.Write(data, 0, length);
                             }
+                            SAVEData = Encoding.UTF8.GetString(ms.ToArray(), 0, (int)ms.Length);
                         }
                         catch (Exception)
                         {
@@ -405,11 +406,12 @@ namespace LORVEVEL
         /// <param name="e"></param>
         public void dgvAddCamera_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Clicks in column 0 only; the clicked row becomes the page index byw.
+            // Clicks in column 0 only. Only the code's own calls pass a page number as the row; a
+            // click in the grid itself keeps the page on show.
             if (e.RowIndex == -1) return;
             if (e.ColumnIndex == 0)
             {
-                this.byw = e.RowIndex;// 行番号を記録
+                if (sender != dgvAddCamera) this.byw = e.RowIndex;// 行番号を記録
                 for (int i = 0; i < dgvAddCamera.RowCount; i++)
                 {
                     //Caption
