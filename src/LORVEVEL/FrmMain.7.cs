@@ -632,11 +632,11 @@ namespace LORVEVEL
                         }
 
                         string resos1 = Values.CON_BLANK;
-                        // Value.ToString() throws on a null cell, unlike Convert.ToString
-                        // elsewhere. The exception falls into the catch below. A blank cell sends
+                        // Convert.ToString turns an empty (null) cell into a blank string, as
+                        // elsewhere. A blank cell sends
                         // CON_ANGLESIZE.
-                        if (dgvCameraSettings[15,
-                            i - 1].Value.ToString() == Values.CON_BLANK)
+                        if (Convert.ToString(dgvCameraSettings[15,
+                            i - 1].Value) == Values.CON_BLANK)
                         {
                             resos1 = Values.CON_ANGLESIZE;
                         }
