@@ -323,6 +323,8 @@ namespace LORVEVEL
                     }));
                 });
 
+                try
+                {
                 int intCount = 0;
                 A.F getter = new A.F();
 
@@ -442,6 +444,13 @@ namespace LORVEVEL
                     this.bzd.Close();
 
                 }
+                }
+                catch (Exception)
+                {
+                    this.bze.Close();
+                    this.bzd.Close();
+                    this.bolinputend = true;
+                }
             });
         }
 
@@ -479,6 +488,8 @@ namespace LORVEVEL
                     }));
                 });
 
+                try
+                {
                 int intCount = 0;
                 A.F getter = new A.F();
 
@@ -587,6 +598,13 @@ namespace LORVEVEL
 
                 this.bze.Close();
                 this.bzd.Close();
+                }
+                catch (Exception)
+                {
+                    this.bze.Close();
+                    this.bzd.Close();
+                    this.bolinputend = true;
+                }
             });
         }
 
