@@ -379,7 +379,7 @@ namespace LORVEVEL
 		}
 		private void Button8_Click(object sender, System.EventArgs e)
 		{
-			int i = (System.Convert.ToInt32(cmbAddPage.SelectedItem) - 1) * intPage + System.Convert.ToInt32(cmbAddPageCh.SelectedItem);
+			int i = (System.Convert.ToInt32(cmbAddPage.SelectedItem) - 1) * intCh + System.Convert.ToInt32(cmbAddPageCh.SelectedItem);
 			Console.WriteLine(i);
 			cmbAddPageCamera.Text = i.ToString(aei.anq.Et());
             ((FrmMain)Owner).pageNo = cmbAddPage.SelectedIndex;
