@@ -952,6 +952,8 @@ namespace LORVEVEL
                 // at the top.
                 if (IsKeyDown == true)
                 {
+                    try
+                    {
                     switch (e.KeyCode)
                     {
                         case Keys.A:
@@ -1127,6 +1129,8 @@ namespace LORVEVEL
                         default:
                             break;
                     }
+                    }
+                    catch (Exception ex) { }
                     // Set even when no case matched, so unmapped keys are also latched until
                     // KeyUp.
                     isKeyDown = 1;
