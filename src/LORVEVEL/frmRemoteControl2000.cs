@@ -278,9 +278,15 @@ namespace LORVEVEL
                 default:
                     return;
             }
-            // Send errors are not caught in this method. The mouse handlers wrap the call in
-            // try/catch; the key handlers do not.
-            sock.Send(send_Buff, 0, send_Buff.Length, SocketFlags.None);
+            // Send errors are caught in this method, because the key handlers have no try/catch
+            // of their own.
+            try
+            {
+                sock.Send(send_Buff, 0, send_Buff.Length, SocketFlags.None);
+            }
+            catch (Exception)
+            {
+            }
         }
         void ButtonUp(Label lbl)
         {
@@ -352,7 +358,13 @@ namespace LORVEVEL
                 default:
                     return;
             }
-            sock.Send(send_Buff, 0, send_Buff.Length, SocketFlags.None);
+            try
+            {
+                sock.Send(send_Buff, 0, send_Buff.Length, SocketFlags.None);
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private void btnSpecial_Click(object sender, EventArgs e)
