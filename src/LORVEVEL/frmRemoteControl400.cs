@@ -316,8 +316,8 @@ namespace LORVEVEL
         /// <summary>
         /// Sends the start frame for a held button. sendReleaseCommand must have an entry for the
         /// same name, with the 0x01 flags turned to 0x00, or the device never receives the matching
-        /// 0x00 frame. There is no try here: the mouse handler catches, and the key handler checks
-        /// remoteControl for null first.
+        /// 0x00 frame. A failed send is caught here, so a key pressed while the link is not
+        /// connected sends nothing.
         /// </summary>
         private void sendPressCommand(Label b1) // 누를때 전송명령
         {
@@ -386,7 +386,13 @@ namespace LORVEVEL
             else
                 return;
 
-            remoteControl.Send(sendBuff, 0, sendBuff.Length, SocketFlags.None);
+            try
+            {
+                remoteControl.Send(sendBuff, 0, sendBuff.Length, SocketFlags.None);
+            }
+            catch (Exception)
+            {
+            }
         }
 
         /// <summary>
@@ -439,7 +445,13 @@ namespace LORVEVEL
             else
                 return;
 
-            remoteControl.Send(sendBuff, 0, sendBuff.Length, SocketFlags.None);
+            try
+            {
+                remoteControl.Send(sendBuff, 0, sendBuff.Length, SocketFlags.None);
+            }
+            catch (Exception)
+            {
+            }
         }
 
         #endregion
