@@ -410,7 +410,7 @@ namespace LORVEVEL
                 default:
                     return;
             }
-            client901.Send(buff, 0, buff.Length, SocketFlags.None);
+            try { client901.Send(buff, 0, buff.Length, SocketFlags.None); } catch (Exception) { }
         }
         /// <summary>
         /// Stop half of Cbutton2_Click. Each case mirrors a press case with every trailing flag set
@@ -483,7 +483,7 @@ namespace LORVEVEL
                 default:
                     return;
             }
-            client901.Send(buff, 0, buff.Length, SocketFlags.None);
+            try { client901.Send(buff, 0, buff.Length, SocketFlags.None); } catch (Exception) { }
         }
         /// <summary>
         /// The mouse and click handlers send nothing until a socket exists, and they discard any
