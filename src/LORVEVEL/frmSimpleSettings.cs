@@ -74,7 +74,7 @@ namespace LORVEVEL
             {
                 letSetLocalIPAddress();
 
-                string strIP = this.txtTargetIP.Text;
+                string strIP = (string)this.Invoke(new Func<string>(() => this.txtTargetIP.Text));
                 int nPort = 29001;
 
                 if(_TCPConn.Connected)
@@ -442,9 +442,9 @@ namespace LORVEVEL
                 _Netstream.Close();
                 _TCPConn.Close();
                 Thread.Sleep(500);
-                // Only exceptions that wrap an inner exception are shown here. Read failures and
-                // the bare throws above stay silent at this point.
-                if(e1.InnerException != null) this.Invoke(new Action(() => CenterMessageBox.Show(this, e1.Message)));
+                // Exceptions are shown here unless they are the bare throws above, whose read
+                // failures were already reported by the read methods.
+                if(e1.InnerException != null || e1.GetType() != typeof(Exception)) this.Invoke(new Action(() => CenterMessageBox.Show(this, e1.Message)));
             }
             finally
             {
