@@ -19,7 +19,7 @@ namespace LORVEVEL
         public string getFontSize;
         Font font = null;
 
-        bool isClicked;
+        volatile bool isClicked;
 
         // value x , y
         public int setPosX;
@@ -648,7 +648,7 @@ namespace LORVEVEL
             {
                 while (!isClicked)
                 {
-                    OnButtonClick(sender, e);
+                    this.Invoke((Action)(() => OnButtonClick(sender, e)));
                     System.Threading.Thread.Sleep(150);
                 }
 
