@@ -213,12 +213,12 @@ namespace MyApp.Controlls.UserControlls
                 pipeline.Bus.SyncMessage -= OnBusSyncMessage;
                 pipeline.Bus.Message -= OnMessage;
                 bgthread?.Abort();
-                pipeline.Bus.Unref();
-                pipeline.Unref();
                 pipeline.Bus.Flushing = true;
                 pipeline.Bus.RemoveSignalWatch();
                 pipeline.Bus.RemoveWatch();
                 var v = pipeline.SetState(Gst.State.Null);
+                pipeline.Bus.Unref();
+                pipeline.Unref();
                 pipeline.Dispose();
                 pipeline = null;
                 loops?.Quit();
@@ -238,6 +238,10 @@ namespace MyApp.Controlls.UserControlls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Stop();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
