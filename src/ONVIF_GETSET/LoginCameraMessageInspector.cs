@@ -22,6 +22,8 @@ namespace ONVIF_GETSET
         /// </summary>
         private string timeCreated;
 
+        private TimeSpan timeOffset;
+
         private string _username;
         public string Username
         {
@@ -52,14 +54,14 @@ namespace ONVIF_GETSET
         }
 
         /// <summary>
-        /// Works out the Created timestamp once. UTC device time is used as is; device local time
-        /// is converted from this PC's time zone.
+        /// Works out the device clock offset once. UTC device time is used when given; device local
+        /// time is converted from this PC's time zone.
         /// </summary>
         public void timeCreate(SystemDateTime datetime)
         {
             if (datetime != null)
             {
-                if (datetime.LocalDateTime == null)
+                if (datetime.UTCDateTime != null)
                 {
                     timeCreated = "";
                     timeCreated += datetime.UTCDateTime.Date.Year.ToString("0000") + "-";
@@ -89,6 +91,7 @@ namespace ONVIF_GETSET
                     // zone, so the result is only correct when both zones match.
                     timeCreated = TimeZoneInfo.ConvertTimeToUtc(temp).ToString("yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture);
                 }
+                timeOffset = DateTime.ParseExact(timeCreated, "yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AdjustToUniversal) - DateTime.UtcNow;
 
 
             }
@@ -111,7 +114,7 @@ namespace ONVIF_GETSET
                 string nonceBase64 = Convert.ToBase64String(nonceBytes);
                 Console.WriteLine("Nonce: " + nonceBase64);
 
-                string timestamp = timeCreated;
+                string timestamp = DateTime.UtcNow.Add(timeOffset).ToString("yyyy-MM-ddTHH:mm:ss.fffZ", System.Globalization.CultureInfo.InvariantCulture);
                 byte[] timestampBytes = Encoding.ASCII.GetBytes(timestamp);
                 Console.WriteLine("Timestamp: " + timestamp);
 
@@ -181,8 +184,7 @@ namespace ONVIF_GETSET
             return Regex.Replace(result, "(</)(\\w+:)(.*?>)", "$1$3");
         }
         /// <summary>
-        /// A fresh nonce is made for every request, but Created stays the same for the whole life
-        /// of the inspector.
+        /// A fresh nonce and Created time are made for every request.
         /// </summary>
         public object BeforeSendRequest(ref Message request, IClientChannel channel)
         {
