@@ -30,13 +30,14 @@ namespace ONVIF_GETSET
             this.ekh.Items.Add(Convert.ToString(this.egn[this.eha].Item2.Encoding));
             this.ekh.SelectedIndex = 0;
             this.eji.Items.Clear();
-            this.eji.Items.Add(Convert.ToString(this.egn[this.eha].Item2.H264.H264Profile));
+            this.eji.Items.Add(this.egn[this.eha].Item2.H264 != null ? Convert.ToString(this.egn[this.eha].Item2.H264.H264Profile) : "");
             this.eji.SelectedIndex = 0;
             // Decimal casts assigned to NumericUpDown.Value throw ArgumentOutOfRangeException if
             // the camera reports a value outside the control's Minimum..Maximum.
             this.eiw.Value = (Decimal)this.egn[this.eha].Item2.RateControl.BitrateLimit;
             this.eiy.Value = (Decimal)this.egn[this.eha].Item2.RateControl.FrameRateLimit;
-            this.eiv.Value = (Decimal)this.egn[this.eha].Item2.H264.GovLength;
+            if (this.egn[this.eha].Item2.H264 != null)
+                this.eiv.Value = (Decimal)this.egn[this.eha].Item2.H264.GovLength;
             this.ejf.Value = Convert.ToInt32(this.egn[this.eha].Item2.Quality);
             // Multicast and its Address must be non-null in the profile, or this throws
             // NullReferenceException.
@@ -105,12 +106,15 @@ namespace ONVIF_GETSET
             }
             else
             {
+                this.enh.DataSource = null;
                 this.enh.Items.Clear();
                 this.enh.Items.Add(Convert.ToString(this.egn[this.eha].Item4.Encoding));
                 this.enh.SelectedIndex = 0;
+                this.enj.DataSource = null;
                 this.enj.Items.Clear();
                 this.enj.Items.Add(Convert.ToString(this.egn[this.eha].Item4.Bitrate));
                 this.enj.SelectedIndex = 0;
+                this.enc.DataSource = null;
                 this.enc.Items.Clear();
                 this.enc.Items.Add(Convert.ToString(this.egn[this.eha].Item4.SampleRate));
                 this.enc.SelectedIndex = 0;
