@@ -196,7 +196,7 @@ namespace ONVIF_GETSET
                             // for this camera.
                             if (PTZCfgResource != null)
                             {
-                                if (cbbPTZSelectIndex != -1)
+                                if (cbbPTZSelectIndex > 0)
                                 {
                                     mediaDataBinding.AddPTZConfiguration(textTokenName1, configResources.Item5.PTZConfiguration[cbbPTZSelectIndex - 1].token);
                                 }
@@ -231,6 +231,13 @@ namespace ONVIF_GETSET
                             egyPosition = 0;
                         }
                         progressEnd(sender, e);
+                        if (msg != "")
+                        {
+                            this.Invoke(new Action(() =>
+                            {
+                                CenterMessageBox.Show(this, msg, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }));
+                        }
 
                     }
                     catch (Exception a)
@@ -423,13 +430,13 @@ namespace ONVIF_GETSET
                         {
                             if (PTZCfgResource != null)
                             {
-                                // PTZ index 0 detaches the PTZ configuration. Any index other than
-                                // -1 then goes on to the add call below.
+                                // PTZ index 0 detaches the PTZ configuration; a later index attaches
+                                // that configuration.
                                 if (cbbPTZSelectIndex == 0)
                                 {
                                     mediaDataBinding.RemovePTZConfiguration(profilesResponse.Profiles[egyPosition].token);
                                 }
-                                if (cbbPTZSelectIndex != -1)
+                                else if (cbbPTZSelectIndex > 0)
                                 {
                                     mediaDataBinding.AddPTZConfiguration(profilesResponse.Profiles[egyPosition].token, configResources.Item5.PTZConfiguration[cbbPTZSelectIndex - 1].token);
                                 }
@@ -458,6 +465,13 @@ namespace ONVIF_GETSET
                             egyPosition = 0;
                         }
                         progressEnd(sender, e);
+                        if (msg != "")
+                        {
+                            this.Invoke(new Action(() =>
+                            {
+                                CenterMessageBox.Show(this, msg, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }));
+                        }
                     }
                     catch (Exception a)
                     {
