@@ -501,6 +501,7 @@ namespace ONVIF_GETSET
 
                 string tmpPAdd = cmbCPrExchangeProfileToken.Text;
                 List<string> tmpPRAdd = new List<string>();
+                if (alVideoSource != null)
                 foreach (var config in alVideoSource.Configurations)
                 {
                     tmpPRAdd.Add(config.token);
@@ -576,6 +577,7 @@ namespace ONVIF_GETSET
                 listenc = new List<string>();
                 Dictionary<string, string> keyValues = new Dictionary<string, string>();
 
+                if (alVideoEncoders != null)
                 foreach (var config in alVideoEncoders.Configurations)
                 {
                     if (
