@@ -552,10 +552,10 @@ namespace ONVIF_GETSET
                         checkMessageBox.chkOption.Checked = false;
                         DialogResult result = DialogResult.Cancel;
                         // After a completed fetch with checkbol[0] already set, no dialog is shown
-                        // and result stays Cancel. Flow then reaches the revert path below, which
-                        // unchecks the box.
+                        // and the change is accepted as if OK had been chosen.
                         if (bolOnvifGetDone)
                         {
+                            result = DialogResult.OK;
                             if (!checkbol[0])
                             {
                                 result = checkMessageBox.Show(this, 0, "現在の設定が手動設定になっています。\n自動設定にする場合は手動設定のチェックボックスのチェックを外してから\nカメラのONVIF設定を取得して下さい。", "確認", "次回起動時まで表示しない", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -610,6 +610,8 @@ namespace ONVIF_GETSET
                         return;
                     }
                     ((ZENLAVEL.FrmMain)Owner).bolchekArray[1] = true;
+                    cmbPtzmlist.SelectedIndexChanged -= cmbPtzmlist_SelectedIndexChanged;
+                    cmbPtzmlist.SelectedIndexChanged += cmbPtzmlist_SelectedIndexChanged;
                     btnBtnCameraInfo.Enabled = false;
                     cmbSetResMulti.DataSource = null;
                     cmbSetResOne.DataSource = null;
