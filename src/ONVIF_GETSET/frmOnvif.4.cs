@@ -894,12 +894,19 @@ namespace ONVIF_GETSET
                             // not caught by the surrounding try.
                             task.GetAwaiter().OnCompleted(() =>
                             {
-                                //カメラソフトを開いている場合がある為、一旦カメラソフトを止める
-                                if (no == 0)
-                                    mediaClient.StopMulticastStreaming(media_profiles[no].token);
+                                try
+                                {
+                                    //カメラソフトを開いている場合がある為、一旦カメラソフトを止める
+                                    if (no == 0)
+                                        mediaClient.StopMulticastStreaming(media_profiles[no].token);
 
-                                if (no == 1)
-                                    mediaClient.StartMulticastStreaming(media_profiles[no].token);
+                                    if (no == 1)
+                                        mediaClient.StartMulticastStreaming(media_profiles[no].token);
+                                }
+                                catch (Exception ex)
+                                {
+                                    Debug.WriteLine(ex.Message);
+                                }
                             });
 
                             bolProgressEnd = true;
@@ -916,15 +923,18 @@ namespace ONVIF_GETSET
                                 cmbSetNumber.Enabled = true;
                             }));
 
-                            // The empty catch below means a failure leaves bolfp and
-                            // bolProgressEnd false, and the camera-number controls stay as they
-                            // were.
+                            // On failure the catch below ends the progress display and shows the
+                            // error, and the camera-number controls stay as they were.
                             Thread.Sleep(500);
                         }
                         catch (Exception ex)
                         {
-
-
+                            bolProgressEnd = true;
+                            bolfp = true;
+                            this.Invoke(new Action(() =>
+                            {
+                                MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }));
                         }
                     });
                 }
@@ -985,13 +995,19 @@ namespace ONVIF_GETSET
                         var task = RunDelayAsync(1000, 1);
                         task.GetAwaiter().OnCompleted(() =>
                         {
-                            //カメラソフトを開いている場合がある為、一旦カメラソフトを止める
-                            if (no == 0)
-                                mediaClient.StopMulticastStreaming(media_profiles[no].token);
+                            try
+                            {
+                                //カメラソフトを開いている場合がある為、一旦カメラソフトを止める
+                                if (no == 0)
+                                    mediaClient.StopMulticastStreaming(media_profiles[no].token);
 
-                            if (no == 1)
-                                mediaClient.StartMulticastStreaming(media_profiles[no].token);
-
+                                if (no == 1)
+                                    mediaClient.StartMulticastStreaming(media_profiles[no].token);
+                            }
+                            catch (Exception ex)
+                            {
+                                Debug.WriteLine(ex.Message);
+                            }
                         });
 
                         bolProgressEnd = true;
@@ -1012,8 +1028,12 @@ namespace ONVIF_GETSET
                     }
                     catch (Exception ex)
                     {
-
-
+                        bolProgressEnd = true;
+                        bolfp = true;
+                        this.Invoke(new Action(() =>
+                        {
+                            MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }));
                     }
                 });
             }
