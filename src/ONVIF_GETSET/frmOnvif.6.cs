@@ -224,7 +224,7 @@ namespace ONVIF_GETSET {
                 // Keys are paired by index across the two combo boxes. If the selected keys
                 // differ, the single-resolution box is moved to the matching key. If the key is
                 // missing, IndexOf gives -1, which clears the selection.
-                if (cmbSetResMulti.Items.Count != 0) {
+                if (cmbSetResMulti.SelectedIndex != -1 && cmbSetResOne.SelectedIndex != -1) {
                     string OneKeyIndex = keysOne[cmbSetResMulti.SelectedIndex];
                     string MultiKeyIndex = keysMulti[cmbSetResOne.SelectedIndex];
                     if (OneKeyIndex != MultiKeyIndex) {
@@ -301,7 +301,14 @@ namespace ONVIF_GETSET {
                 ActiveControl = null;
                 Discover2();
             } catch (Exception) {
-
+                ejr.Enabled = true;
+                ehz.Enabled = true;
+                ejl.Enabled = true;
+                eov.Enabled = true;
+                eou.Enabled = true;
+                D();
+                eov.Click -= new EventHandler(btnAutoIP_Click);
+                eov.Click += new EventHandler(btnAutoIP_Click);
             }
         }
         #region WS-Discovery(ONVIFバージョン1.x)
@@ -383,7 +390,7 @@ namespace ONVIF_GETSET {
         }
 
         private void Discover() {
-            ehe = new UdpClient(new IPEndPoint(IPAddress.Parse("192.168.1.28"), 0));
+            ehe = new UdpClient(new IPEndPoint(IPAddress.Any, 0));
             HeredText();
             byte[] data = Encoding.UTF8.GetBytes(ehd);
             // The receive loop starts before the probe is sent, so early replies are not lost.
