@@ -446,9 +446,9 @@ namespace ONVIF_GETSET
                 string onertsp = (string)this.Invoke(new Func<string>(GetOneRtsp));
                 if (onertsp == "")
                 {
-                    multiwidth = "";
-                    multiheight = "";
-                    multirate = "";
+                    onewidth = "";
+                    oneheight = "";
+                    onerate = "";
                     onertsp = "";
                 }
                 else
