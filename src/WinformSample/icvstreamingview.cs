@@ -161,7 +161,7 @@ namespace WinformSample
         }
         private void Velnolin_Line_gstreamerRetry(int[] arr)
         {
-            for (int idx = 0; idx < arr.Length; idx++)
+            for (int idx = 0; idx < arr.Length && pipeline == null; idx++)
             {
                 try
                 {
@@ -261,16 +261,6 @@ namespace WinformSample
                             ad1.WindowHandle = video_window_handle;
                             ad1.HandleEvents(true);
 
-                            receiver.Parent.Unref();
-                            receiver.Parent.Dispose();
-
-                            receiver.Bus.Unref();
-                            receiver.Bus.Ref();
-                            receiver.Bus.Dispose();
-
-                            receiver.Unref();
-                            receiver.Ref();
-                            receiver.Dispose();
                             receiver = null;
                         }
                         catch (Exception exc)
@@ -314,10 +304,10 @@ namespace WinformSample
 
                     pipeline.Bus.RemoveSignalWatch();
                     pipeline.Bus.RemoveWatch();
-                    pipeline.Bus.Unref();
                     pipeline.Bus.Ref();
-                    pipeline.Unref();
+                    pipeline.Bus.Unref();
                     pipeline.Ref();
+                    pipeline.Unref();
                     pipeline.Bus.Flushing = true;
                     pipeline.Bus.Dispose();
                     pipeline.Bus = null;
@@ -355,10 +345,10 @@ namespace WinformSample
 
                     pipeline.Bus.RemoveSignalWatch();
                     pipeline.Bus.RemoveWatch();
-                    pipeline.Bus.Unref();
                     pipeline.Bus.Ref();
-                    pipeline.Unref();
+                    pipeline.Bus.Unref();
                     pipeline.Ref();
+                    pipeline.Unref();
                     pipeline.Bus.Flushing = true;
                     pipeline.Bus.Dispose();
                     pipeline.Bus = null;
@@ -665,10 +655,10 @@ namespace WinformSample
 
                         pipeline.Bus.RemoveSignalWatch();
                         pipeline.Bus.RemoveWatch();
-                        pipeline.Bus.Unref();
                         pipeline.Bus.Ref();
-                        pipeline.Unref();
+                        pipeline.Bus.Unref();
                         pipeline.Ref();
+                        pipeline.Unref();
                         pipeline.Bus.Flushing = true;
                         pipeline.Bus.Dispose();
                         pipeline.Bus = null;
@@ -680,8 +670,8 @@ namespace WinformSample
 
                 await Task.Factory.StartNew(() =>
                 {
-                    // The retry launches the pipeline once for each flagged index, and each pass
-                    // replaces the pipeline field.
+                    // The retry tries to launch the pipeline once for each flagged index, and
+                    // stops as soon as the pipeline field has been set.
                     if (restartIndexes.Length != 0) Velnolin_Line_gstreamerRetry(restartIndexes);
                 });
                 refreshTimer.Start();
