@@ -351,7 +351,7 @@ namespace ZENLAVEL
 
                 for (int j = 0; j < addCameraMaxValue; j++)
                 {
-                    for (int i = 0; i < maxColumnsC - 2; i++)
+                    for (int i = 0; i < dgvCameraSettings.Columns.Count - 2; i++)
                     {
                         dgvCameraSettings[i + 2, j].Value = arrayCameraSettings[j, i];
                     }
