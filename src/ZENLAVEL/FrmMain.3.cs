@@ -96,11 +96,15 @@ namespace ZENLAVEL {
 					this.Invoke(new Action(() => {
 					dispdocameranochk();
 					}));
+					ts.Click += new System.EventHandler(btnSetSystemDate_Click);
 					return;
 				}
 				//-----
 
 				//getsystemdate
+				if (pp == 9999) {
+					pp = 0;
+				}
 				ConfirmationText = pt.getNTSGetSystemDate(pp.ToString("0000"));
 				pq = System.Text.Encoding.ASCII.GetBytes("\x0002" + ConfirmationText + "\x0003");
 				pk.Write(pq, 0, pq.Length);
@@ -180,6 +184,7 @@ namespace ZENLAVEL {
 				this.Invoke(new Action(() => {
 					dispcommonerrorevent(e);
 				}));
+				ts.Click += new System.EventHandler(btnSetSystemDate_Click);
 			}
 		}
 
@@ -361,6 +366,7 @@ namespace ZENLAVEL {
 				this.Invoke(new Action(() => {
 					dispdocameranochk5();
 				}));
+				tf.Click += new System.EventHandler(btnRegist1_Click);
 				return;
 			}
 			//-----
@@ -415,6 +421,7 @@ namespace ZENLAVEL {
 				this.Invoke(new Action(() => {
 					dispdocameranochk6();
 				}));
+				tq.Click += new System.EventHandler(btnRegist2_Click);
 				return;
 			}
 			//-----
