@@ -57,6 +57,14 @@ namespace ZENLAVEL
                     while (!WaitForIPToBeEntered(5000))
                     {
                         bolinputend = true;
+
+                        // 設定値の取得が終わるまで待機
+                        while (!xProgress.pend)
+                        {
+                            System.Threading.Thread.Sleep(10);
+                        }
+
+                        this.Invoke(new Action(() => { btSignalSettingsOK.Enabled = true; }));
                         return;
                     }
 
@@ -977,6 +985,7 @@ namespace ZENLAVEL
                     {
                         this.Invoke(new Action(() => { InvokeSetLanguage(); }));
                         this.Invoke(new Action(() => { tmrProgressFormCloser.Enabled = false; }));
+                        this.Invoke(new Action(() => { MessageBox.Show(this, ex.Message, "設定取得"); }));
                     }
                 }
             });
