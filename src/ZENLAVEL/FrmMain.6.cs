@@ -171,9 +171,9 @@ namespace ZENLAVEL
                             string realDomainn = Convert.ToString(dgvCameraSettings[11, cameraNo_dgv - 1].Value);
                             if (realDomainn == "")
                             {
-                                fixDomainMaxold = "";
-                                fixDomainMinold = "";
-                                fixDomainOctet = "";
+                                realDomainMaxold = "";
+                                realDomainMinold = "";
+                                realDomainOctet = "";
                                 realDomainn = "";
                             }
                             else
