@@ -58,6 +58,8 @@ namespace ZENLAVEL
                 //ステレオモード
                 if (setID == 9999) setID = 0;
                 string mes = com.StereoMode(setID.ToString("0000"));
+                try
+                {
                 // Each command is framed as STX (0x02), command text, ETX (0x03), in ASCII.
                 txdata = System.Text.Encoding.ASCII.GetBytes("\u0002" + mes + "\u0003");
                 tcpclient.Write(txdata, 0, txdata.Length);
@@ -159,6 +161,18 @@ namespace ZENLAVEL
                 bolinputend = true;
                 tcpclient.Close();
                 tcp.Close();
+                }
+                catch (Exception ex)
+                {
+                    bolinputend = true;
+                    Thread.Sleep(500);
+                    tcpclient.Close();
+                    tcp.Close();
+                    this.Invoke(new Action(() =>
+                    {
+                        CenterMessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }));
+                }
             });
         }
 
@@ -552,6 +566,7 @@ namespace ZENLAVEL
                     menulistCameratComment.Add(recdata[5] + "," + comment);
                     setID++;
                 }
+                bolinputend = true;
                 tcpclient.Close();
                 tcp.Close();
             });
