@@ -61,16 +61,16 @@ namespace ZENLAVEL
         }
         public void addCameraReflesh(int rowIndex)
         {
-            string cameraip = dgvCameraSettings[2, rowIndex].Value.ToString();
+            string cameraip = Convert.ToString(dgvCameraSettings[2, rowIndex].Value);
             string chNo = (rowIndex + 1).ToString("000");
-            string cameraFactory = dgvCameraSettings[3, rowIndex].Value.ToString();
-            string cameraModel = dgvCameraSettings[4, rowIndex].Value.ToString();
+            string cameraFactory = Convert.ToString(dgvCameraSettings[3, rowIndex].Value);
+            string cameraModel = Convert.ToString(dgvCameraSettings[4, rowIndex].Value);
             string cameraTitle = Convert.ToString(dgvCameraSettings[5, rowIndex].Value);
             string resolutionMulti = Convert.ToString(dgvCameraSettings[8, rowIndex].Value);
             string resolutionOne = Convert.ToString(dgvCameraSettings[9, rowIndex].Value);
             string cameraptzname = Convert.ToString(dgvCameraSettings[12, rowIndex].Value);
-            string speed = dgvCameraSettings[13, rowIndex].Value.ToString();
-            string roadSpeed = dgvCameraSettings[14, rowIndex].Value.ToString();
+            string speed = Convert.ToString(dgvCameraSettings[13, rowIndex].Value);
+            string roadSpeed = Convert.ToString(dgvCameraSettings[14, rowIndex].Value);
 
             dgvCameraSettings[17, rowIndex].Value = "" ;//ページにセットされてないチャンネルの空白用のセルチェンジ
 
@@ -479,7 +479,7 @@ namespace ZENLAVEL
                    Aes.Padding = PaddingMode.PKCS7;
 
                         // パスワードとランダムなソルトから鍵生成器を作成
-                        Rfc2898DeriveBytes genbytes = new Rfc2898DeriveBytes(txbSettingPass.Text, 16);
+                        Rfc2898DeriveBytes genbytes = new Rfc2898DeriveBytes(Password, 16);
                         byte[] salt = new byte[16];
                         salt = genbytes.Salt;
 
