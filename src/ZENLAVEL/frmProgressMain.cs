@@ -40,6 +40,7 @@ namespace ICV_400
                         //強制終了
                         Close();
                     }));
+                    break;
                 }
             }
         }
