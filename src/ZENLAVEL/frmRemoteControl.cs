@@ -433,6 +433,8 @@ namespace ZENLAVEL
 
             // Unlike Number, this sends only the press frame (last byte 0x01). Movement continues
             // until BtnUp sends the matching 0x00 frame, so every case here needs a twin in BtnUp.
+            try
+            {
             switch (cameraDirection)
             {
                 case "btnUpRight":
@@ -513,6 +515,10 @@ namespace ZENLAVEL
                     _socket.Send(_data, 0, _data.Length, SocketFlags.None);
                     break;
             }
+            }
+            catch (Exception)
+            {
+            }
         }
 
         /// <summary>
@@ -528,6 +534,8 @@ namespace ZENLAVEL
 
             // These are the release frames. Each one must repeat the code from Direction with 0x00
             // as its flag, or the device keeps moving, zooming or focusing.
+            try
+            {
             switch (cameraDirection)
             {
                 case "btnUpRight":
@@ -604,6 +612,10 @@ namespace ZENLAVEL
                     _data=new byte[]{0x03,0x4b,0x2A,0x00};
                     _socket.Send(_data, 0, _data.Length, SocketFlags.None);
                     break;
+            }
+            }
+            catch (Exception)
+            {
             }
         }
 
@@ -1069,8 +1081,9 @@ namespace ZENLAVEL
             // Clears focus so the arrow keys and Enter reach the form's key handlers instead of
             // the button.
             ActiveControl = null;
-            // A new socket is created on every click, including a disconnect click. ConnectAsync
-            // then decides the action from the button text.
+            // A new socket is created only for a connect click. ConnectAsync then decides the
+            // action from the button text.
+            if (btnConnect.Text == "接続")
             _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             // Must be false before the worker starts, or the Connecting animation exits at once.
             _roop = false;
