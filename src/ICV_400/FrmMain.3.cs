@@ -610,10 +610,10 @@ namespace ICV_400
         /// </summary>
         public void addCameraReflesh(int rowIndex)
         {
-            string chiccm = dgvCameraSettings[2, rowIndex].Value.ToString();
+            string chiccm = Convert.ToString(dgvCameraSettings[2, rowIndex].Value);
             string chiccn = (rowIndex + 1).ToString("00");
-            string chiccA = dgvCameraSettings[3, rowIndex].Value.ToString();
-            string chiccB = dgvCameraSettings[4, rowIndex].Value.ToString();
+            string chiccA = Convert.ToString(dgvCameraSettings[3, rowIndex].Value);
+            string chiccB = Convert.ToString(dgvCameraSettings[4, rowIndex].Value);
             string chiccC = Convert.ToString(dgvCameraSettings[5, rowIndex].Value);            
             string chiccG = Convert.ToString(dgvCameraSettings[8, rowIndex].Value);
             string chiccQ = Convert.ToString(dgvCameraSettings[9, rowIndex].Value);
