@@ -44,9 +44,9 @@ namespace ICV_400
             if (e.RowIndex == -1) return;
             if(e.ColumnIndex==0)
             {
-                // This is the same reload as the page grid, using the camera grid's clicked row as
-                // the page number.
-                intPageNo = e.RowIndex;
+                // This is the same reload as the page grid. Only the code's own calls pass a page
+                // number as the row; a click in the grid itself keeps the page on show.
+                if (sender != dgvAddCamera) intPageNo = e.RowIndex;
                 for (int i = 0; i < this.dgvAddCamera.RowCount; i++)
                 {
                     dgvAddCamera[1, i].Value = arrayPageSettings[intPageNo, 0, i];
