@@ -348,6 +348,8 @@ namespace ICV_400
                 beforeCnt = 0;
             }
 
+            try
+            {
             switch (s)
             {
                 case "btnUpRight":
@@ -439,6 +441,10 @@ namespace ICV_400
                     socket.Send(sendByte, 0, sendByte.Length, SocketFlags.None);
                     break;
             }
+            }
+            catch (Exception)
+            {
+            }
         }
 
         /// <summary>
@@ -452,6 +458,8 @@ namespace ICV_400
             // Only the last pressed label is reset, which is enough because lblDown keeps at most
             // one held label lit.
             if (beforeLabel != null) beforeLabel.BackColor = Color.LightGray;
+            try
+            {
             switch (s)
             {
                 case "btnUpRight":
@@ -562,6 +570,10 @@ namespace ICV_400
 
                 case "btnPtzDown":
                     break;
+            }
+            }
+            catch (Exception)
+            {
             }
         }
 
