@@ -203,7 +203,7 @@ namespace ONVIF_GETSET
                             // for this camera.
                             if (ego.Item5 != null)
                             {
-                                if (cbbPTZSelectIndex != -1)
+                                if (cbbPTZSelectIndex > 0)
                                 {
                                     efs.AddPTZConfiguration(textTokenName1, ego.Item5.PTZConfiguration[cbbPTZSelectIndex - 1].token);
                                 }
@@ -238,6 +238,13 @@ namespace ONVIF_GETSET
                             eha = 0;
                         }
                         this.e(sender, e);
+                        if (msg != "")
+                        {
+                            this.Invoke(new Action(() =>
+                            {
+                                CenterMessageBox.Show(this, msg, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }));
+                        }
 
                     }
                     catch (Exception a)
@@ -430,13 +437,13 @@ namespace ONVIF_GETSET
                         {
                             if (ego.Item5 != null)
                             {
-                                // PTZ index 0 detaches the PTZ configuration. Any index other than
-                                // -1 then goes on to the add call below.
+                                // PTZ index 0 detaches the PTZ configuration; a later index attaches
+                                // that configuration.
                                 if (cbbPTZSelectIndex == 0)
                                 {
                                     efs.RemovePTZConfiguration(efu.Profiles[eha].token);
                                 }
-                                if (cbbPTZSelectIndex != -1)
+                                else if (cbbPTZSelectIndex > 0)
                                 {
                                     efs.AddPTZConfiguration(efu.Profiles[eha].token, ego.Item5.PTZConfiguration[cbbPTZSelectIndex - 1].token);
                                 }
@@ -465,6 +472,13 @@ namespace ONVIF_GETSET
                             eha = 0;
                         }
                         this.e(sender, e);
+                        if (msg != "")
+                        {
+                            this.Invoke(new Action(() =>
+                            {
+                                CenterMessageBox.Show(this, msg, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }));
+                        }
                     }
                     catch (Exception a)
                     {
