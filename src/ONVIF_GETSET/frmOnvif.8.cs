@@ -791,12 +791,12 @@ namespace ONVIF_GETSET
 
         private void ab()
         {
-            ejb.DataSource = ego.Item2.Configurations.Select(c => c.Name).ToList();
+            if (ego.Item2 != null) ejb.DataSource = ego.Item2.Configurations.Select(c => c.Name).ToList();
         }
 
         private void aC()
         {
-            emg.DataSource = ego.Item1.Configurations.Select(c => c.Name).ToList();
+            if (ego.Item1 != null) emg.DataSource = ego.Item1.Configurations.Select(c => c.Name).ToList();
         }
 
         private void ac()
