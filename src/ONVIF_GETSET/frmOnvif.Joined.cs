@@ -448,6 +448,8 @@ namespace ONVIF_GETSET
                         return;
                     }
                     ((ICV_400.FrmMain)Owner).bolchekArray[1] = true;
+                    cmbPtzmlist.SelectedIndexChanged -= cmbPtzmlist_SelectedIndexChanged;
+                    cmbPtzmlist.SelectedIndexChanged += cmbPtzmlist_SelectedIndexChanged;
                     btnBtnCameraInfo.Enabled = false;
                     cmbSetResMulti.DataSource = null;
                     cmbSetResOne.DataSource = null;
