@@ -167,6 +167,9 @@ namespace ICV_400.Tests
             Ui.Run(ui =>
             {
                 var remote = OpenRemote(null);
+                // A key pressed while the connect is still pending sends nothing and does no harm.
+                Ui.Field<Button>(remote, "btnPtzMove").Focus();
+                KeyDown(remote, Keys.Right); KeyUp(remote, Keys.Right);
                 var label = Ui.Field<Label>(remote, "label1");
                 const string message = "接続できません。IPアドレス/ネットワークの接続を確認して下さい。";
                 Assert.True(Ui.WaitFor(() => label.Text == message && Connect(remote).Enabled), label.Text);

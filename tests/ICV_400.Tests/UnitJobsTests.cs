@@ -115,6 +115,12 @@ namespace ICV_400.Tests
                 Assert.Equal(unit.NtpMacAddress, F<TextBox>(main, "txbntpnwmacaddress").Text);
                 Assert.Equal("ICV-400-S1", F<TextBox>(main, "txbIcvkishu").Text);
                 Assert.Equal(0, unit.Applied);
+
+                // Firmware 1.21 is the first with latency: its column stays.
+                unit.Version = "1.21";
+                GetAll(ui, main);
+                Assert.Equal(22, cameras.Columns.Count);
+                Assert.Equal("1.5", cameras[17, 2].Value);
             });
         }
 
@@ -137,6 +143,20 @@ namespace ICV_400.Tests
                 Ui.Raise(cameras, "OnCellClick", new DataGridViewCellEventArgs(1, 4));
                 Assert.Equal("05", F<DataGridView>(main, "dgvAddCamera")[1, 2].Value);
                 Assert.Equal("P1 P2 ", cameras[cameras.Columns.Count - 2, 4].Value);
+
+                // A linked run ends at the last channel of the last page, and a further add stays there.
+                ui.OnDialog = f =>
+                {
+                    Ui.Field<CheckBox>(f, "chkRendou").Checked = true;
+                    Ui.Field<ComboBox>(f, "cmbAddPage").SelectedIndex = 3;
+                    Ui.Field<ComboBox>(f, "cmbAddPageCh").SelectedIndex = 3;
+                    Ui.Click(f, "btnAdd");
+                    Ui.Click(f, "btnAdd");
+                    f.Close();
+                };
+                Ui.Raise(cameras, "OnCellClick", new DataGridViewCellEventArgs(1, 4));
+                var pages = F<string[,,]>(main, "arrayPageSettings");
+                Assert.Equal(new[] { "13", "14", "15", "05" }, Enumerable.Range(0, 4).Select(ch => pages[3, 0, ch]));
             });
         }
 
@@ -156,11 +176,14 @@ namespace ICV_400.Tests
 
                 F<TextBox>(main, "txbSubnetMask").Text = "255.255.0.0";
                 F<DataGridView>(main, "dgvCameraSettings")[5, 1].Value = "裏口";
+                F<DataGridView>(main, "dgvCameraSettings")[11, 2].Value = "";
                 Ui.Click(main, "icvSet");
                 Until(ui, () => unit.Applied == 1);
 
                 Assert.Equal("ICV-400に設定を反映します。\nよろしいですか？", ui.Messages.Last());
                 Assert.Equal("裏口", unit.Settings["camera.2.name"]);
+                // An automatic camera with only its main stream sends that stream.
+                Assert.Equal("1,640,360,rtsp://127.0.0.1/cam3/stream2,Profile_2", unit.Settings["camera.3.rtsp"]);
                 Assert.Equal("255.255.0.0", unit.Settings["network.netmask"]);
                 Assert.Equal("apply", unit.Requests.Last().Split(',')[1]);
 
