@@ -21,37 +21,37 @@ namespace ONVIF_GETSET
         /// </summary>
         private void BB()
         {
-            this.ejd.Items.Clear();
+            this.cmbSetRes_0.Items.Clear();
             // Only the profile's current resolution, encoding and H.264 profile are offered, so
             // each combo holds exactly one item and index 0 always selects it.
-            this.ejd.Items.Add(Convert.ToString(this.egn[this.eha].Item2.Resolution.Width) + "x" + Convert.ToString(this.egn[this.eha].Item2.Resolution.Height));
-            this.ejd.SelectedIndex = 0;
-            this.ekh.Items.Clear();
-            this.ekh.Items.Add(Convert.ToString(this.egn[this.eha].Item2.Encoding));
-            this.ekh.SelectedIndex = 0;
-            this.eji.Items.Clear();
-            this.eji.Items.Add(this.egn[this.eha].Item2.H264 != null ? Convert.ToString(this.egn[this.eha].Item2.H264.H264Profile) : "");
-            this.eji.SelectedIndex = 0;
+            this.cmbSetRes_0.Items.Add(Convert.ToString(this.egn[this.eha].Item2.Resolution.Width) + "x" + Convert.ToString(this.egn[this.eha].Item2.Resolution.Height));
+            this.cmbSetRes_0.SelectedIndex = 0;
+            this.cmbEncodingChange.Items.Clear();
+            this.cmbEncodingChange.Items.Add(Convert.ToString(this.egn[this.eha].Item2.Encoding));
+            this.cmbEncodingChange.SelectedIndex = 0;
+            this.cmbH264Profile.Items.Clear();
+            this.cmbH264Profile.Items.Add(this.egn[this.eha].Item2.H264 != null ? Convert.ToString(this.egn[this.eha].Item2.H264.H264Profile) : "");
+            this.cmbH264Profile.SelectedIndex = 0;
             // Decimal casts assigned to NumericUpDown.Value throw ArgumentOutOfRangeException if
             // the camera reports a value outside the control's Minimum..Maximum.
-            this.eiw.Value = (Decimal)this.egn[this.eha].Item2.RateControl.BitrateLimit;
-            this.eiy.Value = (Decimal)this.egn[this.eha].Item2.RateControl.FrameRateLimit;
+            this.numericBitrate.Value = (Decimal)this.egn[this.eha].Item2.RateControl.BitrateLimit;
+            this.numericFramerate.Value = (Decimal)this.egn[this.eha].Item2.RateControl.FrameRateLimit;
             if (this.egn[this.eha].Item2.H264 != null)
-                this.eiv.Value = (Decimal)this.egn[this.eha].Item2.H264.GovLength;
-            this.ejf.Value = Convert.ToInt32(this.egn[this.eha].Item2.Quality);
+                this.numericGOV.Value = (Decimal)this.egn[this.eha].Item2.H264.GovLength;
+            this.slideQuality.Value = Convert.ToInt32(this.egn[this.eha].Item2.Quality);
             // Multicast and its Address must be non-null in the profile, or this throws
             // NullReferenceException.
-            this.eir.Text = this.egn[this.eha].Item2.Multicast.Address.IPv4Address;
-            if (this.eir.Text != "0.0.0.0")
+            this.txbMcastIP.Text = this.egn[this.eha].Item2.Multicast.Address.IPv4Address;
+            if (this.txbMcastIP.Text != "0.0.0.0")
             {
-                this.emh.Checked = true;
+                this.chkMulticast.Checked = true;
             }
-            if (this.eir.Text == "0.0.0.0")
+            if (this.txbMcastIP.Text == "0.0.0.0")
             {
-                this.emh.Checked = false;
+                this.chkMulticast.Checked = false;
             }
-            this.ekg.Value = (Decimal)this.egn[this.eha].Item2.Multicast.Port;
-            this.ein.Value = (Decimal)this.egn[this.eha].Item2.Multicast.TTL;
+            this.numericMulticastPort.Value = (Decimal)this.egn[this.eha].Item2.Multicast.Port;
+            this.numericMcastTTL.Value = (Decimal)this.egn[this.eha].Item2.Multicast.TTL;
         }
 
         /// <summary>
@@ -59,18 +59,18 @@ namespace ONVIF_GETSET
         /// </summary>
         private void Bb()
         {
-            this.ekh.SelectedIndex = -1;
-            this.ejd.SelectedIndex = -1;
-            this.eji.SelectedIndex = -1;
+            this.cmbEncodingChange.SelectedIndex = -1;
+            this.cmbSetRes_0.SelectedIndex = -1;
+            this.cmbH264Profile.SelectedIndex = -1;
             // Reset values of 1 rather than 0 for these spin boxes.
-            this.eiw.Value = (Decimal)1;
-            this.eiy.Value = (Decimal)1;
-            this.eiv.Value = (Decimal)1;
-            this.emm.Value = (Decimal)1;
-            this.ejf.Value = 0;
-            this.eir.Text = "0.0.0.0";
-            this.ekg.Value = (Decimal)0;
-            this.ein.Value = (Decimal)0;
+            this.numericBitrate.Value = (Decimal)1;
+            this.numericFramerate.Value = (Decimal)1;
+            this.numericGOV.Value = (Decimal)1;
+            this.numericEncInterval.Value = (Decimal)1;
+            this.slideQuality.Value = 0;
+            this.txbMcastIP.Text = "0.0.0.0";
+            this.numericMulticastPort.Value = (Decimal)0;
+            this.numericMcastTTL.Value = (Decimal)0;
         }
 
         /// <summary>
@@ -78,59 +78,59 @@ namespace ONVIF_GETSET
         /// </summary>
         private void BC()
         {
-            this.elr.SelectedItem = (object)this.egn[this.eha].Item4.Name;
-            this.enm.SelectedItem = (object)this.egn[this.eha].Item4.Name;
+            this.cmbAudioEncoder.SelectedItem = (object)this.egn[this.eha].Item4.Name;
+            this.cmbAudioEncoderToken.SelectedItem = (object)this.egn[this.eha].Item4.Name;
             if (this.egm[this.eha].Item1 != null)
             {
-                this.enh.DataSource = (object)this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>();
+                this.cmbAudioEncoding.DataSource = (object)this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>();
                 // IndexOf returns -1 when the profile's encoding is not among the options; the
                 // next two lines then index the option list with -1 and throw
                 // ArgumentOutOfRangeException.
-                this.enh.SelectedIndex = this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>().IndexOf(this.egn[this.eha].Item4.Encoding);
+                this.cmbAudioEncoding.SelectedIndex = this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>().IndexOf(this.egn[this.eha].Item4.Encoding);
                 // The bitrate and sample-rate lists are taken from the option at the same index as
                 // the selected encoding, so the options list order and the encoding combo order
                 // must stay in step.
-                this.enj.DataSource = (object)this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.BitrateList.Items)).ToList<int[]>()[this.enh.SelectedIndex];
-                this.enc.DataSource = (object)this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.SampleRateList.Items)).ToList<int[]>()[this.enh.SelectedIndex];
-                this.enb.Text = this.egn[this.eha].Item4.Multicast.Address.IPv4Address;
-                if (this.enb.Text != "0.0.0.0")
+                this.cmbAudioBitRate.DataSource = (object)this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.BitrateList.Items)).ToList<int[]>()[this.cmbAudioEncoding.SelectedIndex];
+                this.cmbAudioSampleRate.DataSource = (object)this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.SampleRateList.Items)).ToList<int[]>()[this.cmbAudioEncoding.SelectedIndex];
+                this.txbAudioMultiCast.Text = this.egn[this.eha].Item4.Multicast.Address.IPv4Address;
+                if (this.txbAudioMultiCast.Text != "0.0.0.0")
                 {
-                    this.emv.Checked = true;
+                    this.chkAudioMultiCast.Checked = true;
                 }
-                if (this.enb.Text == "0.0.0.0")
+                if (this.txbAudioMultiCast.Text == "0.0.0.0")
                 {
-                    this.emv.Checked = false;
+                    this.chkAudioMultiCast.Checked = false;
                 }
-                this.emw.Value = (Decimal)this.egn[this.eha].Item4.Multicast.Port;
-                this.emx.Value = (Decimal)this.egn[this.eha].Item4.Multicast.TTL;
+                this.numAudioMultiCastPort.Value = (Decimal)this.egn[this.eha].Item4.Multicast.Port;
+                this.numAudioTtlMultiCast.Value = (Decimal)this.egn[this.eha].Item4.Multicast.TTL;
             }
             else
             {
-                this.enh.DataSource = null;
-                this.enh.Items.Clear();
-                this.enh.Items.Add(Convert.ToString(this.egn[this.eha].Item4.Encoding));
-                this.enh.SelectedIndex = 0;
-                this.enj.DataSource = null;
-                this.enj.Items.Clear();
-                this.enj.Items.Add(Convert.ToString(this.egn[this.eha].Item4.Bitrate));
-                this.enj.SelectedIndex = 0;
-                this.enc.DataSource = null;
-                this.enc.Items.Clear();
-                this.enc.Items.Add(Convert.ToString(this.egn[this.eha].Item4.SampleRate));
-                this.enc.SelectedIndex = 0;
+                this.cmbAudioEncoding.DataSource = null;
+                this.cmbAudioEncoding.Items.Clear();
+                this.cmbAudioEncoding.Items.Add(Convert.ToString(this.egn[this.eha].Item4.Encoding));
+                this.cmbAudioEncoding.SelectedIndex = 0;
+                this.cmbAudioBitRate.DataSource = null;
+                this.cmbAudioBitRate.Items.Clear();
+                this.cmbAudioBitRate.Items.Add(Convert.ToString(this.egn[this.eha].Item4.Bitrate));
+                this.cmbAudioBitRate.SelectedIndex = 0;
+                this.cmbAudioSampleRate.DataSource = null;
+                this.cmbAudioSampleRate.Items.Clear();
+                this.cmbAudioSampleRate.Items.Add(Convert.ToString(this.egn[this.eha].Item4.SampleRate));
+                this.cmbAudioSampleRate.SelectedIndex = 0;
                 // Each combo had one item added above, so these branches only run if Items.Add did
                 // not take effect.
-                if (this.enh.Items.Count == 0)
+                if (this.cmbAudioEncoding.Items.Count == 0)
                 {
-                    this.enh.SelectedIndex = -1;
+                    this.cmbAudioEncoding.SelectedIndex = -1;
                 }
-                if (this.enj.Items.Count == 0)
+                if (this.cmbAudioBitRate.Items.Count == 0)
                 {
-                    this.enj.SelectedIndex = -1;
+                    this.cmbAudioBitRate.SelectedIndex = -1;
                 }
-                if (this.enc.Items.Count == 0)
+                if (this.cmbAudioSampleRate.Items.Count == 0)
                 {
-                    this.enc.SelectedIndex = -1;
+                    this.cmbAudioSampleRate.SelectedIndex = -1;
                 }
             }
         }
@@ -140,7 +140,7 @@ namespace ONVIF_GETSET
         /// </summary>
         private void Bc()
         {
-            this.enm.SelectedIndex = -1;
+            this.cmbAudioEncoderToken.SelectedIndex = -1;
             // Clearing either audio part disables emt.
             this.emt.Enabled = false;
         }
@@ -150,7 +150,7 @@ namespace ONVIF_GETSET
         /// </summary>
         private void BD()
         {
-            this.enn.SelectedIndex = -1;
+            this.cmbAudioSourceToken.SelectedIndex = -1;
             this.emt.Enabled = false;
         }
 
@@ -159,8 +159,8 @@ namespace ONVIF_GETSET
         /// </summary>
         private void Bd()
         {
-            this.els.SelectedItem = (object)this.egn[this.eha].Item3.Name;
-            this.enn.SelectedItem = (object)this.egn[this.eha].Item3.Name;
+            this.cmbAudioSource.SelectedItem = (object)this.egn[this.eha].Item3.Name;
+            this.cmbAudioSourceToken.SelectedItem = (object)this.egn[this.eha].Item3.Name;
         }
 
         /// <summary>
@@ -168,33 +168,33 @@ namespace ONVIF_GETSET
         /// </summary>
         private void BE()
         {
-            this.elr.SelectedItem = (object)this.egn[this.eha].Item4.Name;
-            this.enm.SelectedItem = (object)this.egn[this.eha].Item4.Name;
+            this.cmbAudioEncoder.SelectedItem = (object)this.egn[this.eha].Item4.Name;
+            this.cmbAudioEncoderToken.SelectedItem = (object)this.egn[this.eha].Item4.Name;
             if (this.egm[this.eha].Item1 != null)
             {
-                this.enh.DataSource = (object)this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>();
-                this.enh.SelectedIndex = this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>().IndexOf(this.egn[this.eha].Item4.Encoding);
+                this.cmbAudioEncoding.DataSource = (object)this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>();
+                this.cmbAudioEncoding.SelectedIndex = this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>().IndexOf(this.egn[this.eha].Item4.Encoding);
                 // Same index dependency as the encoding list: the bitrate list belongs to the
                 // option whose encoding is selected, and a -1 selection throws here.
-                List<int> list1 = this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.BitrateList.Items)).ToList<int[]>()[this.enh.SelectedIndex].ToList<int>();
-                this.enj.DataSource = (object)list1;
+                List<int> list1 = this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.BitrateList.Items)).ToList<int[]>()[this.cmbAudioEncoding.SelectedIndex].ToList<int>();
+                this.cmbAudioBitRate.DataSource = (object)list1;
                 // IndexOf gives -1 when the current bitrate is not offered, which leaves the combo
                 // with no selection rather than failing.
-                this.enj.SelectedIndex = list1.IndexOf(this.egn[this.eha].Item4.Bitrate);
-                List<int> list2 = this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.SampleRateList.Items)).ToList<int[]>()[this.enh.SelectedIndex].ToList<int>();
-                this.enc.DataSource = (object)list2;
-                this.enc.SelectedIndex = list2.IndexOf(this.egn[this.eha].Item4.SampleRate);
-                this.enb.Text = this.egn[this.eha].Item4.Multicast.Address.IPv4Address;
-                if (this.enb.Text != "0.0.0.0")
+                this.cmbAudioBitRate.SelectedIndex = list1.IndexOf(this.egn[this.eha].Item4.Bitrate);
+                List<int> list2 = this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.SampleRateList.Items)).ToList<int[]>()[this.cmbAudioEncoding.SelectedIndex].ToList<int>();
+                this.cmbAudioSampleRate.DataSource = (object)list2;
+                this.cmbAudioSampleRate.SelectedIndex = list2.IndexOf(this.egn[this.eha].Item4.SampleRate);
+                this.txbAudioMultiCast.Text = this.egn[this.eha].Item4.Multicast.Address.IPv4Address;
+                if (this.txbAudioMultiCast.Text != "0.0.0.0")
                 {
-                    this.emv.Checked = true;
+                    this.chkAudioMultiCast.Checked = true;
                 }
-                if (this.enb.Text == "0.0.0.0")
+                if (this.txbAudioMultiCast.Text == "0.0.0.0")
                 {
-                    this.emv.Checked = false;
+                    this.chkAudioMultiCast.Checked = false;
                 }
-                this.emw.Value = (Decimal)this.egn[this.eha].Item4.Multicast.Port;
-                this.emx.Value = (Decimal)this.egn[this.eha].Item4.Multicast.TTL;
+                this.numAudioMultiCastPort.Value = (Decimal)this.egn[this.eha].Item4.Multicast.Port;
+                this.numAudioTtlMultiCast.Value = (Decimal)this.egn[this.eha].Item4.Multicast.TTL;
             }
             else
             {
@@ -202,15 +202,15 @@ namespace ONVIF_GETSET
                 // combos are left unchanged.
                 if (this.egn[this.eha].Item4 == null)
                     return;
-                this.enh.DataSource = (object)new string[1]
+                this.cmbAudioEncoding.DataSource = (object)new string[1]
                 {
           this.egn[this.eha].Item4.Encoding.ToString()
                 };
-                this.enj.DataSource = (object)new string[1]
+                this.cmbAudioBitRate.DataSource = (object)new string[1]
                 {
           this.egn[this.eha].Item4.Bitrate.ToString()
                 };
-                this.enc.DataSource = (object)new string[1]
+                this.cmbAudioSampleRate.DataSource = (object)new string[1]
                 {
           this.egn[this.eha].Item4.SampleRate.ToString()
                 };
@@ -228,12 +228,12 @@ namespace ONVIF_GETSET
             {
                 // "なし" means none; selecting it by value requires that exact string to be an item
                 // of the combo.
-                this.els.SelectedItem = (object)"なし";
-                this.enm.SelectedIndex = 0;
+                this.cmbAudioSource.SelectedItem = (object)"なし";
+                this.cmbAudioEncoderToken.SelectedIndex = 0;
             }
             else
             {
-                this.enm.SelectedIndex = -1;
+                this.cmbAudioEncoderToken.SelectedIndex = -1;
             }
             this.emt.Enabled = false;
         }
@@ -245,12 +245,12 @@ namespace ONVIF_GETSET
         {
             if (this.ego.Item3 != null)
             {
-                this.elr.SelectedItem = (object)"なし";
-                this.enn.SelectedIndex = 0;
+                this.cmbAudioEncoder.SelectedItem = (object)"なし";
+                this.cmbAudioSourceToken.SelectedIndex = 0;
             }
             else
             {
-                this.enn.SelectedIndex = -1;
+                this.cmbAudioSourceToken.SelectedIndex = -1;
             }
             this.emt.Enabled = false;
         }
@@ -260,8 +260,8 @@ namespace ONVIF_GETSET
         /// </summary>
         private void Bf()
         {
-            this.els.SelectedItem = (object)this.egn[this.eha].Item3.Name;
-            this.enn.SelectedItem = (object)this.egn[this.eha].Item3.Name;
+            this.cmbAudioSource.SelectedItem = (object)this.egn[this.eha].Item3.Name;
+            this.cmbAudioSourceToken.SelectedItem = (object)this.egn[this.eha].Item3.Name;
         }
 
         /// <summary>
@@ -269,9 +269,9 @@ namespace ONVIF_GETSET
         /// </summary>
         private void BG()
         {
-            this.enh.SelectedIndex = -1;
-            this.enj.SelectedIndex = -1;
-            this.enc.SelectedIndex = -1;
+            this.cmbAudioEncoding.SelectedIndex = -1;
+            this.cmbAudioBitRate.SelectedIndex = -1;
+            this.cmbAudioSampleRate.SelectedIndex = -1;
         }
 
         /// <summary>
@@ -352,11 +352,11 @@ namespace ONVIF_GETSET
             ++this.eee;
             this.eed.Add(this.eee);
             //見つけたDeviceserviceアドレスを「//」「:」「/」で分割して取得したIPアドレスONVIFのIPアドレスに登録する
-            DataGridViewRowCollection rows = this.eou.Rows;
+            DataGridViewRowCollection rows = this.dgvCameraList.Rows;
             foreach (string[] strArray in this.ehc.Select<string, string[]>((Func<string, string[]>)(serviceAddress => Regex.Split(serviceAddress, "//\\:|:|/"))).ToArray<string[]>())
                 rows.Add((object)"", (object)strArray[0], (object)strArray[1]);
             // Clearing the current cell leaves no row highlighted after the grid is filled.
-            this.eou.CurrentCell = (DataGridViewCell)null;
+            this.dgvCameraList.CurrentCell = (DataGridViewCell)null;
         }
 
         /// <summary>
@@ -391,7 +391,7 @@ namespace ONVIF_GETSET
         {
             // Rows.Count includes the new-row placeholder when AllowUserToAddRows is on, so the
             // shown count can be one more than the cameras.
-            this.eos.Text = string.Format("●ONVIFカメラ（{0}）", (object)this.eou.Rows.Count);
+            this.groupBox7.Text = string.Format("●ONVIFカメラ（{0}）", (object)this.dgvCameraList.Rows.Count);
         }
 
         /// <summary>
@@ -399,7 +399,7 @@ namespace ONVIF_GETSET
         /// </summary>
         private void BK()
         {
-            this.eou.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+            this.dgvCameraList.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
         }
 
         /// <summary>
@@ -407,7 +407,7 @@ namespace ONVIF_GETSET
         /// </summary>
         private void Bk()
         {
-            this.eos.Text = string.Format("●ONVIFカメラ（{0}）", (object)this.eou.Rows.Count);
+            this.groupBox7.Text = string.Format("●ONVIFカメラ（{0}）", (object)this.dgvCameraList.Rows.Count);
         }
 
         /// <summary>
@@ -415,7 +415,7 @@ namespace ONVIF_GETSET
         /// </summary>
         private void BL()
         {
-            this.eou.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+            this.dgvCameraList.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
         }
         #endregion
     }

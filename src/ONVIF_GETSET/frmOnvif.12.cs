@@ -33,18 +33,18 @@ namespace ONVIF_GETSET
                 this.C();
                 Invoke(new Action(() =>
                 {
-                    this.elr.UpdateDropDownWidth();
-                    this.els.UpdateDropDownWidth();
-                    this.elq.UpdateDropDownWidth();
-                    this.elp.UpdateDropDownWidth();
-                    this.elo.UpdateDropDownWidth();
-                    this.ejb.UpdateDropDownWidth();
-                    this.elt.UpdateDropDownWidth();
-                    this.ejd.UpdateDropDownWidth();
-                    this.ekh.UpdateDropDownWidth();
-                    this.emg.UpdateDropDownWidth();
-                    this.enm.UpdateDropDownWidth();
-                    this.enn.UpdateDropDownWidth();
+                    this.cmbAudioEncoder.UpdateDropDownWidth();
+                    this.cmbAudioSource.UpdateDropDownWidth();
+                    this.cmbPTZconf.UpdateDropDownWidth();
+                    this.cmbMetadata.UpdateDropDownWidth();
+                    this.cmbVideoSource.UpdateDropDownWidth();
+                    this.cmbChangeEncToken.UpdateDropDownWidth();
+                    this.cmbEncToken.UpdateDropDownWidth();
+                    this.cmbSetRes_0.UpdateDropDownWidth();
+                    this.cmbEncodingChange.UpdateDropDownWidth();
+                    this.cmbUseVideoSource.UpdateDropDownWidth();
+                    this.cmbAudioEncoderToken.UpdateDropDownWidth();
+                    this.cmbAudioSourceToken.UpdateDropDownWidth();
                 }));
                 this.bolProgressEnd = true;
 
@@ -52,15 +52,15 @@ namespace ONVIF_GETSET
                 // again. This only happens when the grid has rows.
                 if (button.Name == "btnCreateProfile" || button.Name == "btnDeleteProfile")
                 {
-                    if (this.emk.Rows.Count != 0)
+                    if (this.dgvProfileList.Rows.Count != 0)
                     {
                         if (this.eeg != 0)
                         {
-                            Invoke(new Action(() => this.emk[0, this.eeg].Selected = true));
+                            Invoke(new Action(() => this.dgvProfileList[0, this.eeg].Selected = true));
                         }
                         else
                         {
-                            Invoke(new Action(() => this.emk[0, this.eeg].Selected = true));
+                            Invoke(new Action(() => this.dgvProfileList[0, this.eeg].Selected = true));
                         }
                     }
                 }
@@ -155,7 +155,7 @@ namespace ONVIF_GETSET
                 // Profiles flagged as fixed cannot be deleted, so the request ends here with
                 // an error dialog and nothing is sent to the camera. The row index is read
                 // from the grid on the worker thread, not through Invoke.
-                if (efu.Profiles[emk.CurrentCell.RowIndex].@fixed)
+                if (efu.Profiles[dgvProfileList.CurrentCell.RowIndex].@fixed)
                 {
                     bolProgressEnd = true;
                     bolfp = true;
@@ -163,21 +163,21 @@ namespace ONVIF_GETSET
                     Invoke(new Action(() => CenterMessageBox.Show(this, "削除できないプロファイルです。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1)));
                     return;
                 }
-                efs.DeleteProfile(efu.Profiles[emk.CurrentCell.RowIndex].token);
+                efs.DeleteProfile(efu.Profiles[dgvProfileList.CurrentCell.RowIndex].token);
                 // There is a pause after the delete before e() reads the list again.
                 System.Threading.Thread.Sleep(1000);
                 // When the deleted row was the last one, the selection moves up one row. For
                 // example, with 5 rows and row 4 deleted, eeg becomes 3 and
                 // eha drops by one. Otherwise the next row slides into the same index,
                 // so that index is kept.
-                if (emk.CurrentCell.RowIndex == emk.RowCount - 1)
+                if (dgvProfileList.CurrentCell.RowIndex == dgvProfileList.RowCount - 1)
                 {
-                    eeg = emk.Rows.Count - 2;
+                    eeg = dgvProfileList.Rows.Count - 2;
                     eha = eha - 1;
                 }
                 else
                 {
-                    eeg = emk.CurrentCell.RowIndex;
+                    eeg = dgvProfileList.CurrentCell.RowIndex;
                 }
                 this.e(sender, e);
             }
@@ -208,7 +208,7 @@ namespace ONVIF_GETSET
                 if (this.eeh == true)
                 {
                     this.eeh = false;
-                    Invoke(new Action(() => this.eeg = this.emk.CurrentCell.RowIndex));
+                    Invoke(new Action(() => this.eeg = this.dgvProfileList.CurrentCell.RowIndex));
                 }
                 this.A();
 
@@ -240,10 +240,10 @@ namespace ONVIF_GETSET
                 // Profile is the drop-down index, and it is used directly as an index into
                 // ego.Item2.Configurations.
                 int Profile = 0;
-                Invoke(new Action(() => Profile = this.ejb.SelectedIndex));
+                Invoke(new Action(() => Profile = this.cmbChangeEncToken.SelectedIndex));
                 ZENLAVEL.ServiceReference2.VideoEncoding Encoding = ZENLAVEL.ServiceReference2.VideoEncoding.H264;
                 string encode = "";
-                Invoke(new Action(() => encode = (string)this.ekh.SelectedItem));
+                Invoke(new Action(() => encode = (string)this.cmbEncodingChange.SelectedItem));
                 // Any encoding other than "JPEG" is written as H264.
                 if (encode == "JPEG")
                 {
@@ -251,7 +251,7 @@ namespace ONVIF_GETSET
                 }
 
                 string Resolution = "";
-                Invoke(new Action(() => Resolution = (string)this.ejd.SelectedItem));
+                Invoke(new Action(() => Resolution = (string)this.cmbSetRes_0.SelectedItem));
                 // Resolution text is split at the first "x". For example, "1920x1080" has the "x"
                 // at index 4. Width is the text before it (1920), and height is the 4 characters
                 // after it (9 - 5 = 4, giving 1080).
@@ -264,19 +264,19 @@ namespace ONVIF_GETSET
                     this.ego.Item2.Configurations[Profile].H264 = new ZENLAVEL.ServiceReference2.H264Configuration();
                     this.ego.Item2.Configurations[Profile].Encoding = ZENLAVEL.ServiceReference2.VideoEncoding.H264;
 
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].Quality = this.ejf.Value));
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.FrameRateLimit = (int)this.eiy.Value));
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.BitrateLimit = (int)this.eiw.Value));
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].H264.GovLength = (int)this.eiv.Value));
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.EncodingInterval = (int)this.emm.Value));
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].H264.H264Profile = (ZENLAVEL.ServiceReference2.H264Profile)this.eji.SelectedValue));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].Quality = this.slideQuality.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.FrameRateLimit = (int)this.numericFramerate.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.BitrateLimit = (int)this.numericBitrate.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].H264.GovLength = (int)this.numericGOV.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.EncodingInterval = (int)this.numericEncInterval.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].H264.H264Profile = (ZENLAVEL.ServiceReference2.H264Profile)this.cmbH264Profile.SelectedValue));
 
-                    if (this.emh.Checked == true)
+                    if (this.chkMulticast.Checked == true)
                     {
                         this.ego.Item2.Configurations[Profile].Multicast.Address.Type = ZENLAVEL.ServiceReference2.IPType.IPv4;
-                        this.ego.Item2.Configurations[Profile].Multicast.Address.IPv4Address = this.eir.Text;
-                        this.ego.Item2.Configurations[Profile].Multicast.Port = int.Parse(this.ekg.Text);
-                        this.ego.Item2.Configurations[Profile].Multicast.TTL = int.Parse(this.ein.Text);
+                        this.ego.Item2.Configurations[Profile].Multicast.Address.IPv4Address = this.txbMcastIP.Text;
+                        this.ego.Item2.Configurations[Profile].Multicast.Port = int.Parse(this.numericMulticastPort.Text);
+                        this.ego.Item2.Configurations[Profile].Multicast.TTL = int.Parse(this.numericMcastTTL.Text);
                     }
                     else
                     {
@@ -298,20 +298,20 @@ namespace ONVIF_GETSET
                 {
                     this.ego.Item2.Configurations[Profile].Encoding = ZENLAVEL.ServiceReference2.VideoEncoding.JPEG;
 
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].Quality = this.ejf.Value));
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.FrameRateLimit = (int)this.eiy.Value));
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.BitrateLimit = (int)this.eiw.Value));
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.EncodingInterval = (int)this.emm.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].Quality = this.slideQuality.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.FrameRateLimit = (int)this.numericFramerate.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.BitrateLimit = (int)this.numericBitrate.Value));
+                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.EncodingInterval = (int)this.numericEncInterval.Value));
 
 
                     // H264 is cleared for JPEG so no H264 block is sent with the configuration.
                     this.ego.Item2.Configurations[Profile].H264 = null;
-                    if (this.emh.Checked == true)
+                    if (this.chkMulticast.Checked == true)
                     {
                         this.ego.Item2.Configurations[Profile].Multicast.Address.Type = ZENLAVEL.ServiceReference2.IPType.IPv4;
-                        this.ego.Item2.Configurations[Profile].Multicast.Address.IPv4Address = this.eir.Text;
-                        this.ego.Item2.Configurations[Profile].Multicast.Port = int.Parse(this.ekg.Text);
-                        this.ego.Item2.Configurations[Profile].Multicast.TTL = int.Parse(this.ein.Text);
+                        this.ego.Item2.Configurations[Profile].Multicast.Address.IPv4Address = this.txbMcastIP.Text;
+                        this.ego.Item2.Configurations[Profile].Multicast.Port = int.Parse(this.numericMulticastPort.Text);
+                        this.ego.Item2.Configurations[Profile].Multicast.TTL = int.Parse(this.numericMcastTTL.Text);
                     }
                     else
                     {
@@ -350,7 +350,7 @@ namespace ONVIF_GETSET
                 if (this.eeh == true)
                 {
                     this.eeh = false;
-                    Invoke(new Action(() => this.eeg = this.emk.CurrentCell.RowIndex));
+                    Invoke(new Action(() => this.eeg = this.dgvProfileList.CurrentCell.RowIndex));
                 }
                 this.A();
 
@@ -377,7 +377,7 @@ namespace ONVIF_GETSET
 
                 // The grid row index is mapped to a key of edo by position. This relies on the
                 // dictionary's key order matching the grid's row order.
-                string ProToken = this.edo.Keys.ToList()[emk.CurrentCell.RowIndex];
+                string ProToken = this.edo.Keys.ToList()[dgvProfileList.CurrentCell.RowIndex];
                 string Conf_Token = this.efs.GetProfile(ProToken).VideoEncoderConfiguration.token;
                 string PROF_Token = this.efs.GetProfile(ProToken).token;
 
@@ -390,9 +390,9 @@ namespace ONVIF_GETSET
                     if (Token == Conf_Token)
                     {
                         Invoke(new Action(() => model.Multicast.Address.Type = ZENLAVEL.ServiceReference2.IPType.IPv4));
-                        Invoke(new Action(() => model.Multicast.Address.IPv4Address = this.eir.Text));
-                        Invoke(new Action(() => model.Multicast.Port = int.Parse(this.ekg.Text)));
-                        Invoke(new Action(() => model.Multicast.TTL = int.Parse(this.ein.Text)));
+                        Invoke(new Action(() => model.Multicast.Address.IPv4Address = this.txbMcastIP.Text));
+                        Invoke(new Action(() => model.Multicast.Port = int.Parse(this.numericMulticastPort.Text)));
+                        Invoke(new Action(() => model.Multicast.TTL = int.Parse(this.numericMcastTTL.Text)));
 
                         this.efs.SetVideoEncoderConfiguration(this.efv.Configurations[j], true);
                     }

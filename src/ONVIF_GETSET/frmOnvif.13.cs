@@ -29,7 +29,7 @@ namespace ONVIF_GETSET
                         this.eeh = false;
                         this.Invoke(new Action(delegate ()
                         {
-                            this.eeg = this.emk.CurrentCell.RowIndex;
+                            this.eeg = this.dgvProfileList.CurrentCell.RowIndex;
                         }));
                     }
 
@@ -66,7 +66,7 @@ namespace ONVIF_GETSET
                     string mediaprofiletoken = "";
                     // The row selected in the grid picks the profile by position in edo.Keys, so
                     // the order of the grid rows must match the order of the dictionary keys.
-                    this.Invoke(new Action(delegate () { selectvideoToken = edo.Keys.ToList()[this.emk.CurrentCell.RowIndex]; }));
+                    this.Invoke(new Action(delegate () { selectvideoToken = edo.Keys.ToList()[this.dgvProfileList.CurrentCell.RowIndex]; }));
                     mediaprofiletoken = (efs.GetProfile(selectvideoToken).VideoEncoderConfiguration.token);
                     string profileToken = efs.GetProfile(selectvideoToken).token;
 
@@ -77,7 +77,7 @@ namespace ONVIF_GETSET
                     ZENLAVEL.ServiceReference2.VideoEncoderConfigurationOptions vec_opt = efs.GetVideoEncoderConfigurationOptions(mediaprofiletoken, profileToken);
 
                     ZENLAVEL.ServiceReference2.VideoEncoding codec = ZENLAVEL.ServiceReference2.VideoEncoding.H264;
-                    this.Invoke(new Action(delegate () { codec = (ZENLAVEL.ServiceReference2.VideoEncoding)ekh.SelectedItem; }));
+                    this.Invoke(new Action(delegate () { codec = (ZENLAVEL.ServiceReference2.VideoEncoding)cmbEncodingChange.SelectedItem; }));
 
                     // Searches efv.Configurations for the encoder configuration the selected
                     // profile uses. The loop count comes from the list built above from the same
@@ -109,16 +109,16 @@ namespace ONVIF_GETSET
                                 ZENLAVEL.ServiceReference2.H264Configuration h264Config = new ZENLAVEL.ServiceReference2.H264Configuration();
                                 efv.Configurations[j].H264 = h264Config;
 
-                                this.Invoke(new Action(() => efv.Configurations[j].Quality = (float)ejf.Value));
+                                this.Invoke(new Action(() => efv.Configurations[j].Quality = (float)slideQuality.Value));
                                 // FrameRateLimit and GovLength both take eec[streamIndex], so the
                                 // GOP length is the same number as the frame rate. For 30 fps that
                                 // gives a GOV of 30, one I-frame per second.
                                 this.Invoke(new Action(() => efv.Configurations[j].RateControl.FrameRateLimit = eec[streamIndex]));
-                                // In H.264 mode the bitrate limit is always 1024; eiw is used only
-                                // in the JPEG branch.
+                                // In H.264 mode the bitrate limit is always 1024; numericBitrate is
+                                // used only in the JPEG branch.
                                 this.Invoke(new Action(() => efv.Configurations[j].RateControl.BitrateLimit = 1024));
                                 this.Invoke(new Action(() => efv.Configurations[j].H264.GovLength = eec[streamIndex]));
-                                this.Invoke(new Action(() => efv.Configurations[j].H264.H264Profile = (ZENLAVEL.ServiceReference2.H264Profile)eji.SelectedValue));
+                                this.Invoke(new Action(() => efv.Configurations[j].H264.H264Profile = (ZENLAVEL.ServiceReference2.H264Profile)cmbH264Profile.SelectedValue));
                                 // The second argument is the ONVIF ForcePersistence flag, asking
                                 // the camera to keep the change after a restart.
                                 efs.SetVideoEncoderConfiguration(efv.Configurations[j], true);
@@ -127,9 +127,9 @@ namespace ONVIF_GETSET
                             else
                             {
                                 efv.Configurations[j].Encoding = ZENLAVEL.ServiceReference2.VideoEncoding.JPEG;
-                                this.Invoke(new Action(() => efv.Configurations[j].Quality = (float)ejf.Value));
-                                this.Invoke(new Action(() => efv.Configurations[j].RateControl.FrameRateLimit = (int)eiy.Value));
-                                this.Invoke(new Action(() => efv.Configurations[j].RateControl.BitrateLimit = (int)eiw.Value));
+                                this.Invoke(new Action(() => efv.Configurations[j].Quality = (float)slideQuality.Value));
+                                this.Invoke(new Action(() => efv.Configurations[j].RateControl.FrameRateLimit = (int)numericFramerate.Value));
+                                this.Invoke(new Action(() => efv.Configurations[j].RateControl.BitrateLimit = (int)numericBitrate.Value));
                                 // H264 is cleared in JPEG mode so that no H.264 block is sent
                                 // together with the JPEG encoding.
                                 efv.Configurations[j].H264 = null;
@@ -170,7 +170,7 @@ namespace ONVIF_GETSET
                         this.eeh = false;
                         this.Invoke(new Action(delegate ()
                         {
-                            this.eeg = this.emk.CurrentCell.RowIndex;
+                            this.eeg = this.dgvProfileList.CurrentCell.RowIndex;
                         }));
                     }
 
@@ -204,7 +204,7 @@ namespace ONVIF_GETSET
                     string mediaprofiletoken = "";
                     // The row selected in the grid picks the profile by position in edo.Keys, so
                     // the order of the grid rows must match the order of the dictionary keys.
-                    this.Invoke(new Action(delegate () { selectvideoToken = edo.Keys.ToList()[this.emk.CurrentCell.RowIndex]; }));
+                    this.Invoke(new Action(delegate () { selectvideoToken = edo.Keys.ToList()[this.dgvProfileList.CurrentCell.RowIndex]; }));
                     mediaprofiletoken = (efs.GetProfile(selectvideoToken).VideoEncoderConfiguration.token);
                     string profileToken = efs.GetProfile(selectvideoToken).token;
 
@@ -216,7 +216,7 @@ namespace ONVIF_GETSET
                     ZENLAVEL.ServiceReference2.VideoEncoderConfigurationOptions vec_opt = efs.GetVideoEncoderConfigurationOptions(mediaprofiletoken, profileToken);
 
                     ZENLAVEL.ServiceReference2.VideoEncoding codec = ZENLAVEL.ServiceReference2.VideoEncoding.H264;
-                    this.Invoke(new Action(delegate () { codec = (ZENLAVEL.ServiceReference2.VideoEncoding)ekh.SelectedItem; }));
+                    this.Invoke(new Action(delegate () { codec = (ZENLAVEL.ServiceReference2.VideoEncoding)cmbEncodingChange.SelectedItem; }));
 
                     for (int j = 0; j < getVideoEncoderConfigSeq.Count; j++)
                     {
@@ -235,22 +235,22 @@ namespace ONVIF_GETSET
                                 ZENLAVEL.ServiceReference2.H264Configuration h264Config = new ZENLAVEL.ServiceReference2.H264Configuration();
                                 efv.Configurations[j].H264 = h264Config;
 
-                                this.Invoke(new Action(() => efv.Configurations[j].Quality = (float)ejf.Value));
+                                this.Invoke(new Action(() => efv.Configurations[j].Quality = (float)slideQuality.Value));
                                 // This stream reads its frame rate and GOV length from eec at
                                 // index 1.
                                 this.Invoke(new Action(() => efv.Configurations[j].RateControl.FrameRateLimit = eec[streamIndex]));
                                 this.Invoke(new Action(() => efv.Configurations[j].RateControl.BitrateLimit = 1024));
                                 this.Invoke(new Action(() => efv.Configurations[j].H264.GovLength = eec[streamIndex]));
-                                this.Invoke(new Action(() => efv.Configurations[j].H264.H264Profile = (ZENLAVEL.ServiceReference2.H264Profile)eji.SelectedValue));
+                                this.Invoke(new Action(() => efv.Configurations[j].H264.H264Profile = (ZENLAVEL.ServiceReference2.H264Profile)cmbH264Profile.SelectedValue));
                                 efs.SetVideoEncoderConfiguration(efv.Configurations[j], true);
 
                             }
                             else
                             {
                                 efv.Configurations[j].Encoding = ZENLAVEL.ServiceReference2.VideoEncoding.JPEG;
-                                this.Invoke(new Action(() => efv.Configurations[j].Quality = (float)ejf.Value));
-                                this.Invoke(new Action(() => efv.Configurations[j].RateControl.FrameRateLimit = (int)eiy.Value));
-                                this.Invoke(new Action(() => efv.Configurations[j].RateControl.BitrateLimit = (int)eiw.Value));
+                                this.Invoke(new Action(() => efv.Configurations[j].Quality = (float)slideQuality.Value));
+                                this.Invoke(new Action(() => efv.Configurations[j].RateControl.FrameRateLimit = (int)numericFramerate.Value));
+                                this.Invoke(new Action(() => efv.Configurations[j].RateControl.BitrateLimit = (int)numericBitrate.Value));
                                 efv.Configurations[j].H264 = null;
                                 efs.SetVideoEncoderConfiguration(efv.Configurations[j], true);
                             }
@@ -522,7 +522,7 @@ namespace ONVIF_GETSET
                         this.eeh = false;
                         this.Invoke(new Action(delegate ()
                         {
-                            this.eeg = this.emk.CurrentCell.RowIndex;
+                            this.eeg = this.dgvProfileList.CurrentCell.RowIndex;
                         }));
                     }
 

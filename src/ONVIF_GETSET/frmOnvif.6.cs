@@ -28,11 +28,11 @@ namespace ONVIF_GETSET {
     public partial class frmOnvif : Form {
 
         private void btnSetOnvif_1_Click(object sender, EventArgs e) {
-            if (emk.Rows.Count == 0) {
+            if (dgvProfileList.Rows.Count == 0) {
                 return;
             }
 
-            if (enn.SelectedIndex == -1 || enm.SelectedIndex == -1) {
+            if (cmbAudioSourceToken.SelectedIndex == -1 || cmbAudioEncoderToken.SelectedIndex == -1) {
                 CenterMessageBox.Show(this, "VideoEncoderとVideoSourceを選択して下さい。。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -47,7 +47,7 @@ namespace ONVIF_GETSET {
                     ActiveControl = null;
                     // Rows are checked again after the modal dialog returns, before the grid is
                     // relied on.
-                    if (emk.Rows.Count == 0) {
+                    if (dgvProfileList.Rows.Count == 0) {
                         return;
                     }
                     d();
@@ -66,7 +66,7 @@ namespace ONVIF_GETSET {
             } else {
                 ((FrmMain)(this.Owner)).bolchekArray[2] = true;
                 ActiveControl = null;
-                if (emk.Rows.Count == 0) {
+                if (dgvProfileList.Rows.Count == 0) {
                     return;
                 }
                 d();
@@ -82,27 +82,27 @@ namespace ONVIF_GETSET {
 
         private void cmbAudioEncoderToken_SelectedIndexChanged(object sender, EventArgs e) {
             try {
-                // Item n of enm maps to configuration n-1, so the first item has no configuration
-                // of its own. Choosing it, or an encoding missing from Options, throws here, and
-                // the empty catch leaves the controls as they were.
-                enh.SelectedIndex = egm[eha].Item1.Options.Select(_ => _.Encoding).ToList().IndexOf(ego.Item4.Configurations[enm.SelectedIndex - 1].Encoding);
-                enb.Text = ego.Item4.Configurations[enm.SelectedIndex - 1].Multicast.Address.IPv4Address;
-                emw.Value = ego.Item4.Configurations[enm.SelectedIndex - 1].Multicast.Port;
-                emx.Value = ego.Item4.Configurations[enm.SelectedIndex - 1].Multicast.TTL;
+                // Item n of cmbAudioEncoderToken maps to configuration n-1, so the first item has no
+                // configuration of its own. Choosing it, or an encoding missing from Options, throws
+                // here, and the empty catch leaves the controls as they were.
+                cmbAudioEncoding.SelectedIndex = egm[eha].Item1.Options.Select(_ => _.Encoding).ToList().IndexOf(ego.Item4.Configurations[cmbAudioEncoderToken.SelectedIndex - 1].Encoding);
+                txbAudioMultiCast.Text = ego.Item4.Configurations[cmbAudioEncoderToken.SelectedIndex - 1].Multicast.Address.IPv4Address;
+                numAudioMultiCastPort.Value = ego.Item4.Configurations[cmbAudioEncoderToken.SelectedIndex - 1].Multicast.Port;
+                numAudioTtlMultiCast.Value = ego.Item4.Configurations[cmbAudioEncoderToken.SelectedIndex - 1].Multicast.TTL;
             } catch (Exception) {
             }
         }
 
         private void cmbAudioEncoding_SelectedIndexChanged(object sender, EventArgs e) {
-            if (enh.SelectedIndex != -1 && egm[eha].Item1 != null) {
-                // The enh index must follow the order of Options. The bitrate and sample-rate
-                // lists for the chosen encoding are taken at that same position.
+            if (cmbAudioEncoding.SelectedIndex != -1 && egm[eha].Item1 != null) {
+                // The cmbAudioEncoding index must follow the order of Options. The bitrate and
+                // sample-rate lists for the chosen encoding are taken at that same position.
                 var Width = egm[eha].Item1.Options
-                    .Select(_ => _.BitrateList.Items).ToList()[enh.SelectedIndex].ToList();
-                enj.DataSource = Width;
+                    .Select(_ => _.BitrateList.Items).ToList()[cmbAudioEncoding.SelectedIndex].ToList();
+                cmbAudioBitRate.DataSource = Width;
                 var Height = egm[eha].Item1.Options
-                    .Select(_ => _.SampleRateList.Items).ToList()[enh.SelectedIndex].ToList();
-                enc.DataSource = Height;
+                    .Select(_ => _.SampleRateList.Items).ToList()[cmbAudioEncoding.SelectedIndex].ToList();
+                cmbAudioSampleRate.DataSource = Height;
             }
         }
 
@@ -111,13 +111,13 @@ namespace ONVIF_GETSET {
         }
 
         private void btnpfAudioset_Click(object sender, EventArgs e) {
-            if (emk.Rows.Count == 0) {
+            if (dgvProfileList.Rows.Count == 0) {
                 return;
             }
 
             // An empty encoder list means the audio encoder is "none", and there is nothing to
             // set.
-            if (enh.Items.Count == 0) {
+            if (cmbAudioEncoding.Items.Count == 0) {
                 CenterMessageBox.Show(this, "AudioEncoderが[なし]の場合は設定できません。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -128,7 +128,7 @@ namespace ONVIF_GETSET {
                 if (dr == System.Windows.Forms.DialogResult.OK) {
                     checkbol[egr.checkstateno] = egr.checkbol;
                     ActiveControl = null;
-                    if (emk.Rows.Count == 0) {
+                    if (dgvProfileList.Rows.Count == 0) {
                         return;
                     }
                     d();
@@ -145,7 +145,7 @@ namespace ONVIF_GETSET {
             } else {
                 ((FrmMain)(this.Owner)).bolchekArray[2] = true;
                 ActiveControl = null;
-                if (emk.Rows.Count == 0) {
+                if (dgvProfileList.Rows.Count == 0) {
                     return;
                 }
                 d();
@@ -160,14 +160,14 @@ namespace ONVIF_GETSET {
 
         private void chkAudioMultiCast_CheckedChanged(object sender, EventArgs e) {
             // The address, port and TTL fields can only be edited while multicast is checked.
-            if (emv.CheckState == CheckState.Checked) {
-                enb.Enabled = true;
-                emw.Enabled = true;
-                emx.Enabled = true;
+            if (chkAudioMultiCast.CheckState == CheckState.Checked) {
+                txbAudioMultiCast.Enabled = true;
+                numAudioMultiCastPort.Enabled = true;
+                numAudioTtlMultiCast.Enabled = true;
             } else {
-                enb.Enabled = false;
-                emw.Enabled = false;
-                emx.Enabled = false;
+                txbAudioMultiCast.Enabled = false;
+                numAudioMultiCastPort.Enabled = false;
+                numAudioTtlMultiCast.Enabled = false;
             }
         }
 
@@ -208,7 +208,7 @@ namespace ONVIF_GETSET {
         #region 自動IP設定
 
         private void chkdivsingle_CheckedChanged(object sender, EventArgs e) {
-            if (eoq.Checked) {
+            if (chkdivsingle.Checked) {
                 List<string> keysOne = (edr
                         .Select(kvp => kvp.Key)).Zip(eel, (o, k) => new[] { o, k })
                         .SelectMany(o => o).ToList();
@@ -289,14 +289,14 @@ namespace ONVIF_GETSET {
                 ejr.Enabled = false;
                 ehz.Enabled = false;
                 ejl.Enabled = false;
-                eov.Enabled = false;
-                eou.Enabled = false;
+                btnAutoIP.Enabled = false;
+                dgvCameraList.Enabled = false;
                 eea.Clear();
                 // The handler is detached while the search runs and attached again in the
                 // FindCompleted handler. A second click therefore cannot start an overlapping
                 // discovery.
-                eov.Click -= new EventHandler(btnAutoIP_Click);
-                eou.Rows.Clear();
+                btnAutoIP.Click -= new EventHandler(btnAutoIP_Click);
+                dgvCameraList.Rows.Clear();
                 eed.Clear();
                 ActiveControl = null;
                 Discover2();
@@ -304,11 +304,11 @@ namespace ONVIF_GETSET {
                 ejr.Enabled = true;
                 ehz.Enabled = true;
                 ejl.Enabled = true;
-                eov.Enabled = true;
-                eou.Enabled = true;
+                btnAutoIP.Enabled = true;
+                dgvCameraList.Enabled = true;
                 D();
-                eov.Click -= new EventHandler(btnAutoIP_Click);
-                eov.Click += new EventHandler(btnAutoIP_Click);
+                btnAutoIP.Click -= new EventHandler(btnAutoIP_Click);
+                btnAutoIP.Click += new EventHandler(btnAutoIP_Click);
             }
         }
         #region WS-Discovery(ONVIFバージョン1.x)
@@ -438,12 +438,12 @@ namespace ONVIF_GETSET {
             ejr.Enabled = true;
             ehz.Enabled = true;
             ejl.Enabled = true;
-            eov.Enabled = true;
-            eou.Enabled = true;
+            btnAutoIP.Enabled = true;
+            dgvCameraList.Enabled = true;
             D();
             // Attaching again here balances the detach in btnAutoIP_Click. If the search never
             // completes, the button stays without a handler.
-            eov.Click += new EventHandler(btnAutoIP_Click);
+            btnAutoIP.Click += new EventHandler(btnAutoIP_Click);
         }
 
         private void FindServices(object sender, FindProgressChangedEventArgs e) {
@@ -494,7 +494,7 @@ namespace ONVIF_GETSET {
                             }
                             if (!eea.Contains(vendorModel)) {
                                 this.Invoke(new Action(() => {
-                                    eou.Rows.Add("", ipAddress, modelName);
+                                    dgvCameraList.Rows.Add("", ipAddress, modelName);
                                 }));
                             }
                             // Added even when already present, so eea can hold duplicates. The
@@ -528,35 +528,35 @@ namespace ONVIF_GETSET {
             return longIP;
         }
         private void dgvCameraList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e) {
-            DataGridViewColumn oldcol = eou.SortedColumn;
+            DataGridViewColumn oldcol = dgvCameraList.SortedColumn;
             // A click on column 1 sorts the grid by column 4, switching between descending and
             // ascending. ehf remembers the last direction.
             if (e.ColumnIndex == 1) {
                 if (ehf == System.Windows.Forms.SortOrder.None || ehf == SortOrder.Ascending) {
-                    eou.Sort(eou.Columns[4], System.ComponentModel.ListSortDirection.Descending);
+                    dgvCameraList.Sort(dgvCameraList.Columns[4], System.ComponentModel.ListSortDirection.Descending);
                     if (oldcol != null) {
                         oldcol.HeaderCell.SortGlyphDirection = SortOrder.Descending;
                     }
-                    ehf = eou.SortOrder;
+                    ehf = dgvCameraList.SortOrder;
                     return;
                 }
             }
             if(e.ColumnIndex == 1 && ehf == SortOrder.Descending) {
-                eou.Sort(eou.Columns[4], System.ComponentModel.ListSortDirection.Ascending);
+                dgvCameraList.Sort(dgvCameraList.Columns[4], System.ComponentModel.ListSortDirection.Ascending);
                 if (oldcol != null) {
                     oldcol.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
                 }
-                ehf = eou.SortOrder;
+                ehf = dgvCameraList.SortOrder;
                 return;
             }
             // A click on any other column clears the sort glyph on column 1.
-            eou.Columns[1].HeaderCell.SortGlyphDirection = SortOrder.None;
+            dgvCameraList.Columns[1].HeaderCell.SortGlyphDirection = SortOrder.None;
         }
 
         private void dgvCameraList_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e) {
             if (e.ColumnIndex == 0) {
                 // A click on the column 0 header always sorts by column 4 in ascending order.
-                eou.Sort(eou.Columns[4], System.ComponentModel.ListSortDirection.Ascending);
+                dgvCameraList.Sort(dgvCameraList.Columns[4], System.ComponentModel.ListSortDirection.Ascending);
             }
         }
 

@@ -62,31 +62,31 @@ namespace ONVIF_GETSET
                 egy.Clear();
 
                 // コンボボックスの解放
-                enm.DataSource = null;
+                cmbAudioEncoderToken.DataSource = null;
                 // Adding a dummy item and then clearing leaves the list empty after DataSource is
                 // cleared. The same two steps repeat for each combo box below.
-                enm.Items.Add(new object());
-                enm.Items.Clear();
+                cmbAudioEncoderToken.Items.Add(new object());
+                cmbAudioEncoderToken.Items.Clear();
 
                 // コンボボックスの解放
-                enn.DataSource = null;
-                enn.Items.Add(new object());
-                enn.Items.Clear();
+                cmbAudioSourceToken.DataSource = null;
+                cmbAudioSourceToken.Items.Add(new object());
+                cmbAudioSourceToken.Items.Clear();
 
                 // コンボボックスの解放
-                enh.DataSource = null;
-                enh.Items.Add(new object());
-                enh.Items.Clear();
+                cmbAudioEncoding.DataSource = null;
+                cmbAudioEncoding.Items.Add(new object());
+                cmbAudioEncoding.Items.Clear();
 
                 // コンボボックスの解放
-                enj.DataSource = null;
-                enj.Items.Add(new object());
-                enj.Items.Clear();
+                cmbAudioBitRate.DataSource = null;
+                cmbAudioBitRate.Items.Add(new object());
+                cmbAudioBitRate.Items.Clear();
 
                 // コンボボックスの解放
-                enc.DataSource = null;
-                enc.Items.Add(new object());
-                enc.Items.Clear();
+                cmbAudioSampleRate.DataSource = null;
+                cmbAudioSampleRate.Items.Add(new object());
+                cmbAudioSampleRate.Items.Clear();
 
                 // コンボボックスの解放
                 cmbPtzmlist.DataSource = null;
@@ -94,29 +94,29 @@ namespace ONVIF_GETSET
                 cmbPtzmlist.Items.Clear();
 
                 // コンボボックスの解放
-                els.DataSource = null;
-                els.Items.Add(new object());
-                els.Items.Clear();
+                cmbAudioSource.DataSource = null;
+                cmbAudioSource.Items.Add(new object());
+                cmbAudioSource.Items.Clear();
 
                 // コンボボックスの解放
-                elr.DataSource = null;
-                elr.Items.Add(new object());
-                elr.Items.Clear();
+                cmbAudioEncoder.DataSource = null;
+                cmbAudioEncoder.Items.Add(new object());
+                cmbAudioEncoder.Items.Clear();
 
                 // コンボボックスの解放
-                elq.DataSource = null;
-                elq.Items.Add(new object());
-                elq.Items.Clear();
+                cmbPTZconf.DataSource = null;
+                cmbPTZconf.Items.Add(new object());
+                cmbPTZconf.Items.Clear();
 
                 // コンボボックスの解放
-                elp.DataSource = null;
-                elp.Items.Add(new object());
-                elp.Items.Clear();
+                cmbMetadata.DataSource = null;
+                cmbMetadata.Items.Add(new object());
+                cmbMetadata.Items.Clear();
 
                 // コンボボックスの解放
-                emg.DataSource = null;
-                emg.Items.Add(new object());
-                emg.Items.Clear();
+                cmbUseVideoSource.DataSource = null;
+                cmbUseVideoSource.Items.Add(new object());
+                cmbUseVideoSource.Items.Clear();
 
                 // データグリッドビューの解放
                 ejo.DataSource = null;
@@ -125,10 +125,10 @@ namespace ONVIF_GETSET
                 ejo.Rows.Clear();
 
                 // データグリッドビューの解放
-                emk.DataSource = null;
+                dgvProfileList.DataSource = null;
 
                 // プレビューの解放
-                eli.Image = null;
+                picSnapshot.Image = null;
 
                 // コンボボックスの解放
                 cmbSetResOne.DataSource = null;
@@ -146,49 +146,49 @@ namespace ONVIF_GETSET
                 txbOneRtsp.Text = "";
 
                 // コンボボックスの解放
-                ejd.DataSource = null;
-                ejd.Items.Add(new object());
-                ejd.Items.Clear();
+                cmbSetRes_0.DataSource = null;
+                cmbSetRes_0.Items.Add(new object());
+                cmbSetRes_0.Items.Clear();
 
                 // コンボボックスの解放
-                ejb.DataSource = null;
-                ejb.Items.Add(new object());
-                ejb.Items.Clear();
+                cmbChangeEncToken.DataSource = null;
+                cmbChangeEncToken.Items.Add(new object());
+                cmbChangeEncToken.Items.Clear();
 
-                eiw.Value = decimal.One;
-                eiy.Value = decimal.One;
-                eiv.Value = decimal.One;
+                numericBitrate.Value = decimal.One;
+                numericFramerate.Value = decimal.One;
+                numericGOV.Value = decimal.One;
                 // The control is reset to its own Minimum and not to a fixed number, so a designer
                 // change to the range cannot make this assignment throw
                 // ArgumentOutOfRangeException.
-                emm.Value = emm.Minimum;
+                numericEncInterval.Value = numericEncInterval.Minimum;
 
                 // コンボボックスの解放
-                eji.DataSource = null;
-                eji.Items.Add(new object());
-                eji.Items.Clear();
+                cmbH264Profile.DataSource = null;
+                cmbH264Profile.Items.Add(new object());
+                cmbH264Profile.Items.Clear();
 
                 // コンボボックスの解放
-                elo.DataSource = null;
-                elo.Items.Add(new object());
-                elo.Items.Clear();
+                cmbVideoSource.DataSource = null;
+                cmbVideoSource.Items.Add(new object());
+                cmbVideoSource.Items.Clear();
 
                 // コンボボックスの解放
-                elt.DataSource = null;
-                elt.Items.Add(new object());
-                elt.Items.Clear();
+                cmbEncToken.DataSource = null;
+                cmbEncToken.Items.Add(new object());
+                cmbEncToken.Items.Clear();
 
-                eir.Text = "0.0.0.0";
-                ekg.Value = decimal.Zero;
-                ein.Value = decimal.Zero;
-                enb.Text = "0.0.0.0";
-                emw.Value = decimal.Zero;
-                emx.Value = decimal.Zero;
+                txbMcastIP.Text = "0.0.0.0";
+                numericMulticastPort.Value = decimal.Zero;
+                numericMcastTTL.Value = decimal.Zero;
+                txbAudioMultiCast.Text = "0.0.0.0";
+                numAudioMultiCastPort.Value = decimal.Zero;
+                numAudioTtlMultiCast.Value = decimal.Zero;
 
                 // コンボボックスの解放
-                ekh.DataSource = null;
-                ekh.Items.Add(new object());
-                ekh.Items.Clear();
+                cmbEncodingChange.DataSource = null;
+                cmbEncodingChange.Items.Add(new object());
+                cmbEncodingChange.Items.Clear();
 
                 // Runs after every field and control is reset, so d sees a cleared form.
                 d();
@@ -353,18 +353,18 @@ namespace ONVIF_GETSET
 
         private void n()
         {
-            elr.UpdateDropDownWidth();
-            els.UpdateDropDownWidth();
-            elq.UpdateDropDownWidth();
-            elp.UpdateDropDownWidth();
-            elo.UpdateDropDownWidth();
-            ejb.UpdateDropDownWidth();
-            elt.UpdateDropDownWidth();
-            ejd.UpdateDropDownWidth();
+            cmbAudioEncoder.UpdateDropDownWidth();
+            cmbAudioSource.UpdateDropDownWidth();
+            cmbPTZconf.UpdateDropDownWidth();
+            cmbMetadata.UpdateDropDownWidth();
+            cmbVideoSource.UpdateDropDownWidth();
+            cmbChangeEncToken.UpdateDropDownWidth();
+            cmbEncToken.UpdateDropDownWidth();
+            cmbSetRes_0.UpdateDropDownWidth();
             cmbSetResMulti.UpdateDropDownWidth();
             cmbSetResOne.UpdateDropDownWidth();
-            ekh.UpdateDropDownWidth();
-            emg.UpdateDropDownWidth();
+            cmbEncodingChange.UpdateDropDownWidth();
+            cmbUseVideoSource.UpdateDropDownWidth();
             ehz.Enabled = true;
             ejl.Enabled = true;
         }
@@ -515,18 +515,18 @@ namespace ONVIF_GETSET
 
         private void r()
         {
-            elr.UpdateDropDownWidth();
-            els.UpdateDropDownWidth();
-            elq.UpdateDropDownWidth();
-            elp.UpdateDropDownWidth();
-            elo.UpdateDropDownWidth();
-            ejb.UpdateDropDownWidth();
-            elt.UpdateDropDownWidth();
-            ejd.UpdateDropDownWidth();
+            cmbAudioEncoder.UpdateDropDownWidth();
+            cmbAudioSource.UpdateDropDownWidth();
+            cmbPTZconf.UpdateDropDownWidth();
+            cmbMetadata.UpdateDropDownWidth();
+            cmbVideoSource.UpdateDropDownWidth();
+            cmbChangeEncToken.UpdateDropDownWidth();
+            cmbEncToken.UpdateDropDownWidth();
+            cmbSetRes_0.UpdateDropDownWidth();
             cmbSetResMulti.UpdateDropDownWidth();
             cmbSetResOne.UpdateDropDownWidth();
-            ekh.UpdateDropDownWidth();
-            emg.UpdateDropDownWidth();
+            cmbEncodingChange.UpdateDropDownWidth();
+            cmbUseVideoSource.UpdateDropDownWidth();
             ehz.Enabled = true;
             ejl.Enabled = true;
         }
@@ -538,7 +538,7 @@ namespace ONVIF_GETSET
 
         private void s()
         {
-            eoq.Checked = false;
+            chkdivsingle.Checked = false;
         }
 
         private void T()
@@ -614,11 +614,11 @@ namespace ONVIF_GETSET
         {
             // 映像解像度の登録
             if (ego.Item1 != null)
-                elo.DataSource = ego.Item1.Configurations.Select(c => c.Name).ToList();
+                cmbVideoSource.DataSource = ego.Item1.Configurations.Select(c => c.Name).ToList();
 
             // 映像圧縮の登録
             if (ego.Item2 != null)
-                elt.DataSource = ego.Item2.Configurations.Select(c => c.Name).ToList();
+                cmbEncToken.DataSource = ego.Item2.Configurations.Select(c => c.Name).ToList();
 
             // 音声入力の登録
             if (ego.Item3 != null)
@@ -633,7 +633,7 @@ namespace ONVIF_GETSET
                 // already be on the UI thread or those lines fail.
                 Invoke(new Action(() =>
                 {
-                    els.DataSource = clist;
+                    cmbAudioSource.DataSource = clist;
                 }));
             }
 
@@ -646,7 +646,7 @@ namespace ONVIF_GETSET
 
                     Invoke(new Action(() =>
                     {
-                        elr.DataSource = clist;
+                        cmbAudioEncoder.DataSource = clist;
                     }));
                 }
             }
@@ -664,7 +664,7 @@ namespace ONVIF_GETSET
 
                     Invoke(new Action(() =>
                     {
-                        elq.DataSource = pconf;
+                        cmbPTZconf.DataSource = pconf;
                     }));
                 }
             }
@@ -681,7 +681,7 @@ namespace ONVIF_GETSET
 
                     Invoke(new Action(() =>
                     {
-                        elp.DataSource = config;
+                        cmbMetadata.DataSource = config;
                     }));
                 }
             }
@@ -696,12 +696,12 @@ namespace ONVIF_GETSET
         private void z()
         {
             // 映像解像度の登録
-            elo.DataSource = ego.Item1.Configurations.Select(c => c.Name).ToList();
+            cmbVideoSource.DataSource = ego.Item1.Configurations.Select(c => c.Name).ToList();
         }
 
         private void aA()
         {
-            elt.DataSource = ego.Item2.Configurations.Select(c => c.Name).ToList();
+            cmbEncToken.DataSource = ego.Item2.Configurations.Select(c => c.Name).ToList();
         }
 
         private void aa()
@@ -719,12 +719,12 @@ namespace ONVIF_GETSET
                 // The handler is detached while the list is rebound so that setting DataSource
                 // does not fire X. The finally block always puts it back, even if the rebind
                 // throws.
-                ejb.SelectedIndexChanged -= cmbChangeEncToken_SelectedIndexChanged; // 一時的にイベントから削除
+                cmbChangeEncToken.SelectedIndexChanged -= cmbChangeEncToken_SelectedIndexChanged; // 一時的にイベントから削除
                 Invoke(new Action(ab));
             }
             finally
             {
-                ejb.SelectedIndexChanged += cmbChangeEncToken_SelectedIndexChanged; // イベント再登録
+                cmbChangeEncToken.SelectedIndexChanged += cmbChangeEncToken_SelectedIndexChanged; // イベント再登録
             }
 
             // 映像入力
@@ -735,7 +735,7 @@ namespace ONVIF_GETSET
             {
                 // Detaches the handler while the audio encoder list is rebound. The finally
                 // block reattaches it whether or not the rebind succeeds.
-                enm.SelectedIndexChanged -= cmbAudioEncoderToken_SelectedIndexChanged; // 一時的にイベントから削除
+                cmbAudioEncoderToken.SelectedIndexChanged -= cmbAudioEncoderToken_SelectedIndexChanged; // 一時的にイベントから削除
 
                 if (ego.Item4 != null)
                 {
@@ -746,14 +746,14 @@ namespace ONVIF_GETSET
 
                         Invoke(new Action(() =>
                         {
-                            enm.DataSource = clist;
+                            cmbAudioEncoderToken.DataSource = clist;
                         }));
                     }
                 }
             }
             finally
             {
-                enm.SelectedIndexChanged += cmbAudioEncoderToken_SelectedIndexChanged; // イベント再登録
+                cmbAudioEncoderToken.SelectedIndexChanged += cmbAudioEncoderToken_SelectedIndexChanged; // イベント再登録
             }
 
             // 音声入力
@@ -764,7 +764,7 @@ namespace ONVIF_GETSET
 
                 Invoke(new Action(() =>
                 {
-                    enn.DataSource = clist;
+                    cmbAudioSourceToken.DataSource = clist;
                 }));
             }
         }
@@ -780,49 +780,49 @@ namespace ONVIF_GETSET
                 profileTable.Rows.Add(profile.Name);
             }
 
-            emk.DataSource = profileTable;
+            dgvProfileList.DataSource = profileTable;
             // Clearing the current cell stops the first row from showing as selected before any
             // row is picked.
-            emk.CurrentCell = null;
+            dgvProfileList.CurrentCell = null;
             // Makes the single column as wide as the grid minus a few pixels, so no horizontal
             // scroll bar appears.
-            emk.Columns[0].MinimumWidth = emk.Width - 3;
+            dgvProfileList.Columns[0].MinimumWidth = dgvProfileList.Width - 3;
         }
 
         private void ab()
         {
-            if (ego.Item2 != null) ejb.DataSource = ego.Item2.Configurations.Select(c => c.Name).ToList();
+            if (ego.Item2 != null) cmbChangeEncToken.DataSource = ego.Item2.Configurations.Select(c => c.Name).ToList();
         }
 
         private void aC()
         {
-            if (ego.Item1 != null) emg.DataSource = ego.Item1.Configurations.Select(c => c.Name).ToList();
+            if (ego.Item1 != null) cmbUseVideoSource.DataSource = ego.Item1.Configurations.Select(c => c.Name).ToList();
         }
 
         private void ac()
         {
             try
             {
-                if (emk.Rows.Count > 0)
+                if (dgvProfileList.Rows.Count > 0)
                 {
                     if (eeg <= 0)
                     {
-                        emk.CurrentCell = emk[0, 0];
+                        dgvProfileList.CurrentCell = dgvProfileList[0, 0];
 
                         // Selects row 0 and raises the row-click handler with a synthetic right
                         // click, so the first profile's details load.
-                        A(new object(), new DataGridViewCellMouseEventArgs(0, emk.CurrentCell.RowIndex, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                        A(new object(), new DataGridViewCellMouseEventArgs(0, dgvProfileList.CurrentCell.RowIndex, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
                     }
                     else
                     {
                         // The saved row index is clamped to the last row, because a camera may now
                         // report fewer profiles than before.
-                        if (emk.RowCount <= eeg)
+                        if (dgvProfileList.RowCount <= eeg)
                         {
-                            eeg = emk.RowCount - 1;
+                            eeg = dgvProfileList.RowCount - 1;
                         }
 
-                        emk.CurrentCell = emk[0, eeg];
+                        dgvProfileList.CurrentCell = dgvProfileList[0, eeg];
 
                         A(new object(), new DataGridViewCellMouseEventArgs(0, eeg, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
                     }
@@ -836,7 +836,7 @@ namespace ONVIF_GETSET
         private void aD()
         {
             // プレビューの解放
-            eli.Image = null;
+            picSnapshot.Image = null;
         }
 
         private void ad()
@@ -949,7 +949,7 @@ namespace ONVIF_GETSET
             try
             {
                 // ボタン二重クリック防止
-                ehp.Click -= btnLocalTimeSync_Click;
+                btnLocalTimeSync.Click -= btnLocalTimeSync_Click;
 
                 efp = eef.a();
                 efn = eef.A(deviceUrl, txbUSER.Text, txbPASS.Text, efp);
@@ -1001,7 +1001,7 @@ namespace ONVIF_GETSET
             finally
             {
                 // ボタン二重クリック防止
-                ehp.Click += btnLocalTimeSync_Click;
+                btnLocalTimeSync.Click += btnLocalTimeSync_Click;
             }
         }
 

@@ -219,7 +219,7 @@ namespace ONVIF_GETSET
             {
                 // Detached while running so that a second click cannot start another run. The
                 // finally reattaches it on every exit, including both early returns.
-                ehq.Click -= new EventHandler(this.btnCameraAndICVTimeSync_Click);
+                btnCameraAndICVTimeSync.Click -= new EventHandler(this.btnCameraAndICVTimeSync_Click);
 
                 string nowtime = ((FrmMain)this.Owner).retDateTime();
 
@@ -287,7 +287,7 @@ namespace ONVIF_GETSET
             }
             finally
             {
-                ehq.Click += new EventHandler(this.btnCameraAndICVTimeSync_Click);
+                btnCameraAndICVTimeSync.Click += new EventHandler(this.btnCameraAndICVTimeSync_Click);
             }
         }
 
@@ -310,7 +310,7 @@ namespace ONVIF_GETSET
         {
             try
             {
-                ehn.Click -= new EventHandler(this.btnWebServiceOff_Click);
+                btnWebServiceOff.Click -= new EventHandler(this.btnWebServiceOff_Click);
 
                 try
                 {
@@ -337,7 +337,7 @@ namespace ONVIF_GETSET
             }
             finally
             {
-                ehn.Click += new EventHandler(this.btnWebServiceOff_Click);
+                btnWebServiceOff.Click += new EventHandler(this.btnWebServiceOff_Click);
             }
         }
 
@@ -735,7 +735,7 @@ namespace ONVIF_GETSET
             {
                 // This detaches the receive-time button's handler, so that button does nothing
                 // while this method runs.
-                ehn.Click -= new EventHandler(this.btnWebServiceOff_Click);
+                btnWebServiceOff.Click -= new EventHandler(this.btnWebServiceOff_Click);
 
                 // Sent one at a time in this order. The first failure stops the loop and leaves
                 // the earlier updates applied. The last two entries set the same key, so yes is
@@ -764,7 +764,7 @@ namespace ONVIF_GETSET
             }
             finally
             {
-                ehn.Click += new EventHandler(this.btnWebServiceOff_Click);
+                btnWebServiceOff.Click += new EventHandler(this.btnWebServiceOff_Click);
             }
         }
 
@@ -868,8 +868,8 @@ namespace ONVIF_GETSET
 
         private void pictureBox1_Click(object sender, EventArgs e)
         {
-            eli.Click -= new EventHandler(this.pictureBox1_Click);
-            eli.Image = null;
+            picSnapshot.Click -= new EventHandler(this.pictureBox1_Click);
+            picSnapshot.Image = null;
             try
             {
                 cameraImmidiate();
@@ -877,7 +877,7 @@ namespace ONVIF_GETSET
             finally
             {
                 // Reattached even when cameraImmidiate throws; the exception still propagates.
-                eli.Click += new EventHandler(this.pictureBox1_Click);
+                picSnapshot.Click += new EventHandler(this.pictureBox1_Click);
             }
         }
         #endregion

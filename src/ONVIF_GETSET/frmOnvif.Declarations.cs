@@ -40,45 +40,7 @@ namespace ONVIF_GETSET {
 		// frmProgress polls these through its Owner.
 		public bool bolProgressEnd, bolfp;
 
-		// Obfuscated names in frmOnvif.6/.8/.9/.10/.12/.13 for the designer's controls.
-		DataGridView eou => dgvCameraList;
-		GroupBox eos => groupBox7;
-		Button eov => btnAutoIP;
-		DataGridView emk => dgvProfileList;
-		PictureBox eli => picSnapshot;
-		TrackBar ejf => slideQuality;
-		CheckBox emh => chkMulticast;
-		TextBox eir => txbMcastIP;
-		NumericUpDown ekg => numericMulticastPort;
-		NumericUpDown ein => numericMcastTTL;
-		NumericUpDown eiw => numericBitrate;
-		NumericUpDown eiy => numericFramerate;
-		NumericUpDown eiv => numericGOV;
-		NumericUpDown emm => numericEncInterval;
-		CheckBox emv => chkAudioMultiCast;
-		TextBox enb => txbAudioMultiCast;
-		NumericUpDown emw => numAudioMultiCastPort;
-		NumericUpDown emx => numAudioTtlMultiCast;
-		Button ehp => btnLocalTimeSync;
-		Button ehq => btnCameraAndICVTimeSync;
-		Button ehn => btnWebServiceOff;
-		BetterComboBox.BetterComboBox ekh => cmbEncodingChange;
-		BetterComboBox.BetterComboBox eji => cmbH264Profile;
-		BetterComboBox.BetterComboBox ejd => cmbSetRes_0;
-		BetterComboBox.BetterComboBox enh => cmbAudioEncoding;
-		BetterComboBox.BetterComboBox enj => cmbAudioBitRate;
-		BetterComboBox.BetterComboBox enc => cmbAudioSampleRate;
-		BetterComboBox.BetterComboBox enm => cmbAudioEncoderToken;
-		BetterComboBox.BetterComboBox enn => cmbAudioSourceToken;
-		BetterComboBox.BetterComboBox elr => cmbAudioEncoder;
-		BetterComboBox.BetterComboBox els => cmbAudioSource;
-		BetterComboBox.BetterComboBox elo => cmbVideoSource;
-		BetterComboBox.BetterComboBox elt => cmbEncToken;
-		BetterComboBox.BetterComboBox ejb => cmbChangeEncToken;
-		BetterComboBox.BetterComboBox emg => cmbUseVideoSource;
-		BetterComboBox.BetterComboBox elq => cmbPTZconf;
-		BetterComboBox.BetterComboBox elp => cmbMetadata;
-		CheckBox eoq => chkdivsingle;
+		// The name the bodies adapted from frmOnvif.3 use for the ONVIF get button.
 		Button btnBtnCameraInfo => btnGetOnvif_0;
 
 		// Obfuscated names whose controls the designer does not show.

@@ -68,7 +68,7 @@ namespace ONVIF_GETSET
                 blsnapshotSupport = false;
             }
 
-            Invoke(new EventHandler(pictureBox1_Click), eli, EventArgs.Empty);
+            Invoke(new EventHandler(pictureBox1_Click), picSnapshot, EventArgs.Empty);
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace ONVIF_GETSET
 
                 Bitmap img1 = new Bitmap(resStream);//画像のロード
 
-                eli.Image = img1;//pictureboxに表示
+                picSnapshot.Image = img1;//pictureboxに表示
 
                 res.Close();
                 resStream.Close();

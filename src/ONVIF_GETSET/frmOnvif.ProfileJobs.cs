@@ -41,9 +41,9 @@ namespace ONVIF_GETSET
                 // A new profile is rejected when its name matches a grid row (column 0) or its
                 // token matches that row's profile token (the grid shows names only). Either
                 // match alone is enough.
-                for (int i = 0; i < emk.Rows.Count; i++)
+                for (int i = 0; i < dgvProfileList.Rows.Count; i++)
                 {
-                    string grdTextName = emk.Rows[i].Cells[0].Value.ToString();
+                    string grdTextName = dgvProfileList.Rows[i].Cells[0].Value.ToString();
                     string grdTextName1 = efu.Profiles[i].token;
                     if (pfName.Text == grdTextName || textTokenName1 == grdTextName1)
                     {
@@ -232,8 +232,8 @@ namespace ONVIF_GETSET
                         System.Threading.Thread.Sleep(1000);
                         // The new profile is expected at the end of the list, so the position to
                         // reselect is the current row count.
-                        eeg = emk.Rows.Count;
-                        if (emk.Rows.Count <= 0)
+                        eeg = dgvProfileList.Rows.Count;
+                        if (dgvProfileList.Rows.Count <= 0)
                         {
                             eha = 0;
                         }
@@ -467,7 +467,7 @@ namespace ONVIF_GETSET
                         System.Threading.Thread.Sleep(1000);
                         // An update keeps the same profile selected after the refresh.
                         eeg = eha;
-                        if (emk.Rows.Count <= 0)
+                        if (dgvProfileList.Rows.Count <= 0)
                         {
                             eha = 0;
                         }
@@ -514,7 +514,7 @@ namespace ONVIF_GETSET
                     eeh = false;
                     this.Invoke(new Action(delegate ()
                     {
-                        eeg = emk.CurrentCell.RowIndex;
+                        eeg = dgvProfileList.CurrentCell.RowIndex;
                     }));
                 }
                 d();
@@ -601,7 +601,7 @@ namespace ONVIF_GETSET
                 if (eeh)
                 {
                     eeh = false;
-                    this.Invoke((Action)(() => eeg = this.emk.CurrentCell.RowIndex));
+                    this.Invoke((Action)(() => eeg = this.dgvProfileList.CurrentCell.RowIndex));
                 }
                 d();
 
@@ -742,16 +742,16 @@ namespace ONVIF_GETSET
             int videoEncoder = IndexOfToken(ego.Item2?.Configurations?.Select(c => c.token), profile.VideoEncoderConfiguration?.token);
             int audioSource = IndexOfToken(ego.Item3?.Configurations?.Select(c => c.token), profile.AudioSourceConfiguration?.token);
             int audioEncoder = IndexOfToken(ego.Item4?.Configurations?.Select(c => c.token), profile.AudioEncoderConfiguration?.token);
-            elo.SelectedIndex = videoSource;
-            elt.SelectedIndex = videoEncoder;
-            SelectWithNone(els, audioSource);
-            SelectWithNone(elr, audioEncoder);
-            SelectWithNone(elq, IndexOfToken(ego.Item5?.PTZConfiguration?.Select(c => c.token), profile.PTZConfiguration?.token));
-            SelectWithNone(elp, IndexOfToken(ego.Item6?.Configurations?.Select(c => c.token), profile.MetadataConfiguration?.token));
-            emg.SelectedIndex = videoSource < emg.Items.Count ? videoSource : -1;
-            ejb.SelectedIndex = videoEncoder < ejb.Items.Count ? videoEncoder : -1;
-            SelectWithNone(enn, audioSource);
-            SelectWithNone(enm, audioEncoder);
+            cmbVideoSource.SelectedIndex = videoSource;
+            cmbEncToken.SelectedIndex = videoEncoder;
+            SelectWithNone(cmbAudioSource, audioSource);
+            SelectWithNone(cmbAudioEncoder, audioEncoder);
+            SelectWithNone(cmbPTZconf, IndexOfToken(ego.Item5?.PTZConfiguration?.Select(c => c.token), profile.PTZConfiguration?.token));
+            SelectWithNone(cmbMetadata, IndexOfToken(ego.Item6?.Configurations?.Select(c => c.token), profile.MetadataConfiguration?.token));
+            cmbUseVideoSource.SelectedIndex = videoSource < cmbUseVideoSource.Items.Count ? videoSource : -1;
+            cmbChangeEncToken.SelectedIndex = videoEncoder < cmbChangeEncToken.Items.Count ? videoEncoder : -1;
+            SelectWithNone(cmbAudioSourceToken, audioSource);
+            SelectWithNone(cmbAudioEncoderToken, audioEncoder);
             BtnCancelConf_Click(sender, e);
         }
 
@@ -763,15 +763,15 @@ namespace ONVIF_GETSET
         /// </summary>
         private void BtnCancelConf_Click(object sender, EventArgs e)
         {
-            cmbChangeEncToken_SelectedIndexChanged(ejb, EventArgs.Empty);
+            cmbChangeEncToken_SelectedIndexChanged(cmbChangeEncToken, EventArgs.Empty);
             if (efu.Profiles[eha].AudioEncoderConfiguration != null)
             {
                 BE();
             }
             else
             {
-                enh.DataSource = null;
-                enh.Items.Clear();
+                cmbAudioEncoding.DataSource = null;
+                cmbAudioEncoding.Items.Clear();
             }
         }
 
@@ -799,40 +799,40 @@ namespace ONVIF_GETSET
         {
             try
             {
-                if (ejb.SelectedIndex < 0 || !egn.ContainsKey(eha) || egn[eha].Item7 == null)
+                if (cmbChangeEncToken.SelectedIndex < 0 || !egn.ContainsKey(eha) || egn[eha].Item7 == null)
                     return;
 
-                ServiceReference2.VideoEncoderConfiguration conf = ego.Item2.Configurations[ejb.SelectedIndex];
+                ServiceReference2.VideoEncoderConfiguration conf = ego.Item2.Configurations[cmbChangeEncToken.SelectedIndex];
                 ServiceReference2.VideoEncoderConfigurationOptions options = egn[eha].Item7;
                 ServiceReference2.VideoResolution[] sizes = conf.Encoding == ServiceReference2.VideoEncoding.JPEG ? options.JPEG?.ResolutionsAvailable : options.H264?.ResolutionsAvailable;
-                ejd.DataSource = (sizes ?? new ServiceReference2.VideoResolution[0]).Select(r => r.Width + "x" + r.Height).ToList();
-                ejd.SelectedItem = conf.Resolution.Width + "x" + conf.Resolution.Height;
+                cmbSetRes_0.DataSource = (sizes ?? new ServiceReference2.VideoResolution[0]).Select(r => r.Width + "x" + r.Height).ToList();
+                cmbSetRes_0.SelectedItem = conf.Resolution.Width + "x" + conf.Resolution.Height;
 
                 List<string> encodings = new List<string>();
                 if (options.JPEG != null) encodings.Add("JPEG");
                 if (options.H264 != null) encodings.Add("H264");
-                ekh.DataSource = encodings;
-                ekh.SelectedItem = conf.Encoding.ToString();
+                cmbEncodingChange.DataSource = encodings;
+                cmbEncodingChange.SelectedItem = conf.Encoding.ToString();
 
                 if (options.QualityRange != null)
                 {
-                    ejf.Minimum = options.QualityRange.Min;
-                    ejf.Maximum = options.QualityRange.Max;
+                    slideQuality.Minimum = options.QualityRange.Min;
+                    slideQuality.Maximum = options.QualityRange.Max;
                 }
-                ejf.Value = Convert.ToInt32(conf.Quality);
-                lblQualityValue.Text = ejf.Value.ToString();
-                eiy.Value = conf.RateControl.FrameRateLimit;
-                emm.Value = conf.RateControl.EncodingInterval;
-                eiw.Value = conf.RateControl.BitrateLimit;
+                slideQuality.Value = Convert.ToInt32(conf.Quality);
+                lblQualityValue.Text = slideQuality.Value.ToString();
+                numericFramerate.Value = conf.RateControl.FrameRateLimit;
+                numericEncInterval.Value = conf.RateControl.EncodingInterval;
+                numericBitrate.Value = conf.RateControl.BitrateLimit;
                 if (conf.H264 != null)
                 {
-                    eiv.Value = conf.H264.GovLength;
+                    numericGOV.Value = conf.H264.GovLength;
                 }
                 // An address other than 0.0.0.0 means multicast is set.
-                eir.Text = conf.Multicast.Address.IPv4Address;
-                emh.Checked = eir.Text != "0.0.0.0";
-                ekg.Value = conf.Multicast.Port;
-                ein.Value = conf.Multicast.TTL;
+                txbMcastIP.Text = conf.Multicast.Address.IPv4Address;
+                chkMulticast.Checked = txbMcastIP.Text != "0.0.0.0";
+                numericMulticastPort.Value = conf.Multicast.Port;
+                numericMcastTTL.Value = conf.Multicast.TTL;
             }
             catch (Exception)
             {
