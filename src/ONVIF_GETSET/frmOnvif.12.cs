@@ -134,14 +134,14 @@ namespace ONVIF_GETSET
                 try
                 {
                     egq = false;
-                    eef = new global::A.e();
-                    efp = eef.a();
-                    efn = eef.A(deviceUrl, edv, edw, efp);
+                    eef = new global::A.OnvifServiceFactory();
+                    efp = eef.CreateBinding();
+                    efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
                     deviceDateTime = efn.GetSystemDateAndTime();
-                    eef.A(deviceDateTime);
+                    eef.DeviceDateTime = deviceDateTime;
 
                     //check time difference and update
-                    efn = eef.A(deviceUrl, edv, edw, efp);
+                    efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
                 }
                 catch (Exception)
                 {
@@ -150,7 +150,7 @@ namespace ONVIF_GETSET
                 }
                 if (!egq)
                 {
-                    efs = eef.A(edv, edw, efp, efq);
+                    efs = eef.CreateMediaChannel(edv, edw, efp, efq);
                 }
                 // Profiles flagged as fixed cannot be deleted, so the request ends here with
                 // an error dialog and nothing is sent to the camera. The row index is read
@@ -219,12 +219,12 @@ namespace ONVIF_GETSET
                     // then the client is built again. If any of these steps throws, egq stays
                     // true, g() runs, and efs is not recreated, so the previous efs is used.
                     this.egq = false;
-                    this.eef = new global::A.e();
-                    this.efp = eef.a();
-                    this.efn = eef.A(this.deviceUrl, this.edv, this.edw, this.efp);
+                    this.eef = new global::A.OnvifServiceFactory();
+                    this.efp = eef.CreateBinding();
+                    this.efn = eef.CreateDeviceClient(this.deviceUrl, this.edv, this.edw, this.efp);
                     this.deviceDateTime = this.efn.GetSystemDateAndTime();
-                    this.eef.A(this.deviceDateTime);
-                    this.efn = eef.A(this.deviceUrl, this.edv, this.edw, this.efp);
+                    this.eef.DeviceDateTime = this.deviceDateTime;
+                    this.efn = eef.CreateDeviceClient(this.deviceUrl, this.edv, this.edw, this.efp);
                 }
                 catch (Exception)
                 {
@@ -234,7 +234,7 @@ namespace ONVIF_GETSET
 
                 if (this.egq == false)
                 {
-                    this.efs = eef.A(this.edv, this.edw, this.efp, this.efq);
+                    this.efs = eef.CreateMediaChannel(this.edv, this.edw, this.efp, this.efq);
                 }
 
                 // Profile is the drop-down index, and it is used directly as an index into
@@ -356,14 +356,14 @@ namespace ONVIF_GETSET
 
                 // The same clock-sync sequence as btnPfSet_Click, but without a fallback. A failure
                 // here goes straight to the error message.
-                this.efp = eef.a();
-                this.efn = eef.A(this.deviceUrl, this.edv, this.edw, this.efp);
+                this.efp = eef.CreateBinding();
+                this.efn = eef.CreateDeviceClient(this.deviceUrl, this.edv, this.edw, this.efp);
                 this.deviceDateTime = this.efn.GetSystemDateAndTime();
-                this.eef.A(this.deviceDateTime);
+                this.eef.DeviceDateTime = this.deviceDateTime;
 
-                this.efn = eef.A(this.deviceUrl, this.edv, this.edw, this.efp);
+                this.efn = eef.CreateDeviceClient(this.deviceUrl, this.edv, this.edw, this.efp);
 
-                this.efs = eef.A(this.edv, this.edw,this.efp , this.efq);
+                this.efs = eef.CreateMediaChannel(this.edv, this.edw,this.efp , this.efq);
 
                 List<string> Conf_Tokens = new List<string>();
                 List<int> MaxProfileNoList = new List<int>();

@@ -35,23 +35,23 @@ namespace ONVIF_GETSET
 
                     this.A();
 
-                    this.efp = eef.a();
+                    this.efp = eef.CreateBinding();
 
-                    this.efn = eef.A(deviceUrl, edv, edw, efp);
+                    this.efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
 
                     // The camera clock is read first, and the device client is built again after
                     // the time is applied to eef, so later requests are made against the device's
                     // time rather than the PC's.
                     this.deviceDateTime = efn.GetSystemDateAndTime();
 
-                    this.eef.A(deviceDateTime);
+                    this.eef.DeviceDateTime = deviceDateTime;
 
-                    // Created again after eef.A(deviceDateTime) so that this client is built after
-                    // the device time has been applied; the client from line 55 was created before
+                    // Created again after eef.DeviceDateTime is set so that this client is built
+                    // after the device time has been applied; the client above was created before
                     // it.
-                    this.efn = eef.A(deviceUrl, edv, edw, efp);
+                    this.efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
 
-                    this.efs = eef.A(edv, edw, efp, efq);
+                    this.efs = eef.CreateMediaChannel(edv, edw, efp, efq);
                     List<String> getVideoEncoderConfigToken = new List<string>();
                     List<int> getVideoEncoderConfigSeq = new List<int>();
 
@@ -176,20 +176,20 @@ namespace ONVIF_GETSET
 
                     this.A();
 
-                    this.efp = eef.a();
+                    this.efp = eef.CreateBinding();
 
-                    this.efn = eef.A(deviceUrl, edv, edw, efp);
+                    this.efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
 
                     this.deviceDateTime = efn.GetSystemDateAndTime();
 
-                    this.eef.A(deviceDateTime);
+                    this.eef.DeviceDateTime = deviceDateTime;
 
-                    // Created again after eef.A(deviceDateTime) so that this client is built after
-                    // the device time has been applied; the client from line 164 was created
-                    // before it.
-                    this.efn = eef.A(deviceUrl, edv, edw, efp);
+                    // Created again after eef.DeviceDateTime is set so that this client is built
+                    // after the device time has been applied; the client above was created before
+                    // it.
+                    this.efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
 
-                    this.efs = eef.A(edv, edw, efp, efq);
+                    this.efs = eef.CreateMediaChannel(edv, edw, efp, efq);
                     List<String> getVideoEncoderConfigToken = new List<string>();
                     List<int> getVideoEncoderConfigSeq = new List<int>();
 
@@ -533,19 +533,19 @@ namespace ONVIF_GETSET
                         // A new eef is created here; if building it or talking to the device
                         // fails, egq is set and g() is called, and the audio steps below still run
                         // using the existing efs.
-                        this.eef = new global::A.e();
-                        this.efp = eef.a();
+                        this.eef = new global::A.OnvifServiceFactory();
+                        this.efp = eef.CreateBinding();
 
-                        this.efn = eef.A(deviceUrl, edv, edw, efp);
+                        this.efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
 
                         // The camera clock is read before the device client is rebuilt; if any
                         // step here fails, egq is set and the media client is not rebuilt at line
                         // 516.
                         this.deviceDateTime = efn.GetSystemDateAndTime();
 
-                        this.eef.A(deviceDateTime);
+                        this.eef.DeviceDateTime = deviceDateTime;
 
-                        this.efn = eef.A(deviceUrl, edv, edw, efp);
+                        this.efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
                     }
                     catch (Exception)
                     {
@@ -559,7 +559,7 @@ namespace ONVIF_GETSET
                     this.Invoke(new Action(delegate () { audioEncoder = cmbAudioEncoderToken.SelectedIndex; }));
                     if (this.egq != true)
                     {
-                        this.efs = eef.A(edv, edw, efp, efq);
+                        this.efs = eef.CreateMediaChannel(edv, edw, efp, efq);
                     }
                     try
                     {

@@ -558,10 +558,10 @@ namespace ONVIF_GETSET
 
         private void u()
         {
-            cmbPtzmlist.DataSource = global::A.C.A;
+            cmbPtzmlist.DataSource = ptz_manufacturer_list.ptzmlist;
             // IndexOf gives -1 when the manufacturer is not in the list, and SelectedIndex = -1
             // leaves nothing selected and does not throw.
-            cmbPtzmlist.SelectedIndex = global::A.C.A.IndexOf(txbFact.Text);
+            cmbPtzmlist.SelectedIndex = ptz_manufacturer_list.ptzmlist.IndexOf(txbFact.Text);
         }
 
         private void V()
@@ -844,11 +844,11 @@ namespace ONVIF_GETSET
             // キャラによるコンボボックスの自動選択を防止
             cmbPtzmlist.SelectedIndexChanged -= cmbPtzmlist_SelectedIndexChanged;
 
-            cmbPtzmlist.DataSource = global::A.C.A;
+            cmbPtzmlist.DataSource = ptz_manufacturer_list.ptzmlist;
 
             if (txbFact.Text != "")
             {
-                if (global::A.C.A.Contains(txbFact.Text))
+                if (ptz_manufacturer_list.ptzmlist.Contains(txbFact.Text))
                 {
                     // FindString matches by prefix, not exact text. It can pick an earlier entry
                     // that only starts with the manufacturer name.
@@ -873,11 +873,11 @@ namespace ONVIF_GETSET
             // キャラによるコンボボックスの自動選択を防止
             cmbPtzmlist.SelectedIndexChanged -= cmbPtzmlist_SelectedIndexChanged;
 
-            cmbPtzmlist.DataSource = global::A.C.A;
+            cmbPtzmlist.DataSource = ptz_manufacturer_list.ptzmlist;
 
             if (txbFact.Text != "")
             {
-                if (global::A.C.A.Contains(txbFact.Text))
+                if (ptz_manufacturer_list.ptzmlist.Contains(txbFact.Text))
                 {
                     var index = cmbPtzmlist.FindString(txbFact.Text);
                     cmbPtzmlist.SelectedIndex = index;
@@ -898,11 +898,11 @@ namespace ONVIF_GETSET
             // キャラによるコンボボックスの自動選択を防止
             cmbPtzmlist.SelectedIndexChanged -= cmbPtzmlist_SelectedIndexChanged;
 
-            cmbPtzmlist.DataSource = global::A.C.A;
+            cmbPtzmlist.DataSource = ptz_manufacturer_list.ptzmlist;
 
             if (txbFact.Text != "")
             {
-                if (global::A.C.A.Contains(txbFact.Text))
+                if (ptz_manufacturer_list.ptzmlist.Contains(txbFact.Text))
                 {
                     var index = cmbPtzmlist.FindString(txbFact.Text);
                     cmbPtzmlist.SelectedIndex = index;
@@ -923,11 +923,11 @@ namespace ONVIF_GETSET
             // キャラによるコンボボックスの自動選択を防止
             cmbPtzmlist.SelectedIndexChanged -= cmbPtzmlist_SelectedIndexChanged;
 
-            cmbPtzmlist.DataSource = global::A.C.A;
+            cmbPtzmlist.DataSource = ptz_manufacturer_list.ptzmlist;
 
             if (txbFact.Text != "")
             {
-                if (global::A.C.A.Contains(txbFact.Text))
+                if (ptz_manufacturer_list.ptzmlist.Contains(txbFact.Text))
                 {
                     var index = cmbPtzmlist.FindString(txbFact.Text);
                     cmbPtzmlist.SelectedIndex = index;
@@ -951,15 +951,15 @@ namespace ONVIF_GETSET
                 // ボタン二重クリック防止
                 btnLocalTimeSync.Click -= btnLocalTimeSync_Click;
 
-                efp = eef.a();
-                efn = eef.A(deviceUrl, txbUSER.Text, txbPASS.Text, efp);
+                efp = eef.CreateBinding();
+                efn = eef.CreateDeviceClient(deviceUrl, txbUSER.Text, txbPASS.Text, efp);
 
                 deviceDateTime = efn.GetSystemDateAndTime();
-                // The camera's clock is read and passed to eef.A before a new client is built, so
+                // The camera's clock is read and handed to eef before a new client is built, so
                 // that client uses the new data.
-                eef.A(deviceDateTime);
+                eef.DeviceDateTime = deviceDateTime;
 
-                efn = eef.A(deviceUrl, txbUSER.Text, txbPASS.Text, efp);
+                efn = eef.CreateDeviceClient(deviceUrl, txbUSER.Text, txbPASS.Text, efp);
 
                 ServiceReference1.TimeZone gmtTimeZoneSetting = new ServiceReference1.TimeZone();
 

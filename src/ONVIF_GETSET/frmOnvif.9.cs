@@ -243,14 +243,15 @@ namespace ONVIF_GETSET
                 // is dropped when Second is read below.
                 System.DateTime UTCNow = TimeZoneInfo.ConvertTimeToUtc(_dt);
                 UTCNow = UTCNow.AddSeconds(0.5);
-                efp = eef.CreateCustomBinding();
+                efp = eef.CreateBinding();
                 //--デバイスから現時刻の取得
                 efn = eef.CreateDeviceClient(deviceUrl, txbUSER.Text, txbPASS.Text, efp);
                 deviceDateTime = efn.GetSystemDateAndTime();
                 //--カメラとONVIFの飛ばされる時間を計算する(秒単位)
-                eef.getGap(deviceDateTime);
+                eef.DeviceDateTime = deviceDateTime;
 
-                // Keep this order: the set call uses a client created after getGap has run.
+                // Keep this order: the set call uses a client created after the clock was handed to
+                // eef.
                 efn = eef.CreateDeviceClient(deviceUrl, txbUSER.Text, txbPASS.Text, efp);
 
                 ZENLAVEL.ServiceReference1.TimeZone tm = new ZENLAVEL.ServiceReference1.TimeZone();
@@ -788,12 +789,12 @@ namespace ONVIF_GETSET
             {
                 this.ChangeNetPara();
                 //デバイスURI
-                efp = eef.CreateCustomBinding();
+                efp = eef.CreateBinding();
                 // Uses edv and edw as credentials rather than the text boxes. The client is
-                // created again after getGap, as in the date setting.
+                // created again after the clock was handed to eef, as in the date setting.
                 efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
                 this.deviceDateTime = efn.GetSystemDateAndTime();
-                eef.getGap(this.deviceDateTime);
+                eef.DeviceDateTime = this.deviceDateTime;
                 efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
 
                 var rec = efn.SystemReboot();
@@ -825,10 +826,10 @@ namespace ONVIF_GETSET
             {
                 this.ChangeNetPara();
                 //デバイスURI
-                efp = eef.CreateCustomBinding();
+                efp = eef.CreateBinding();
                 efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
                 this.deviceDateTime = efn.GetSystemDateAndTime();
-                eef.getGap(this.deviceDateTime);
+                eef.DeviceDateTime = this.deviceDateTime;
                 efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
 
                 // No success message is shown after the reset.

@@ -59,7 +59,7 @@ namespace ONVIF_GETSET {
 		List<string> eel = new List<string>(), eem = new List<string>(), eea = new List<string>(), eei = new List<string>(),
 			efh = new List<string>(), egy = new List<string>(), ehc = new List<string>();
 		List<int> eec = new List<int>(), eed = new List<int>();
-		global::A.e eef = new global::A.e();
+		global::A.OnvifServiceFactory eef = new global::A.OnvifServiceFactory();
 		Stopwatch efj = new Stopwatch();
 		SR1.SystemDateTime deviceDateTime;
 		SR1.Device efn;

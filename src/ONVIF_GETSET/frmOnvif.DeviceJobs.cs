@@ -154,7 +154,7 @@ namespace ONVIF_GETSET
                         deviceDateTime = efn.GetSystemDateAndTime();
                         // The clock is synced before the client is rebuilt, following the same
                         // order as the other handlers.
-                        eef.getGap(deviceDateTime);
+                        eef.DeviceDateTime = deviceDateTime;
                         efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
 
                         efw = eef.CreatePtzChannel(edv, edw, efp, efn.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.PTZ.XAddr);

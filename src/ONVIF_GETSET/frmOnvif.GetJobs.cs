@@ -80,15 +80,15 @@ namespace ONVIF_GETSET
             try
             {
                 //通信先設定
-                efp = eef.a();
+                efp = eef.CreateBinding();
 
                 // The first proxy is used only to read the camera clock. The proxy is built
                 // again after that time is handed to eef, so every call from here on
                 // goes through a proxy created after that step.
-                efn = eef.A(deviceUrl, edv, edw, efp);
+                efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
                 deviceDateTime = efn.GetSystemDateAndTime();
-                eef.A(deviceDateTime);
-                efn = eef.A(deviceUrl, edv, edw, efp);
+                eef.DeviceDateTime = deviceDateTime;
+                efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
 
                 //機種やメーカー、ファームバージョン等の機器情報を取得
                 efo = efn.GetDeviceInformation(new GetDeviceInformationRequest());
@@ -96,7 +96,7 @@ namespace ONVIF_GETSET
                 efq = efn.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.Media.XAddr;
 
                 //media機能のデバイスアドレスを取得
-                efs = eef.A(edv, edw, efp, efq);   //デバイス(Media)
+                efs = eef.CreateMediaChannel(edv, edw, efp, efq);   //デバイス(Media)
             }
             catch (Exception)
             {

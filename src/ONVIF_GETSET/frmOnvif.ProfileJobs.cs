@@ -69,17 +69,17 @@ namespace ONVIF_GETSET
                         try
                         {
                             egq = false;
-                            eef = new global::A.e();
+                            eef = new global::A.OnvifServiceFactory();
                             // The camera clock is read and checked first. The device client is
                             // then created again, so the client used afterwards is built after
                             // the clock is handed to eef.
-                            efp = eef.a();
-                            efn = eef.A(deviceUrl, edv, edw, efp);
+                            efp = eef.CreateBinding();
+                            efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
                             deviceDateTime = efn.GetSystemDateAndTime();
-                            eef.A(deviceDateTime);
+                            eef.DeviceDateTime = deviceDateTime;
 
                             //check time difference and update
-                            efn = eef.A(deviceUrl, edv, edw, efp);
+                            efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
                         }
                         catch (Exception)
                         {
@@ -91,7 +91,7 @@ namespace ONVIF_GETSET
                         }
                         if (!egq)
                         {
-                            efs = eef.A(edv, edw, efp, efq);
+                            efs = eef.CreateMediaChannel(edv, edw, efp, efq);
                         }
 
                         string textTokenName = pfName.Text;
@@ -295,14 +295,14 @@ namespace ONVIF_GETSET
                         try
                         {
                             egq = false;
-                            eef = new global::A.e();
-                            efp = eef.a();
-                            efn = eef.A(deviceUrl, edv, edw, efp);
+                            eef = new global::A.OnvifServiceFactory();
+                            efp = eef.CreateBinding();
+                            efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
                             deviceDateTime = efn.GetSystemDateAndTime();
-                            eef.A(deviceDateTime);
+                            eef.DeviceDateTime = deviceDateTime;
 
                             //check time difference and update
-                            efn = eef.A(deviceUrl, edv, edw, efp);
+                            efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
                         }
                         catch (Exception)
                         {
@@ -311,7 +311,7 @@ namespace ONVIF_GETSET
                         }
                         if (!egq)
                         {
-                            efs = eef.A(edv, edw, efp, efq);
+                            efs = eef.CreateMediaChannel(edv, edw, efp, efq);
                         }
 
                         string textTokenName = pfName.Text;
@@ -521,14 +521,14 @@ namespace ONVIF_GETSET
                 try
                 {
                     egq = false;
-                    eef = new global::A.e();
-                    efp = eef.a();
-                    efn = eef.A(deviceUrl, edv, edw, efp);
+                    eef = new global::A.OnvifServiceFactory();
+                    efp = eef.CreateBinding();
+                    efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
                     deviceDateTime = efn.GetSystemDateAndTime();
-                    eef.A(deviceDateTime);
+                    eef.DeviceDateTime = deviceDateTime;
 
                     //check time difference and update
-                    efn = eef.A(deviceUrl, edv, edw, efp);
+                    efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
                 }
                 catch (Exception)
                 {
@@ -548,7 +548,7 @@ namespace ONVIF_GETSET
 
                 if (!egq)
                 {
-                    efs = eef.A(edv, edw, efp, efq);
+                    efs = eef.CreateMediaChannel(edv, edw, efp, efq);
                 }
 
                 try
@@ -608,12 +608,12 @@ namespace ONVIF_GETSET
                 try
                 {
                     egq = false;
-                    eef = new global::A.e();
-                    efp = eef.a();
-                    efn = eef.A(deviceUrl, edv, edw, efp);
+                    eef = new global::A.OnvifServiceFactory();
+                    efp = eef.CreateBinding();
+                    efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
                     deviceDateTime = efn.GetSystemDateAndTime();
-                    eef.A(deviceDateTime);
-                    efn = eef.A(deviceUrl, edv, edw, efp);
+                    eef.DeviceDateTime = deviceDateTime;
+                    efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
                 }
                 catch (Exception)
                 {
@@ -623,7 +623,7 @@ namespace ONVIF_GETSET
                 if (!egq)
                 {
                     // Media用通信バインディング、エンドポイント
-                    efs = eef.A(edv, edw, efp, efq);
+                    efs = eef.CreateMediaChannel(edv, edw, efp, efq);
                 }
 
 
