@@ -18,7 +18,7 @@ namespace ONVIF_GETSET {
 			InitializeComponent();
 		}
 
-		// What FrmMain (FrmMain.4.cs) sets before ShowDialog and reads back after it.
+		// What FrmMain (FrmMain.CameraGridClicks.cs) sets before ShowDialog and reads back after it.
 		public string proto_name;
 		public double fwversion;
 		public bool icvsetenabled;
@@ -40,7 +40,7 @@ namespace ONVIF_GETSET {
 		// frmProgress polls these through its Owner.
 		public bool bolProgressEnd, bolfp;
 
-		// The name the bodies adapted from frmOnvif.3 use for the ONVIF get button.
+		// The name the bodies adapted from frmOnvif.RtspSettings use for the ONVIF get button.
 		Button btnBtnCameraInfo => btnGetOnvif_0;
 
 		// Obfuscated names whose controls the designer does not show.
@@ -81,7 +81,8 @@ namespace ONVIF_GETSET {
 		UdpClient ehe;
 		SortOrder ehf;
 
-		// Names the bodies adapted from frmOnvif.3/.4/.5 use for controls the designer does not show.
+		// Names the bodies adapted from frmOnvif.RtspSettings/.CameraButtons/.CameraSelect use for
+		// controls the designer does not show.
 		TabControl cmbkeihou = new TabControl(), cmbCamerakeihou = new TabControl(), cmbBitRatekeihou = new TabControl();
 		Button btnRegister = new Button(), btnSetMenu = new Button();
 		CheckBox chkCv1Multi = new CheckBox(), chkCv1One = new CheckBox(), chkResChange = new CheckBox(),
@@ -105,7 +106,7 @@ namespace ONVIF_GETSET {
 		int receiveSize;
 		string receiveText;
 
-		// The controls InitializeComponent (frmOnvif.7.cs) creates.
+		// The controls InitializeComponent (frmOnvif.Designer.cs) creates.
 		private IContainer components;
 		private ToolTip toolTip1;
 		private Button btnGetCameraTitle;

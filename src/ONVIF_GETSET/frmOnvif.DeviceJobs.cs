@@ -11,10 +11,11 @@ using ZENLAVEL.ServiceReference1;
 namespace ONVIF_GETSET
 {
     /// <summary>
-    /// The camera's maintenance and PTZ: the members frmOnvif.9's reboot and factory default
-    /// (HonRe, Hdr) call, written from those callers; the snapshot (its addresses are read with the
-    /// get, as frmOnvif.2.cs's DoONVIF read them; Snapshotget adapted from there) and the PTZ
-    /// preset row's click (adapted from frmOnvif.14.cs's btnMove_Click).
+    /// The camera's maintenance and PTZ: the members frmOnvif.UnitSettings's reboot and factory
+    /// default (HonRe, Hdr) call, written from those callers; the snapshot (its addresses are read
+    /// with the get, as frmOnvif.DeviceInfoRead.cs's DoONVIF read them; Snapshotget adapted from
+    /// there) and the PTZ preset row's click (adapted from frmOnvif.StreamAudioGroups.cs's
+    /// btnMove_Click).
     /// </summary>
     public partial class frmOnvif : Form
     {

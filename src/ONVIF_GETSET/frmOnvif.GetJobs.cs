@@ -8,13 +8,14 @@ using ZENLAVEL.ServiceReference2;
 namespace ONVIF_GETSET
 {
     /// <summary>
-    /// カメラ設定取得 (btnGetOnvif_0): the camera's information, profiles, resolutions and stream
-    /// URIs. The reading is adapted from frmOnvif.2.cs's DoONVIF, split as frmOnvif.8.cs's L()/P()
-    /// call it (a(eeb) connects, C() reads the profiles), with its names adapted to the designer
-    /// version's fields; what it reads is shown through the designer version's own fills
-    /// (frmOnvif.8.cs t, T, U, ad, aa, ac, n). L()/P() first look the camera up by WS-Discovery
-    /// (a()); this button reads the camera at the device_service URL the dialog holds (deviceUrl,
-    /// shown in txbonvifuri), which FrmMain hands over from the camera grid.
+    /// カメラ設定取得 (btnGetOnvif_0): the camera's information, profiles, resolutions and stream URIs.
+    /// The reading is adapted from frmOnvif.DeviceInfoRead.cs's DoONVIF, split as
+    /// frmOnvif.CameraConnect.cs's L()/P() call it (a(eeb) connects, C() reads the profiles), with
+    /// its names adapted to the designer version's fields; what it reads is shown through the
+    /// designer version's own fills (frmOnvif.CameraConnect.cs t, T, U, ad, aa, ac, n). L()/P()
+    /// first look the camera up by WS-Discovery (a()); this button reads the camera at the
+    /// device_service URL the dialog holds (deviceUrl, shown in txbonvifuri), which FrmMain hands
+    /// over from the camera grid.
     /// </summary>
     public partial class frmOnvif : Form
     {

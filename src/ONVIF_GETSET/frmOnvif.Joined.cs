@@ -19,8 +19,9 @@ using ICV_400;
 namespace ONVIF_GETSET
 {
     /// <summary>
-    /// Bodies adapted from the pieces of other versions of this form (frmOnvif.2/.3/.4/.5), which
-    /// stay out of the build, and the designer's handlers joined to the bodies that do their job.
+    /// Bodies adapted from the pieces of other versions of this form
+    /// (frmOnvif.DeviceInfoRead/.RtspSettings/.CameraButtons/.CameraSelect), which stay out of the
+    /// build, and the designer's handlers joined to the bodies that do their job.
     /// </summary>
     public partial class frmOnvif : Form
     {
@@ -35,7 +36,7 @@ namespace ONVIF_GETSET
         private void ClearOnvifInfo() => K();
         private void frmOnvif_Shown(object sender, EventArgs e) { if (bolCheckBoxManual) SetManualMode(); }
 
-        // ---- adapted from frmOnvif.3.cs (its other lines stay out of the build) ----
+        // ---- adapted from frmOnvif.RtspSettings.cs (its other lines stay out of the build) ----
         #region フォーム初期化
 
         private void frmOnvif_Load(object sender, EventArgs e)
@@ -609,7 +610,7 @@ namespace ONVIF_GETSET
             }
         }
 
-        // ---- adapted from frmOnvif.5.cs (its other lines stay out of the build) ----
+        // ---- adapted from frmOnvif.CameraSelect.cs (its other lines stay out of the build) ----
         /// <summary>
         /// Mirrors the chosen camera number into the owner's settings grid, then, unless only
         /// selection is wanted or discovery is running, fills every field from that camera's row of
@@ -784,7 +785,7 @@ namespace ONVIF_GETSET
             }
         }
 
-        // ---- adapted from frmOnvif.2.cs (its other lines stay out of the build) ----
+        // ---- adapted from frmOnvif.DeviceInfoRead.cs (its other lines stay out of the build) ----
         #region 関数(8)
         /// <summary>
         /// アドレス表示
@@ -929,7 +930,7 @@ namespace ONVIF_GETSET
         }
         #endregion
 
-        // ---- adapted from frmOnvif.4.cs (its other lines stay out of the build) ----
+        // ---- adapted from frmOnvif.CameraButtons.cs (its other lines stay out of the build) ----
         /// <summary>
         /// 画質の値を表示する
         /// </summary>

@@ -12,7 +12,7 @@ namespace ONVIF_GETSET
     /// </summary>
     public partial class frmOnvif : Form
     {
-        // Handlers the designer (frmOnvif.7.cs) wires, with no body anywhere.
+        // Handlers the designer (frmOnvif.Designer.cs) wires, with no body anywhere.
         private void btnsdoff_Click(object sender, EventArgs e) { }
         private void btnOnvifPTZ_Right_Click(object sender, EventArgs e) { }
         private void btnOnvifPTZ_UP_Click(object sender, EventArgs e) { }
@@ -39,7 +39,8 @@ namespace ONVIF_GETSET
         private void panel1_Paint(object sender, PaintEventArgs e) { }
         private void frmOnvif_SizeChanged(object sender, EventArgs e) { }
 
-        // Called by frmOnvif.6/.8/.10/.12/.13 (the designer's version).
+        // Called by frmOnvif.Discovery/.CameraConnect/.EditAreaFill/.ProfileSet/.EncoderSet (the
+        // designer's version).
         private void A(int mode) { }                           // ah(), ai()
         private void A(object sender, DataGridViewCellMouseEventArgs e) => dgvProfileList_CellMouseDown(sender, e); // ac(): the profile row click
         private void a() { }                                   // L(), P(): camera search that fills efh and sets efi to "完了"
@@ -48,12 +49,13 @@ namespace ONVIF_GETSET
         private void c() { }                                   // w()
         private void v(object sender, EventArgs e) { }         // btnStartUp_Click
 
-        // Called by frmOnvif.9.
+        // Called by frmOnvif.UnitSettings.
         private int GetCameraNo() => int.Parse(cmbCameraNo.Text);
         private void Err(Exception ex) => CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
         private void Reload() { }                              // ReloadView()
 
-        // Called by the bodies adapted from frmOnvif.3/.5 (frmOnvif.Joined.cs).
+        // Called by the bodies adapted from frmOnvif.RtspSettings/.CameraSelect
+        // (frmOnvif.Joined.cs).
         private void chkResChange_CheckedChanged(object sender, EventArgs e) { }
         private void ManualModeUiReset() { }
         private void ManualModeUiResetSkip() { }

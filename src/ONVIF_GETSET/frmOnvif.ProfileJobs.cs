@@ -10,9 +10,10 @@ namespace ONVIF_GETSET
 {
     /// <summary>
     /// The profile jobs of the dialog (profiles tab): the video encoder and audio settings of a
-    /// profile, and creating, updating and deleting profiles. Bodies adapted from frmOnvif.11 and
-    /// frmOnvif.14 (other versions of this form, out of the build) with their names pointed at
-    /// this form's, and the helpers the set handlers call, written from their callers.
+    /// profile, and creating, updating and deleting profiles. Bodies adapted from
+    /// frmOnvif.ProfileAddUpdate and frmOnvif.StreamAudioGroups (other versions of this form, out
+    /// of the build) with their names pointed at this form's, and the helpers the set handlers
+    /// call, written from their callers.
     /// </summary>
     public partial class frmOnvif : Form
     {
@@ -437,8 +438,8 @@ namespace ONVIF_GETSET
                         {
                             if (ego.Item5 != null)
                             {
-                                // PTZ index 0 detaches the PTZ configuration; a later index attaches
-                                // that configuration.
+                                // PTZ index 0 detaches the PTZ configuration; a later index
+                                // attaches that configuration.
                                 if (cbbPTZSelectIndex == 0)
                                 {
                                     efs.RemovePTZConfiguration(efu.Profiles[eha].token);
@@ -501,7 +502,7 @@ namespace ONVIF_GETSET
         /// <summary>
         /// btnSetOnvif_1_Click's work: the video source (cmbUseVideoSource) and video encoder
         /// (cmbChangeEncToken) chosen are applied to the selected profile. Adapted from
-        /// frmOnvif.11 btnStore_Click.
+        /// frmOnvif.ProfileAddUpdate btnStore_Click.
         /// </summary>
         private void SetVideoSourceConfiguration()
         {
@@ -592,7 +593,7 @@ namespace ONVIF_GETSET
         /// <summary>
         /// Writes codec, bitrate, sample rate and multicast from the controls into the selected
         /// audio encoder configuration, then sends it to the camera: btnpfAudioset_Click's work.
-        /// Adapted from frmOnvif.14 grpAudioSourceSetting_Enter.
+        /// Adapted from frmOnvif.StreamAudioGroups grpAudioSourceSetting_Enter.
         /// </summary>
         private void SetAudioConfiguration()
         {

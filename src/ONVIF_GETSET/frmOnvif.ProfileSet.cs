@@ -121,8 +121,9 @@ namespace ONVIF_GETSET
         }
 
         /// <summary>
-        /// Deletes the profile of the grid's current row, with no confirmation prompt (joined
-        /// with lines adapted from frmOnvif.11 deleteBtn_Click, which held the DeleteProfile call).
+        /// Deletes the profile of the grid's current row, with no confirmation prompt (joined with
+        /// lines adapted from frmOnvif.ProfileAddUpdate deleteBtn_Click, which held the
+        /// DeleteProfile call).
         /// </summary>
         private void btnDeleteProfile_Click(object sender, EventArgs e)
         {
