@@ -13,10 +13,10 @@ namespace ONVIF_GETSET
 {
     public partial class frmOnvif : Form
     {
-        private void J()
+        private void ClearUrlsShowNoCamera()
         {
             // ポートリストの初期化
-            efh.Clear();
+            discoveredDeviceUrls.Clear();
 
             CenterMessageBox.Show(this, "接続されいるカメラはありませんでした。\nネットワークの確認をして下さい。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -29,12 +29,12 @@ namespace ONVIF_GETSET
             eed.Add(eee);
         }
 
-        private void K()
+        private void ResetOnvifData()
         {
             // メモリ開放
             try
             {
-                efv = null;
+                alVideoEncoders = null;
                 egf = null;
                 egg = null;
                 egh = null;
@@ -42,22 +42,22 @@ namespace ONVIF_GETSET
                 egj = null;
                 een = false;
                 deviceDateTime = null;
-                efq = null;
+                mediaXAddr = null;
 
-                efn = null;
-                efo = null;
-                efp = null;
+                deviceClient = null;
+                deviceInfo = null;
+                onvifBinding = null;
 
-                efs = null;
-                efu = null;
-                efv = null;
+                mediaClient = null;
+                profilesResponse = null;
+                alVideoEncoders = null;
 
                 egz = false;
 
                 // プロファイルトークン初期化
                 egy.Clear();
-                edo.Clear();
-                eec.Clear();
+                profileTokenMap.Clear();
+                streamFrameRates.Clear();
                 eei.Clear();
                 egy.Clear();
 
@@ -191,7 +191,7 @@ namespace ONVIF_GETSET
                 cmbEncodingChange.Items.Clear();
 
                 // Runs after every field and control is reset, so d sees a cleared form.
-                d();
+                LockProfileControls();
             }
             catch (Exception)
             {
@@ -211,14 +211,14 @@ namespace ONVIF_GETSET
             }
         }
 
-        private void L()
+        private void FindCameraAndRead()
         {
             // ProgressBar 表示/非表示
             try
             {
                 // Clearing the URI box must run on the UI thread, because this method runs off it
                 // and Windows Forms controls are not thread-safe.
-                Invoke(new Action(l));
+                Invoke(new Action(ClearOnvifUri));
 
                 deviceUrl = "";
 
@@ -229,21 +229,22 @@ namespace ONVIF_GETSET
 
                 if (deviceUrl == "")
                 {
-                    efi = "";
+                    discoveryStatus = "";
 
-                    a();
+                    SearchDeviceUrls();
 
-                    // Busy-waits until the discovery started by a() sets the status string to
+                    // Busy-waits until the discovery started by SearchDeviceUrls() sets the status
+                    // string to
                     // "完了". If that value is never written, this loop never exits and the worker
                     // thread spins at full CPU.
                     do
                     {
-                    } while (this.efi != "完了");
+                    } while (this.discoveryStatus != "完了");
 
                     // The HashSet drops duplicate URLs from repeated discovery replies. If several
                     // distinct URLs share the host typed in the IP box, the last one enumerated
                     // wins, and set order is not defined.
-                    var diff = new HashSet<string>(efh.ToArray());
+                    var diff = new HashSet<string>(discoveredDeviceUrls.ToArray());
                     foreach (var curl in diff)
                     {
                         // new Uri throws UriFormatException on a malformed address. The exception
@@ -265,20 +266,20 @@ namespace ONVIF_GETSET
                         bolProgressEnd = true;
                         Thread.Sleep(300);
 
-                        efj.Stop();
-                        efl = true;
+                        operationStopwatch.Stop();
+                        getEnded = true;
 
-                        Invoke(new Action(M));
+                        Invoke(new Action(ShowNoOnvifCamera));
 
                         return;
                     }
                 }
 
                 // Capabilities 取得可否確認
-                a(eeb);
+                ConnectCamera(eeb);
 
                 //GetProfiles
-                C();
+                ReadProfiles();
 
                 // Fixed pause after loading profiles before the count is checked. Nothing here
                 // waits on a signal, so this is timing only.
@@ -286,21 +287,21 @@ namespace ONVIF_GETSET
 
                 // When there is at least one profile the form is filled. When there are none, only
                 // the two controls in N are enabled, so the user can still go on.
-                if (egn.Count > 0)
+                if (profileConfigs.Count > 0)
                 {
-                    Invoke(new Action(m));
+                    Invoke(new Action(UnlockAfterGet));
                 }
                 else
                 {
-                    Invoke(new Action(N));
+                    Invoke(new Action(EnableNoProfileButtons));
                 }
 
-                Invoke(new Action(n));
+                Invoke(new Action(UpdateDropDownWidths));
 
                 bolProgressEnd = true;
 
-                efj.Stop();
-                efl = true;
+                operationStopwatch.Stop();
+                getEnded = true;
             }
             catch (Exception ex)
             {
@@ -309,15 +310,15 @@ namespace ONVIF_GETSET
 
                 Thread.Sleep(500);
 
-                efj.Stop();
-                efl = true;
+                operationStopwatch.Stop();
+                getEnded = true;
 
                 // When that flag is set the error becomes a friendly message box. Otherwise the
                 // exception is rethrown on the UI thread through Invoke, so it reaches the form's
                 // unhandled-exception path and not this worker.
-                if (efk == true)
+                if (cameraConnectFailed == true)
                 {
-                    Invoke(new Action(O));
+                    Invoke(new Action(ShowCameraNetworkError));
                 }
                 else
                 {
@@ -328,30 +329,30 @@ namespace ONVIF_GETSET
             }
         }
 
-        private void l()
+        private void ClearOnvifUri()
         {
             // テキストをクリア
             txbonvifuri.Text = "";
         }
 
-        private void M()
+        private void ShowNoOnvifCamera()
         {
             // 端末なし
             CenterMessageBox.Show(this, $"{txbIP.Text}のONVIFカメラがありません。");
         }
 
-        private void m()
+        private void UnlockAfterGet()
         {
-            D();
+            UnlockProfileControls();
         }
 
-        private void N()
+        private void EnableNoProfileButtons()
         {
             eln.Enabled = true;
             elv.Enabled = true;
         }
 
-        private void n()
+        private void UpdateDropDownWidths()
         {
             cmbAudioEncoder.UpdateDropDownWidth();
             cmbAudioSource.UpdateDropDownWidth();
@@ -369,7 +370,7 @@ namespace ONVIF_GETSET
             ejl.Enabled = true;
         }
 
-        private void O()
+        private void ShowCameraNetworkError()
         {
             CenterMessageBox.Show(this, "カメラ本体もしくは、\nネットワーク経路に問題がある可能性があります。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
@@ -386,12 +387,12 @@ namespace ONVIF_GETSET
             }
         }
 
-        private void P()
+        private void FindCameraAndRead2()
         {
             // ProgressBar 表示/非表示
             try
             {
-                Invoke(new Action(p));
+                Invoke(new Action(ClearOnvifUri2));
 
                 deviceUrl = "";
 
@@ -404,16 +405,16 @@ namespace ONVIF_GETSET
                 {
                     // The status string must be reset before discovery starts. Otherwise the "完了"
                     // left from a previous run would end the wait loop at once.
-                    efi = "";
+                    discoveryStatus = "";
 
-                    a();
+                    SearchDeviceUrls();
 
                     // Same blocking wait as in L: it only ends when discovery writes "完了".
                     do
                     {
-                    } while (this.efi != "完了");
+                    } while (this.discoveryStatus != "完了");
 
-                    var diff = new HashSet<string>(efh.ToArray());
+                    var diff = new HashSet<string>(discoveredDeviceUrls.ToArray());
                     foreach (var curl in diff)
                     {
                         var host = new Uri(curl).Host;
@@ -430,42 +431,42 @@ namespace ONVIF_GETSET
                         bolProgressEnd = true;
                         Thread.Sleep(300);
 
-                        efj.Stop();
+                        operationStopwatch.Stop();
 
                         // Deviceインスタンスの作成も失敗
-                        efl = true;
+                        getEnded = true;
 
-                        Invoke(new Action(Q));
+                        Invoke(new Action(ShowNoOnvifCamera2));
 
                         return;
                     }
                 }
 
                 // Capabilities 取得可否確認
-                a(eeb);
+                ConnectCamera(eeb);
 
                 //GetProfiles
-                C();
+                ReadProfiles();
 
                 // Same fixed half-second pause as in L before the profile count decides which UI
                 // path runs.
                 Thread.Sleep(500);
 
-                if (egn.Count > 0)
+                if (profileConfigs.Count > 0)
                 {
-                    Invoke(new Action(q));
+                    Invoke(new Action(UnlockAfterGet2));
                 }
                 else
                 {
-                    Invoke(new Action(R));
+                    Invoke(new Action(EnableNoProfileButtons2));
                 }
 
-                Invoke(new Action(r));
+                Invoke(new Action(UpdateDropDownWidths2));
 
                 bolProgressEnd = true;
 
-                efj.Stop();
-                efl = true;
+                operationStopwatch.Stop();
+                getEnded = true;
             }
             catch (Exception ex)
             {
@@ -474,12 +475,12 @@ namespace ONVIF_GETSET
 
                 Thread.Sleep(500);
 
-                efj.Stop();
-                efl = true;
+                operationStopwatch.Stop();
+                getEnded = true;
 
-                if (efk == true)
+                if (cameraConnectFailed == true)
                 {
-                    Invoke(new Action(S));
+                    Invoke(new Action(ShowCameraNetworkError2));
                 }
                 else
                 {
@@ -490,30 +491,30 @@ namespace ONVIF_GETSET
             }
         }
 
-        private void p()
+        private void ClearOnvifUri2()
         {
             // テキストをクリア
             txbonvifuri.Text = "";
         }
 
-        private void Q()
+        private void ShowNoOnvifCamera2()
         {
             // 端末なし
             CenterMessageBox.Show(this, $"{txbIP.Text}のONVIFカメラがありません。");
         }
 
-        private void q()
+        private void UnlockAfterGet2()
         {
-            D();
+            UnlockProfileControls();
         }
 
-        private void R()
+        private void EnableNoProfileButtons2()
         {
             eln.Enabled = true;
             elv.Enabled = true;
         }
 
-        private void r()
+        private void UpdateDropDownWidths2()
         {
             cmbAudioEncoder.UpdateDropDownWidth();
             cmbAudioSource.UpdateDropDownWidth();
@@ -531,32 +532,32 @@ namespace ONVIF_GETSET
             ejl.Enabled = true;
         }
 
-        private void S()
+        private void ShowCameraNetworkError2()
         {
             CenterMessageBox.Show(this, "カメラ本体もしくは、\nネットワーク経路に問題がある可能性があります。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
 
-        private void s()
+        private void UncheckDivSingle()
         {
             chkdivsingle.Checked = false;
         }
 
-        private void T()
+        private void ShowModel()
         {
-            txbModel.Text = efo.Model;
+            txbModel.Text = deviceInfo.Model;
         }
 
-        private void t()
+        private void ShowManufacturer()
         {
-            txbFact.Text = efo.Manufacturer;
+            txbFact.Text = deviceInfo.Manufacturer;
         }
 
-        private void U()
+        private void ShowDeviceUrl()
         {
             txbonvifuri.Text = deviceUrl;
         }
 
-        private void u()
+        private void SelectPtzMakerByFact()
         {
             cmbPtzmlist.DataSource = ptz_manufacturer_list.ptzmlist;
             // IndexOf gives -1 when the manufacturer is not in the list, and SelectedIndex = -1
@@ -564,7 +565,7 @@ namespace ONVIF_GETSET
             cmbPtzmlist.SelectedIndex = ptz_manufacturer_list.ptzmlist.IndexOf(txbFact.Text);
         }
 
-        private void V()
+        private void SetPtzMakerToFact()
         {
             // 機器名の登録
             cmbPtzmlist.Items.Clear();
@@ -572,14 +573,14 @@ namespace ONVIF_GETSET
             cmbPtzmlist.SelectedIndex = 0;
         }
 
-        private void v()
+        private void RestartStopwatch()
         {
-            efj.Restart();
+            operationStopwatch.Restart();
         }
 
-        private void W()
+        private void RestartStopwatch2()
         {
-            efj.Restart();
+            operationStopwatch.Restart();
         }
 
         private void w()
@@ -594,36 +595,36 @@ namespace ONVIF_GETSET
             }
         }
 
-        private void X()
+        private void ShowModel2()
         {
-            txbModel.Text = efo.Model;
+            txbModel.Text = deviceInfo.Model;
         }
 
-        private void x()
+        private void ShowManufacturer2()
         {
-            txbFact.Text = efo.Manufacturer;
+            txbFact.Text = deviceInfo.Manufacturer;
         }
 
-        private void Y()
+        private void ShowDeviceUrl2()
         {
             // アドレス取得_IP
             txbonvifuri.Text = deviceUrl;
         }
 
-        private void y()
+        private void FillProfileConfigLists()
         {
             // 映像解像度の登録
-            if (ego.Item1 != null)
-                cmbVideoSource.DataSource = ego.Item1.Configurations.Select(c => c.Name).ToList();
+            if (configResources.Item1 != null)
+                cmbVideoSource.DataSource = configResources.Item1.Configurations.Select(c => c.Name).ToList();
 
             // 映像圧縮の登録
-            if (ego.Item2 != null)
-                cmbEncToken.DataSource = ego.Item2.Configurations.Select(c => c.Name).ToList();
+            if (configResources.Item2 != null)
+                cmbEncToken.DataSource = configResources.Item2.Configurations.Select(c => c.Name).ToList();
 
             // 音声入力の登録
-            if (ego.Item3 != null)
+            if (configResources.Item3 != null)
             {
-                var clist = ego.Item3.Configurations.Select(c => c.Name).ToList();
+                var clist = configResources.Item3.Configurations.Select(c => c.Name).ToList();
                 // Index 0 holds "なし" so the user can pick no configuration. Configuration i from
                 // the camera then sits at combo index i+1.
                 clist.Insert(0, "なし");
@@ -637,11 +638,11 @@ namespace ONVIF_GETSET
                 }));
             }
 
-            if (ego.Item4 != null)
+            if (configResources.Item4 != null)
             {
-                if (ego.Item4.Configurations != null)
+                if (configResources.Item4.Configurations != null)
                 {
-                    var clist = ego.Item4.Configurations.Select(c => c.Name).ToList();
+                    var clist = configResources.Item4.Configurations.Select(c => c.Name).ToList();
                     clist.Insert(0, "なし");
 
                     Invoke(new Action(() =>
@@ -652,9 +653,9 @@ namespace ONVIF_GETSET
             }
 
             // PTZの登録
-            if (ego.Item5 != null)
+            if (configResources.Item5 != null)
             {
-                var pconf = ego.Item5.PTZConfiguration.Select(c => c.Name).ToList();
+                var pconf = configResources.Item5.PTZConfiguration.Select(c => c.Name).ToList();
                 // The PTZ combo is filled only when the camera reports at least one configuration.
                 // When there are none it keeps its previous contents, and no lone "なし" entry is
                 // added.
@@ -670,11 +671,11 @@ namespace ONVIF_GETSET
             }
 
             // メタデータの登録
-            if (ego.Item6 != null)
+            if (configResources.Item6 != null)
             {
                 // Unlike the audio-output branch above, this one does not check Configurations for
                 // null. A null list makes Select throw ArgumentNullException.
-                var config = ego.Item6.Configurations.Select(c => c.Name).ToList();
+                var config = configResources.Item6.Configurations.Select(c => c.Name).ToList();
                 if (config.Count != 0)
                 {
                     config.Insert(0, "なし");
@@ -687,31 +688,31 @@ namespace ONVIF_GETSET
             }
         }
 
-        private void Z()
+        private void ResetTransportMode()
         {
             // 送信モードの登録
             cmbTCPUDP.SelectedIndex = 0;
         }
 
-        private void z()
+        private void FillVideoSourceList()
         {
             // 映像解像度の登録
-            cmbVideoSource.DataSource = ego.Item1.Configurations.Select(c => c.Name).ToList();
+            cmbVideoSource.DataSource = configResources.Item1.Configurations.Select(c => c.Name).ToList();
         }
 
-        private void aA()
+        private void FillEncTokenList()
         {
-            cmbEncToken.DataSource = ego.Item2.Configurations.Select(c => c.Name).ToList();
+            cmbEncToken.DataSource = configResources.Item2.Configurations.Select(c => c.Name).ToList();
         }
 
-        private void aa()
+        private void FillProfileTab()
         {
             //Profile対応情報
-            cmbSetResMulti.DataSource = new BindingSource(eel, null);
-            cmbSetResOne.DataSource = new BindingSource(eem, null);
+            cmbSetResMulti.DataSource = new BindingSource(resListMulti, null);
+            cmbSetResOne.DataSource = new BindingSource(resListOne, null);
 
             // プロファイル
-            Invoke(new Action(aB));
+            Invoke(new Action(FillProfileGrid));
 
             // 映像圧縮
             try
@@ -720,7 +721,7 @@ namespace ONVIF_GETSET
                 // does not fire X. The finally block always puts it back, even if the rebind
                 // throws.
                 cmbChangeEncToken.SelectedIndexChanged -= cmbChangeEncToken_SelectedIndexChanged; // 一時的にイベントから削除
-                Invoke(new Action(ab));
+                Invoke(new Action(FillChangeEncTokenList));
             }
             finally
             {
@@ -728,7 +729,7 @@ namespace ONVIF_GETSET
             }
 
             // 映像入力
-            Invoke(new Action(aC));
+            Invoke(new Action(FillUseVideoSourceList));
 
             // オーディオ入力
             try
@@ -737,11 +738,11 @@ namespace ONVIF_GETSET
                 // block reattaches it whether or not the rebind succeeds.
                 cmbAudioEncoderToken.SelectedIndexChanged -= cmbAudioEncoderToken_SelectedIndexChanged; // 一時的にイベントから削除
 
-                if (ego.Item4 != null)
+                if (configResources.Item4 != null)
                 {
-                    if (ego.Item4.Configurations != null)
+                    if (configResources.Item4.Configurations != null)
                     {
-                        var clist = ego.Item4.Configurations.Select(c => c.Name).ToList();
+                        var clist = configResources.Item4.Configurations.Select(c => c.Name).ToList();
                         clist.Insert(0, "なし");
 
                         Invoke(new Action(() =>
@@ -757,9 +758,9 @@ namespace ONVIF_GETSET
             }
 
             // 音声入力
-            if (ego.Item3 != null)
+            if (configResources.Item3 != null)
             {
-                var clist = ego.Item3.Configurations.Select(c => c.Name).ToList();
+                var clist = configResources.Item3.Configurations.Select(c => c.Name).ToList();
                 clist.Insert(0, "なし");
 
                 Invoke(new Action(() =>
@@ -769,13 +770,13 @@ namespace ONVIF_GETSET
             }
         }
 
-        private void aB()
+        private void FillProfileGrid()
         {
             // プロファイル一覧の表示
             var profileTable = new DataTable();
             profileTable.Columns.Add("ProfileName");
 
-            foreach (ServiceReference2.Profile profile in efu.Profiles)
+            foreach (ServiceReference2.Profile profile in profilesResponse.Profiles)
             {
                 profileTable.Rows.Add(profile.Name);
             }
@@ -789,42 +790,42 @@ namespace ONVIF_GETSET
             dgvProfileList.Columns[0].MinimumWidth = dgvProfileList.Width - 3;
         }
 
-        private void ab()
+        private void FillChangeEncTokenList()
         {
-            if (ego.Item2 != null) cmbChangeEncToken.DataSource = ego.Item2.Configurations.Select(c => c.Name).ToList();
+            if (configResources.Item2 != null) cmbChangeEncToken.DataSource = configResources.Item2.Configurations.Select(c => c.Name).ToList();
         }
 
-        private void aC()
+        private void FillUseVideoSourceList()
         {
-            if (ego.Item1 != null) cmbUseVideoSource.DataSource = ego.Item1.Configurations.Select(c => c.Name).ToList();
+            if (configResources.Item1 != null) cmbUseVideoSource.DataSource = configResources.Item1.Configurations.Select(c => c.Name).ToList();
         }
 
-        private void ac()
+        private void SelectSavedProfileRow()
         {
             try
             {
                 if (dgvProfileList.Rows.Count > 0)
                 {
-                    if (eeg <= 0)
+                    if (editCellsIndex <= 0)
                     {
                         dgvProfileList.CurrentCell = dgvProfileList[0, 0];
 
                         // Selects row 0 and raises the row-click handler with a synthetic right
                         // click, so the first profile's details load.
-                        A(new object(), new DataGridViewCellMouseEventArgs(0, dgvProfileList.CurrentCell.RowIndex, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                        ClickProfileRow(new object(), new DataGridViewCellMouseEventArgs(0, dgvProfileList.CurrentCell.RowIndex, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
                     }
                     else
                     {
                         // The saved row index is clamped to the last row, because a camera may now
                         // report fewer profiles than before.
-                        if (dgvProfileList.RowCount <= eeg)
+                        if (dgvProfileList.RowCount <= editCellsIndex)
                         {
-                            eeg = dgvProfileList.RowCount - 1;
+                            editCellsIndex = dgvProfileList.RowCount - 1;
                         }
 
-                        dgvProfileList.CurrentCell = dgvProfileList[0, eeg];
+                        dgvProfileList.CurrentCell = dgvProfileList[0, editCellsIndex];
 
-                        A(new object(), new DataGridViewCellMouseEventArgs(0, eeg, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                        ClickProfileRow(new object(), new DataGridViewCellMouseEventArgs(0, editCellsIndex, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
                     }
                 }
             }
@@ -833,13 +834,13 @@ namespace ONVIF_GETSET
             }
         }
 
-        private void aD()
+        private void ClearSnapshot()
         {
             // プレビューの解放
             picSnapshot.Image = null;
         }
 
-        private void ad()
+        private void SelectPtzMaker()
         {
             // キャラによるコンボボックスの自動選択を防止
             cmbPtzmlist.SelectedIndexChanged -= cmbPtzmlist_SelectedIndexChanged;
@@ -868,7 +869,7 @@ namespace ONVIF_GETSET
             cmbPtzmlist.SelectedIndexChanged += cmbPtzmlist_SelectedIndexChanged;
         }
 
-        private void aE()
+        private void SelectPtzMaker2()
         {
             // キャラによるコンボボックスの自動選択を防止
             cmbPtzmlist.SelectedIndexChanged -= cmbPtzmlist_SelectedIndexChanged;
@@ -893,7 +894,7 @@ namespace ONVIF_GETSET
             cmbPtzmlist.SelectedIndexChanged += cmbPtzmlist_SelectedIndexChanged;
         }
 
-        private void ae()
+        private void SelectPtzMaker3()
         {
             // キャラによるコンボボックスの自動選択を防止
             cmbPtzmlist.SelectedIndexChanged -= cmbPtzmlist_SelectedIndexChanged;
@@ -918,7 +919,7 @@ namespace ONVIF_GETSET
             cmbPtzmlist.SelectedIndexChanged += cmbPtzmlist_SelectedIndexChanged;
         }
 
-        private void aF()
+        private void SelectPtzMaker4()
         {
             // キャラによるコンボボックスの自動選択を防止
             cmbPtzmlist.SelectedIndexChanged -= cmbPtzmlist_SelectedIndexChanged;
@@ -943,7 +944,7 @@ namespace ONVIF_GETSET
             cmbPtzmlist.SelectedIndexChanged += cmbPtzmlist_SelectedIndexChanged;
         }
 
-        private void af()
+        private void SyncCameraTimeToLocal()
         {
             // 日付時間
             try
@@ -951,15 +952,16 @@ namespace ONVIF_GETSET
                 // ボタン二重クリック防止
                 btnLocalTimeSync.Click -= btnLocalTimeSync_Click;
 
-                efp = eef.CreateBinding();
-                efn = eef.CreateDeviceClient(deviceUrl, txbUSER.Text, txbPASS.Text, efp);
+                onvifBinding = onvifConnector.CreateBinding();
+                deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, txbUSER.Text, txbPASS.Text, onvifBinding);
 
-                deviceDateTime = efn.GetSystemDateAndTime();
-                // The camera's clock is read and handed to eef before a new client is built, so
+                deviceDateTime = deviceClient.GetSystemDateAndTime();
+                // The camera's clock is read and handed to onvifConnector before a new client is
+                // built, so
                 // that client uses the new data.
-                eef.DeviceDateTime = deviceDateTime;
+                onvifConnector.DeviceDateTime = deviceDateTime;
 
-                efn = eef.CreateDeviceClient(deviceUrl, txbUSER.Text, txbPASS.Text, efp);
+                deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, txbUSER.Text, txbPASS.Text, onvifBinding);
 
                 ServiceReference1.TimeZone gmtTimeZoneSetting = new ServiceReference1.TimeZone();
 
@@ -988,15 +990,15 @@ namespace ONVIF_GETSET
 
                 // Sets the clock manually with daylight saving off, sending a UTC time together
                 // with the chosen zone string.
-                efn.SetSystemDateAndTime(ServiceReference1.SetDateTimeType.Manual, false, gmtTimeZoneSetting, UTCDateTimeSetting);
+                deviceClient.SetSystemDateAndTime(ServiceReference1.SetDateTimeType.Manual, false, gmtTimeZoneSetting, UTCDateTimeSetting);
 
-                Invoke(new Action(aG));
+                Invoke(new Action(ShowTimeSyncDone));
             }
             catch (Exception)
             {
                 // Any failure while reading or setting the time gives the same generic error
                 // message.
-                Invoke(new Action(ag));
+                Invoke(new Action(ShowTimeSyncError));
             }
             finally
             {
@@ -1005,12 +1007,12 @@ namespace ONVIF_GETSET
             }
         }
 
-        private void aG()
+        private void ShowTimeSyncDone()
         {
             CenterMessageBox.Show(this, "完了", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        private void ag()
+        private void ShowTimeSyncError()
         {
             CenterMessageBox.Show(this, "設定できませんでした。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }

@@ -50,36 +50,36 @@ namespace ONVIF_GETSET {
 		CheckBox epb = new CheckBox();
 
 		// The ONVIF state the obfuscated pieces share.
-		string edv, edw, efi, efq, ehd;
-		int eee, eeg, eej, egu, egw, eha, ehh;
-		bool eeh, eek, een, efk, efl, egq, egz, ehg;
+		string cameraUserName, cameraPassword, discoveryStatus, mediaXAddr, probeMessage;
+		int eee, editCellsIndex, rtspStreamCount, commandSerial, ptzStopLogCount, selectedProfileIndex, doubleClickedCameraRow;
+		bool bolEditRowPending, eek, een, cameraConnectFailed, getEnded, reconnectFailed, egz, cameraRowDoubleClicked;
 		object eeb, egf, egg, egh, egi, egj;
-		Dictionary<string, string> edo = new Dictionary<string, string>(), edp = new Dictionary<string, string>(),
+		Dictionary<string, string> profileTokenMap = new Dictionary<string, string>(), edp = new Dictionary<string, string>(),
 			edq = new Dictionary<string, string>(), edr = new Dictionary<string, string>(), eds = new Dictionary<string, string>();
-		List<string> eel = new List<string>(), eem = new List<string>(), eea = new List<string>(), eei = new List<string>(),
-			efh = new List<string>(), egy = new List<string>(), ehc = new List<string>();
-		List<int> eec = new List<int>(), eed = new List<int>();
-		global::A.OnvifServiceFactory eef = new global::A.OnvifServiceFactory();
-		Stopwatch efj = new Stopwatch();
+		List<string> resListMulti = new List<string>(), resListOne = new List<string>(), discoveredCameraKeys = new List<string>(), eei = new List<string>(),
+			discoveredDeviceUrls = new List<string>(), egy = new List<string>(), probeReplies = new List<string>();
+		List<int> streamFrameRates = new List<int>(), eed = new List<int>();
+		global::A.OnvifServiceFactory onvifConnector = new global::A.OnvifServiceFactory();
+		Stopwatch operationStopwatch = new Stopwatch();
 		SR1.SystemDateTime deviceDateTime;
-		SR1.Device efn;
-		SR1.GetDeviceInformationResponse efo;
-		CustomBinding efp;
-		SR2.Media efs;
-		SR3.ImagingPort eft;
-		SR4.PTZ efw;
-		SR2.GetProfilesResponse efu;
-		SR2.GetVideoEncoderConfigurationsResponse efv;
-		SR4.PTZSpeed egc;
-		SR4.PTZConfigurationOptions egd;
-		Dictionary<int, Tuple<SR2.AudioEncoderConfigurationOptions>> egm = new Dictionary<int, Tuple<SR2.AudioEncoderConfigurationOptions>>();
-		Dictionary<int, Tuple<SR2.VideoSourceConfiguration, SR2.VideoEncoderConfiguration, SR2.AudioSourceConfiguration, SR2.AudioEncoderConfiguration, SR2.PTZConfiguration, SR2.MetadataConfiguration, SR2.VideoEncoderConfigurationOptions>> egn =
+		SR1.Device deviceClient;
+		SR1.GetDeviceInformationResponse deviceInfo;
+		CustomBinding onvifBinding;
+		SR2.Media mediaClient;
+		SR3.ImagingPort imagingClient;
+		SR4.PTZ ptzClient;
+		SR2.GetProfilesResponse profilesResponse;
+		SR2.GetVideoEncoderConfigurationsResponse alVideoEncoders;
+		SR4.PTZSpeed ptzVector;
+		SR4.PTZConfigurationOptions ptzOptions;
+		Dictionary<int, Tuple<SR2.AudioEncoderConfigurationOptions>> audioEncoderOptions = new Dictionary<int, Tuple<SR2.AudioEncoderConfigurationOptions>>();
+		Dictionary<int, Tuple<SR2.VideoSourceConfiguration, SR2.VideoEncoderConfiguration, SR2.AudioSourceConfiguration, SR2.AudioEncoderConfiguration, SR2.PTZConfiguration, SR2.MetadataConfiguration, SR2.VideoEncoderConfigurationOptions>> profileConfigs =
 			new Dictionary<int, Tuple<SR2.VideoSourceConfiguration, SR2.VideoEncoderConfiguration, SR2.AudioSourceConfiguration, SR2.AudioEncoderConfiguration, SR2.PTZConfiguration, SR2.MetadataConfiguration, SR2.VideoEncoderConfigurationOptions>>();
-		Tuple<SR2.GetVideoSourceConfigurationsResponse, SR2.GetVideoEncoderConfigurationsResponse, SR2.GetAudioSourceConfigurationsResponse, SR2.GetAudioEncoderConfigurationsResponse, SR4.GetConfigurationsResponse, SR2.GetMetadataConfigurationsResponse> ego;
-		CheckMessageBox egr = new CheckMessageBox();
-		SetCommandSettings egt = new SetCommandSettings();
-		UdpClient ehe;
-		SortOrder ehf;
+		Tuple<SR2.GetVideoSourceConfigurationsResponse, SR2.GetVideoEncoderConfigurationsResponse, SR2.GetAudioSourceConfigurationsResponse, SR2.GetAudioEncoderConfigurationsResponse, SR4.GetConfigurationsResponse, SR2.GetMetadataConfigurationsResponse> configResources;
+		CheckMessageBox setWarningBox = new CheckMessageBox();
+		SetCommandSettings setCommandSettings = new SetCommandSettings();
+		UdpClient discoveryUdpClient;
+		SortOrder cameraListSortOrder;
 
 		// Names the bodies adapted from frmOnvif.RtspSettings/.CameraButtons/.CameraSelect use for
 		// controls the designer does not show.

@@ -23,14 +23,15 @@ namespace ONVIF_GETSET
         bool blsnapshotSupport;
 
         /// <summary>
-        /// HonRe() and Hdr() build their device client from deviceUrl, edv and edw right after this
+        /// HonRe() and Hdr() build their device client from deviceUrl, cameraUserName and
+        /// cameraPassword right after this
         /// call: it takes the camera's user name and password from the form (through Invoke, as
         /// SendSettings reads them, because both run on a worker thread).
         /// </summary>
         private void ChangeNetPara()
         {
-            edv = (string)this.Invoke(new Func<string>(GetUser));
-            edw = (string)this.Invoke(new Func<string>(GetPass));
+            cameraUserName = (string)this.Invoke(new Func<string>(GetUser));
+            cameraPassword = (string)this.Invoke(new Func<string>(GetPass));
         }
 
         /// <summary>
@@ -42,21 +43,22 @@ namespace ONVIF_GETSET
         }
 
         /// <summary>
-        /// Runs after the get's C() on its worker thread (DoONVIF): the snapshot addresses of the
+        /// Runs after the get's ReadProfiles() on its worker thread (DoONVIF): the snapshot
+        /// addresses of the
         /// profiles, then the snapshot, shown as a click on the picture shows it.
         /// </summary>
         private void GetSnapshot()
         {
             try
             {
-                foreach (var profile in efu.Profiles)
+                foreach (var profile in profilesResponse.Profiles)
                 {
                     if (profile.VideoSourceConfiguration != null && profile.VideoEncoderConfiguration != null)
                     {
                         // Only profiles with both a video source and a video encoder are asked
                         // for a snapshot address. If any request throws, support is marked
                         // false, but the addresses already collected stay in the list.
-                        lstsnapUri.Add(efs.GetSnapshotUri(profile.token).Uri);
+                        lstsnapUri.Add(mediaClient.GetSnapshotUri(profile.token).Uri);
                     }
                 }
                 if (lstsnapUri.Count > 0)
@@ -108,7 +110,7 @@ namespace ONVIF_GETSET
                 // the camera's HTTP authentication challenge.
                 req.Timeout = 20000;
                 req.KeepAlive = false;
-                req.Credentials = new NetworkCredential(edv, edw);
+                req.Credentials = new NetworkCredential(cameraUserName, cameraPassword);
                 System.Threading.Thread.Sleep(100);
 
                 //スナップショットイメージを取得
@@ -139,7 +141,8 @@ namespace ONVIF_GETSET
         }
 
         /// <summary>
-        /// Moves the camera to the preset named in column 1 of the clicked row. It reuses eef, the
+        /// Moves the camera to the preset named in column 1 of the clicked row. It reuses
+        /// onvifConnector, the
         /// user and password and the profiles the get read, so the get must already have run.
         /// </summary>
         private async void dgvPtzPreset_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -150,20 +153,20 @@ namespace ONVIF_GETSET
                 {
                     try
                     {
-                        efp = eef.CreateBinding();
-                        efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
-                        deviceDateTime = efn.GetSystemDateAndTime();
+                        onvifBinding = onvifConnector.CreateBinding();
+                        deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
+                        deviceDateTime = deviceClient.GetSystemDateAndTime();
                         // The clock is synced before the client is rebuilt, following the same
                         // order as the other handlers.
-                        eef.DeviceDateTime = deviceDateTime;
-                        efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
+                        onvifConnector.DeviceDateTime = deviceDateTime;
+                        deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
 
-                        efw = eef.CreatePtzChannel(edv, edw, efp, efn.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.PTZ.XAddr);
+                        ptzClient = onvifConnector.CreatePtzChannel(cameraUserName, cameraPassword, onvifBinding, deviceClient.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.PTZ.XAddr);
 
                         string preset = dgvPtzPreset[1, e.RowIndex].Value.ToString();
                         // A default PTZSpeed is passed with no values set. Errors in this block
                         // are discarded, so a failed move shows nothing.
-                        efw.GotoPreset(efu.Profiles[eha].token, preset, new ZENLAVEL.ServiceReference4.PTZSpeed());
+                        ptzClient.GotoPreset(profilesResponse.Profiles[selectedProfileIndex].token, preset, new ZENLAVEL.ServiceReference4.PTZSpeed());
                     }
                     catch (Exception)
                     {

@@ -40,18 +40,18 @@ namespace ONVIF_GETSET {
             // Flag index 2 decides whether the interruption warning is shown. OK stores the
             // dialog's "don't show again" choice, and Cancel does nothing.
             if (!checkbol[2]) {
-                egr.chkOption.Checked = false;
-                DialogResult dr = egr.Show(this, 2, "現在の設定から変更するとICVの映像が切断される事があります。\n変更後、カメラの機種によっては再表示までに５分以上かかる場合があります。\nICVに変更を反映する場合はカメラ設定を登録後、設定反映を押して下さい。","注意", "次回起動時まで表示しない",MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                setWarningBox.chkOption.Checked = false;
+                DialogResult dr = setWarningBox.Show(this, 2, "現在の設定から変更するとICVの映像が切断される事があります。\n変更後、カメラの機種によっては再表示までに５分以上かかる場合があります。\nICVに変更を反映する場合はカメラ設定を登録後、設定反映を押して下さい。","注意", "次回起動時まで表示しない",MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
                 if (dr == System.Windows.Forms.DialogResult.OK) {
-                    checkbol[egr.checkstateno] = egr.checkbol;
+                    checkbol[setWarningBox.checkstateno] = setWarningBox.checkbol;
                     ActiveControl = null;
                     // Rows are checked again after the modal dialog returns, before the grid is
                     // relied on.
                     if (dgvProfileList.Rows.Count == 0) {
                         return;
                     }
-                    d();
-                    A("変更中…");
+                    LockProfileControls();
+                    ShowProgress("変更中…");
                     // Both flags are reset before the background task starts, so that task begins
                     // from a cleared progress state.
                     bolfp = false;
@@ -69,8 +69,8 @@ namespace ONVIF_GETSET {
                 if (dgvProfileList.Rows.Count == 0) {
                     return;
                 }
-                d();
-                A("変更中…");
+                LockProfileControls();
+                ShowProgress("変更中…");
                 bolfp = false;
                 bolProgressEnd = false;
                 Task.Factory.StartNew(() => {
@@ -85,22 +85,22 @@ namespace ONVIF_GETSET {
                 // Item n of cmbAudioEncoderToken maps to configuration n-1, so the first item has no
                 // configuration of its own. Choosing it, or an encoding missing from Options, throws
                 // here, and the empty catch leaves the controls as they were.
-                cmbAudioEncoding.SelectedIndex = egm[eha].Item1.Options.Select(_ => _.Encoding).ToList().IndexOf(ego.Item4.Configurations[cmbAudioEncoderToken.SelectedIndex - 1].Encoding);
-                txbAudioMultiCast.Text = ego.Item4.Configurations[cmbAudioEncoderToken.SelectedIndex - 1].Multicast.Address.IPv4Address;
-                numAudioMultiCastPort.Value = ego.Item4.Configurations[cmbAudioEncoderToken.SelectedIndex - 1].Multicast.Port;
-                numAudioTtlMultiCast.Value = ego.Item4.Configurations[cmbAudioEncoderToken.SelectedIndex - 1].Multicast.TTL;
+                cmbAudioEncoding.SelectedIndex = audioEncoderOptions[selectedProfileIndex].Item1.Options.Select(_ => _.Encoding).ToList().IndexOf(configResources.Item4.Configurations[cmbAudioEncoderToken.SelectedIndex - 1].Encoding);
+                txbAudioMultiCast.Text = configResources.Item4.Configurations[cmbAudioEncoderToken.SelectedIndex - 1].Multicast.Address.IPv4Address;
+                numAudioMultiCastPort.Value = configResources.Item4.Configurations[cmbAudioEncoderToken.SelectedIndex - 1].Multicast.Port;
+                numAudioTtlMultiCast.Value = configResources.Item4.Configurations[cmbAudioEncoderToken.SelectedIndex - 1].Multicast.TTL;
             } catch (Exception) {
             }
         }
 
         private void cmbAudioEncoding_SelectedIndexChanged(object sender, EventArgs e) {
-            if (cmbAudioEncoding.SelectedIndex != -1 && egm[eha].Item1 != null) {
+            if (cmbAudioEncoding.SelectedIndex != -1 && audioEncoderOptions[selectedProfileIndex].Item1 != null) {
                 // The cmbAudioEncoding index must follow the order of Options. The bitrate and
                 // sample-rate lists for the chosen encoding are taken at that same position.
-                var Width = egm[eha].Item1.Options
+                var Width = audioEncoderOptions[selectedProfileIndex].Item1.Options
                     .Select(_ => _.BitrateList.Items).ToList()[cmbAudioEncoding.SelectedIndex].ToList();
                 cmbAudioBitRate.DataSource = Width;
-                var Height = egm[eha].Item1.Options
+                var Height = audioEncoderOptions[selectedProfileIndex].Item1.Options
                     .Select(_ => _.SampleRateList.Items).ToList()[cmbAudioEncoding.SelectedIndex].ToList();
                 cmbAudioSampleRate.DataSource = Height;
             }
@@ -123,16 +123,16 @@ namespace ONVIF_GETSET {
             }
 
             if (!checkbol[2]) {
-                egr.chkOption.Checked = false;
-                DialogResult dr = egr.Show(this, 2, "現在の設定から変更するとICVの映像が切断される事があります。\n変更後、カメラの機種によっては再表示までに５分以上かかる場合があります。\nICVに変更を反映する場合はカメラ設定を登録後、設定反映を押して下さい。", "注意", "次回起動時まで表示しない", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                setWarningBox.chkOption.Checked = false;
+                DialogResult dr = setWarningBox.Show(this, 2, "現在の設定から変更するとICVの映像が切断される事があります。\n変更後、カメラの機種によっては再表示までに５分以上かかる場合があります。\nICVに変更を反映する場合はカメラ設定を登録後、設定反映を押して下さい。", "注意", "次回起動時まで表示しない", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
                 if (dr == System.Windows.Forms.DialogResult.OK) {
-                    checkbol[egr.checkstateno] = egr.checkbol;
+                    checkbol[setWarningBox.checkstateno] = setWarningBox.checkbol;
                     ActiveControl = null;
                     if (dgvProfileList.Rows.Count == 0) {
                         return;
                     }
-                    d();
-                    A("設定中…");
+                    LockProfileControls();
+                    ShowProgress("設定中…");
                     bolfp = false;
                     bolProgressEnd = false;
                     // Runs on a worker thread. SetAudioConfiguration must marshal any UI access
@@ -148,8 +148,8 @@ namespace ONVIF_GETSET {
                 if (dgvProfileList.Rows.Count == 0) {
                     return;
                 }
-                d();
-                A("設定中…");
+                LockProfileControls();
+                ShowProgress("設定中…");
                 bolfp = false;
                 bolProgressEnd = false;
                 Task.Factory.StartNew(() => {
@@ -185,7 +185,7 @@ namespace ONVIF_GETSET {
 
         private void dgvCameraSelect_CellClick(object sender, DataGridViewCellEventArgs e) {
             Task.Factory.StartNew(() => {
-                d();
+                LockProfileControls();
             });
         }
 
@@ -203,23 +203,23 @@ namespace ONVIF_GETSET {
 
         private void btnSearch_Click(object sender, EventArgs e) {
             // Invoke from the UI thread runs Bg synchronously on that same thread.
-            this.Invoke(new Action(Bg));
+            this.Invoke(new Action(CopyPtzMakerToFact));
         }
         #region 自動IP設定
 
         private void chkdivsingle_CheckedChanged(object sender, EventArgs e) {
             if (chkdivsingle.Checked) {
                 List<string> keysOne = (edr
-                        .Select(kvp => kvp.Key)).Zip(eel, (o, k) => new[] { o, k })
+                        .Select(kvp => kvp.Key)).Zip(resListMulti, (o, k) => new[] { o, k })
                         .SelectMany(o => o).ToList();
                 List<string> keysMulti = (eds
-                        .Select(kvp => kvp.Key)).Zip(eem, (o, k) => new[] { o, k })
+                        .Select(kvp => kvp.Key)).Zip(resListOne, (o, k) => new[] { o, k })
                         .SelectMany(o => o).ToList();
                 List<string> valsOneKey = (edp
-                        .Select(kvp => kvp.Key)).Zip(eel, (o, k) => new[] { o, k })
+                        .Select(kvp => kvp.Key)).Zip(resListMulti, (o, k) => new[] { o, k })
                         .SelectMany(o => o).ToList();
                 List<string> valsMultiKey = (edq
-                        .Select(kvp => kvp.Key)).Zip(eem, (o, k) => new[] { o, k })
+                        .Select(kvp => kvp.Key)).Zip(resListOne, (o, k) => new[] { o, k })
                         .SelectMany(o => o).ToList();
                 // Keys are paired by index across the two combo boxes. If the selected keys
                 // differ, the single-resolution box is moved to the matching key. If the key is
@@ -236,12 +236,12 @@ namespace ONVIF_GETSET {
         #endregion
 
         private void AudioPathMultiset_Click(object sender, EventArgs e) {
-            d();
-            A("変更中…");
+            LockProfileControls();
+            ShowProgress("変更中…");
             bolfp = false;
             bolProgressEnd = false;
             Task.Factory.StartNew(() => {
-                BH();
+                SetBackLightOn();
             });
         }
 
@@ -256,42 +256,42 @@ namespace ONVIF_GETSET {
 
             CustomBinding mediaBinding = new CustomBinding(messageCoding, httpTransport);
             // All four channels share one binding, one URL and the same digest credentials taken
-            // from edv and edw.
+            // from cameraUserName and cameraPassword.
             ChannelFactory<Media> cf1 = new ChannelFactory<Media>(mediaBinding, deviceUrl);
 
             cf1.Credentials.HttpDigest.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-            cf1.Credentials.HttpDigest.ClientCredential.UserName = edv;
-            cf1.Credentials.HttpDigest.ClientCredential.Password = edw;
-            this.efs = cf1.CreateChannel();
+            cf1.Credentials.HttpDigest.ClientCredential.UserName = cameraUserName;
+            cf1.Credentials.HttpDigest.ClientCredential.Password = cameraPassword;
+            this.mediaClient = cf1.CreateChannel();
 
             ChannelFactory<Device> cf2 = new ChannelFactory<Device>(mediaBinding, deviceUrl);
             cf2.Credentials.HttpDigest.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-            cf2.Credentials.HttpDigest.ClientCredential.UserName = edv;
-            cf2.Credentials.HttpDigest.ClientCredential.Password = edw;
-            this.efn = cf2.CreateChannel();
+            cf2.Credentials.HttpDigest.ClientCredential.UserName = cameraUserName;
+            cf2.Credentials.HttpDigest.ClientCredential.Password = cameraPassword;
+            this.deviceClient = cf2.CreateChannel();
 
             ChannelFactory<ImagingPort> cf3 = new ChannelFactory<ImagingPort>(mediaBinding, deviceUrl);
             cf3.Credentials.HttpDigest.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-            cf3.Credentials.HttpDigest.ClientCredential.UserName = edv;
-            cf3.Credentials.HttpDigest.ClientCredential.Password = edw;
-            this.eft = cf3.CreateChannel();
+            cf3.Credentials.HttpDigest.ClientCredential.UserName = cameraUserName;
+            cf3.Credentials.HttpDigest.ClientCredential.Password = cameraPassword;
+            this.imagingClient = cf3.CreateChannel();
 
             ChannelFactory<PTZ> cf4 = new ChannelFactory<PTZ>(mediaBinding, deviceUrl);
             cf4.Credentials.HttpDigest.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-            cf4.Credentials.HttpDigest.ClientCredential.UserName = edv;
-            cf4.Credentials.HttpDigest.ClientCredential.Password = edw;
-            this.efw = cf4.CreateChannel();
+            cf4.Credentials.HttpDigest.ClientCredential.UserName = cameraUserName;
+            cf4.Credentials.HttpDigest.ClientCredential.Password = cameraPassword;
+            this.ptzClient = cf4.CreateChannel();
         }
 
         public void btnAutoIP_Click(object sender, EventArgs e) {
             try {
-                d();
+                LockProfileControls();
                 ejr.Enabled = false;
                 ehz.Enabled = false;
                 ejl.Enabled = false;
                 btnAutoIP.Enabled = false;
                 dgvCameraList.Enabled = false;
-                eea.Clear();
+                discoveredCameraKeys.Clear();
                 // The handler is detached while the search runs and attached again in the
                 // FindCompleted handler. A second click therefore cannot start an overlapping
                 // discovery.
@@ -306,7 +306,7 @@ namespace ONVIF_GETSET {
                 ejl.Enabled = true;
                 btnAutoIP.Enabled = true;
                 dgvCameraList.Enabled = true;
-                D();
+                UnlockProfileControls();
                 btnAutoIP.Click -= new EventHandler(btnAutoIP_Click);
                 btnAutoIP.Click += new EventHandler(btnAutoIP_Click);
             }
@@ -314,7 +314,7 @@ namespace ONVIF_GETSET {
         #region WS-Discovery(ONVIFバージョン1.x)
         private void Listener() {
             try {
-                ehc.Clear();
+                probeReplies.Clear();
                 bool sw = true;
                 IPEndPoint localpt = new IPEndPoint(IPAddress.Parse("192.168.1.28"), 0);
                 byte[] rcvBytes;             //受信用領域
@@ -324,8 +324,8 @@ namespace ONVIF_GETSET {
                 // Polls the socket every 10 ms for three seconds. Every datagram received in that
                 // window adds one "address|hardware" entry.
                 do {
-                    if (ehe.Available > 0) {
-                        rcvBytes = ehe.Receive(ref localpt);
+                    if (discoveryUdpClient.Available > 0) {
+                        rcvBytes = discoveryUdpClient.Receive(ref localpt);
                         string String = Encoding.UTF8.GetString(rcvBytes);
                         Console.WriteLine(String);
                         // The bracket is a character class. The match stops at the first character
@@ -349,13 +349,13 @@ namespace ONVIF_GETSET {
                                 listenURI = scopeMat.Value;
                             }
                         }
-                        ehc.Add(listenURI + '|' + Scopes);
+                        probeReplies.Add(listenURI + '|' + Scopes);
                     }
                     Thread.Sleep(10);             //10ミリ秒間待機 
                 } while (timeout.Elapsed < TimeSpan.FromSeconds(3));
 
                 // BI runs on the UI thread, only after the full three-second window.
-                this.Invoke(new Action(BI));
+                this.Invoke(new Action(ShowProbeReplies));
 
             } catch (Exception) {
             }
@@ -386,16 +386,16 @@ namespace ONVIF_GETSET {
             b.Append(@"</soap12:Body>");
             b.Append(@"</soap12:Envelope>");
 
-            ehd = b.ToString();
+            probeMessage = b.ToString();
         }
 
         private void Discover() {
-            ehe = new UdpClient(new IPEndPoint(IPAddress.Any, 0));
+            discoveryUdpClient = new UdpClient(new IPEndPoint(IPAddress.Any, 0));
             HeredText();
-            byte[] data = Encoding.UTF8.GetBytes(ehd);
+            byte[] data = Encoding.UTF8.GetBytes(probeMessage);
             // The receive loop starts before the probe is sent, so early replies are not lost.
-            Task.Factory.StartNew(() => Bi());
-            ehe.Send(data, data.Length, "239.255.255.250", 3702);
+            Task.Factory.StartNew(() => StartProbeListener());
+            discoveryUdpClient.Send(data, data.Length, "239.255.255.250", 3702);
         }
         #endregion
         #region WS-Discovery( ONVIFバージョン2.0)
@@ -431,7 +431,7 @@ namespace ONVIF_GETSET {
                 }
             }
             if (!flag) {
-                this.Invoke(new Action(BJ));
+                this.Invoke(new Action(ShowNoCameraFound));
             }
             // The controls are enabled again on every completion, whether or not a camera was
             // found.
@@ -440,7 +440,7 @@ namespace ONVIF_GETSET {
             ejl.Enabled = true;
             btnAutoIP.Enabled = true;
             dgvCameraList.Enabled = true;
-            D();
+            UnlockProfileControls();
             // Attaching again here balances the detach in btnAutoIP_Click. If the search never
             // completes, the button stays without a handler.
             btnAutoIP.Click += new EventHandler(btnAutoIP_Click);
@@ -492,20 +492,21 @@ namespace ONVIF_GETSET {
                                     vendorModel = ipAddress + '|' + modelName;
                                 }
                             }
-                            if (!eea.Contains(vendorModel)) {
+                            if (!discoveredCameraKeys.Contains(vendorModel)) {
                                 this.Invoke(new Action(() => {
                                     dgvCameraList.Rows.Add("", ipAddress, modelName);
                                 }));
                             }
-                            // Added even when already present, so eea can hold duplicates. The
+                            // Added even when already present, so discoveredCameraKeys can hold
+                            // duplicates. The
                             // Contains check above only gates the Invoke.
-                            eea.Add(vendorModel);
+                            discoveredCameraKeys.Add(vendorModel);
                         }
                     }
                 }
 
-                this.Invoke(new Action(Bk));
-                this.Invoke(new Action(BL));
+                this.Invoke(new Action(ShowCameraCount2));
+                this.Invoke(new Action(ResizeCameraColumns2));
 
             } catch (Exception) {
             }
@@ -530,23 +531,23 @@ namespace ONVIF_GETSET {
         private void dgvCameraList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e) {
             DataGridViewColumn oldcol = dgvCameraList.SortedColumn;
             // A click on column 1 sorts the grid by column 4, switching between descending and
-            // ascending. ehf remembers the last direction.
+            // ascending. cameraListSortOrder remembers the last direction.
             if (e.ColumnIndex == 1) {
-                if (ehf == System.Windows.Forms.SortOrder.None || ehf == SortOrder.Ascending) {
+                if (cameraListSortOrder == System.Windows.Forms.SortOrder.None || cameraListSortOrder == SortOrder.Ascending) {
                     dgvCameraList.Sort(dgvCameraList.Columns[4], System.ComponentModel.ListSortDirection.Descending);
                     if (oldcol != null) {
                         oldcol.HeaderCell.SortGlyphDirection = SortOrder.Descending;
                     }
-                    ehf = dgvCameraList.SortOrder;
+                    cameraListSortOrder = dgvCameraList.SortOrder;
                     return;
                 }
             }
-            if(e.ColumnIndex == 1 && ehf == SortOrder.Descending) {
+            if(e.ColumnIndex == 1 && cameraListSortOrder == SortOrder.Descending) {
                 dgvCameraList.Sort(dgvCameraList.Columns[4], System.ComponentModel.ListSortDirection.Ascending);
                 if (oldcol != null) {
                     oldcol.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
                 }
-                ehf = dgvCameraList.SortOrder;
+                cameraListSortOrder = dgvCameraList.SortOrder;
                 return;
             }
             // A click on any other column clears the sort glyph on column 1.
@@ -574,10 +575,11 @@ namespace ONVIF_GETSET {
                 return;
             }
             if (e.ColumnIndex == 0) {
-                // The row index and ehg are stored before PerformClick, so the ejr click handler
+                // The row index and cameraRowDoubleClicked are stored before PerformClick, so the
+                // ejr click handler
                 // sees them.
-                ehh = e.RowIndex;
-                ehg = true;
+                doubleClickedCameraRow = e.RowIndex;
+                cameraRowDoubleClicked = true;
                 ejr.PerformClick();
 
             }

@@ -19,29 +19,29 @@ namespace ONVIF_GETSET
         /// <summary>
         /// ビデオエンコーダコンフィギュレーションの編集部分の設定
         /// </summary>
-        private void BB()
+        private void ShowEncoderSettings()
         {
             this.cmbSetRes_0.Items.Clear();
             // Only the profile's current resolution, encoding and H.264 profile are offered, so
             // each combo holds exactly one item and index 0 always selects it.
-            this.cmbSetRes_0.Items.Add(Convert.ToString(this.egn[this.eha].Item2.Resolution.Width) + "x" + Convert.ToString(this.egn[this.eha].Item2.Resolution.Height));
+            this.cmbSetRes_0.Items.Add(Convert.ToString(this.profileConfigs[this.selectedProfileIndex].Item2.Resolution.Width) + "x" + Convert.ToString(this.profileConfigs[this.selectedProfileIndex].Item2.Resolution.Height));
             this.cmbSetRes_0.SelectedIndex = 0;
             this.cmbEncodingChange.Items.Clear();
-            this.cmbEncodingChange.Items.Add(Convert.ToString(this.egn[this.eha].Item2.Encoding));
+            this.cmbEncodingChange.Items.Add(Convert.ToString(this.profileConfigs[this.selectedProfileIndex].Item2.Encoding));
             this.cmbEncodingChange.SelectedIndex = 0;
             this.cmbH264Profile.Items.Clear();
-            this.cmbH264Profile.Items.Add(this.egn[this.eha].Item2.H264 != null ? Convert.ToString(this.egn[this.eha].Item2.H264.H264Profile) : "");
+            this.cmbH264Profile.Items.Add(this.profileConfigs[this.selectedProfileIndex].Item2.H264 != null ? Convert.ToString(this.profileConfigs[this.selectedProfileIndex].Item2.H264.H264Profile) : "");
             this.cmbH264Profile.SelectedIndex = 0;
             // Decimal casts assigned to NumericUpDown.Value throw ArgumentOutOfRangeException if
             // the camera reports a value outside the control's Minimum..Maximum.
-            this.numericBitrate.Value = (Decimal)this.egn[this.eha].Item2.RateControl.BitrateLimit;
-            this.numericFramerate.Value = (Decimal)this.egn[this.eha].Item2.RateControl.FrameRateLimit;
-            if (this.egn[this.eha].Item2.H264 != null)
-                this.numericGOV.Value = (Decimal)this.egn[this.eha].Item2.H264.GovLength;
-            this.slideQuality.Value = Convert.ToInt32(this.egn[this.eha].Item2.Quality);
+            this.numericBitrate.Value = (Decimal)this.profileConfigs[this.selectedProfileIndex].Item2.RateControl.BitrateLimit;
+            this.numericFramerate.Value = (Decimal)this.profileConfigs[this.selectedProfileIndex].Item2.RateControl.FrameRateLimit;
+            if (this.profileConfigs[this.selectedProfileIndex].Item2.H264 != null)
+                this.numericGOV.Value = (Decimal)this.profileConfigs[this.selectedProfileIndex].Item2.H264.GovLength;
+            this.slideQuality.Value = Convert.ToInt32(this.profileConfigs[this.selectedProfileIndex].Item2.Quality);
             // Multicast and its Address must be non-null in the profile, or this throws
             // NullReferenceException.
-            this.txbMcastIP.Text = this.egn[this.eha].Item2.Multicast.Address.IPv4Address;
+            this.txbMcastIP.Text = this.profileConfigs[this.selectedProfileIndex].Item2.Multicast.Address.IPv4Address;
             if (this.txbMcastIP.Text != "0.0.0.0")
             {
                 this.chkMulticast.Checked = true;
@@ -50,14 +50,14 @@ namespace ONVIF_GETSET
             {
                 this.chkMulticast.Checked = false;
             }
-            this.numericMulticastPort.Value = (Decimal)this.egn[this.eha].Item2.Multicast.Port;
-            this.numericMcastTTL.Value = (Decimal)this.egn[this.eha].Item2.Multicast.TTL;
+            this.numericMulticastPort.Value = (Decimal)this.profileConfigs[this.selectedProfileIndex].Item2.Multicast.Port;
+            this.numericMcastTTL.Value = (Decimal)this.profileConfigs[this.selectedProfileIndex].Item2.Multicast.TTL;
         }
 
         /// <summary>
         /// ビデオエンコーダコンフィギュレーションの編集部分をクリア
         /// </summary>
-        private void Bb()
+        private void ClearEncoderSettings()
         {
             this.cmbEncodingChange.SelectedIndex = -1;
             this.cmbSetRes_0.SelectedIndex = -1;
@@ -76,23 +76,23 @@ namespace ONVIF_GETSET
         /// <summary>
         /// アンドオーディオコンフィギュレーションの編集部分の設定
         /// </summary>
-        private void BC()
+        private void ShowAudioEncoderSettings2()
         {
-            this.cmbAudioEncoder.SelectedItem = (object)this.egn[this.eha].Item4.Name;
-            this.cmbAudioEncoderToken.SelectedItem = (object)this.egn[this.eha].Item4.Name;
-            if (this.egm[this.eha].Item1 != null)
+            this.cmbAudioEncoder.SelectedItem = (object)this.profileConfigs[this.selectedProfileIndex].Item4.Name;
+            this.cmbAudioEncoderToken.SelectedItem = (object)this.profileConfigs[this.selectedProfileIndex].Item4.Name;
+            if (this.audioEncoderOptions[this.selectedProfileIndex].Item1 != null)
             {
-                this.cmbAudioEncoding.DataSource = (object)this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>();
+                this.cmbAudioEncoding.DataSource = (object)this.audioEncoderOptions[this.selectedProfileIndex].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>();
                 // IndexOf returns -1 when the profile's encoding is not among the options; the
                 // next two lines then index the option list with -1 and throw
                 // ArgumentOutOfRangeException.
-                this.cmbAudioEncoding.SelectedIndex = this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>().IndexOf(this.egn[this.eha].Item4.Encoding);
+                this.cmbAudioEncoding.SelectedIndex = this.audioEncoderOptions[this.selectedProfileIndex].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>().IndexOf(this.profileConfigs[this.selectedProfileIndex].Item4.Encoding);
                 // The bitrate and sample-rate lists are taken from the option at the same index as
                 // the selected encoding, so the options list order and the encoding combo order
                 // must stay in step.
-                this.cmbAudioBitRate.DataSource = (object)this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.BitrateList.Items)).ToList<int[]>()[this.cmbAudioEncoding.SelectedIndex];
-                this.cmbAudioSampleRate.DataSource = (object)this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.SampleRateList.Items)).ToList<int[]>()[this.cmbAudioEncoding.SelectedIndex];
-                this.txbAudioMultiCast.Text = this.egn[this.eha].Item4.Multicast.Address.IPv4Address;
+                this.cmbAudioBitRate.DataSource = (object)this.audioEncoderOptions[this.selectedProfileIndex].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.BitrateList.Items)).ToList<int[]>()[this.cmbAudioEncoding.SelectedIndex];
+                this.cmbAudioSampleRate.DataSource = (object)this.audioEncoderOptions[this.selectedProfileIndex].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.SampleRateList.Items)).ToList<int[]>()[this.cmbAudioEncoding.SelectedIndex];
+                this.txbAudioMultiCast.Text = this.profileConfigs[this.selectedProfileIndex].Item4.Multicast.Address.IPv4Address;
                 if (this.txbAudioMultiCast.Text != "0.0.0.0")
                 {
                     this.chkAudioMultiCast.Checked = true;
@@ -101,22 +101,22 @@ namespace ONVIF_GETSET
                 {
                     this.chkAudioMultiCast.Checked = false;
                 }
-                this.numAudioMultiCastPort.Value = (Decimal)this.egn[this.eha].Item4.Multicast.Port;
-                this.numAudioTtlMultiCast.Value = (Decimal)this.egn[this.eha].Item4.Multicast.TTL;
+                this.numAudioMultiCastPort.Value = (Decimal)this.profileConfigs[this.selectedProfileIndex].Item4.Multicast.Port;
+                this.numAudioTtlMultiCast.Value = (Decimal)this.profileConfigs[this.selectedProfileIndex].Item4.Multicast.TTL;
             }
             else
             {
                 this.cmbAudioEncoding.DataSource = null;
                 this.cmbAudioEncoding.Items.Clear();
-                this.cmbAudioEncoding.Items.Add(Convert.ToString(this.egn[this.eha].Item4.Encoding));
+                this.cmbAudioEncoding.Items.Add(Convert.ToString(this.profileConfigs[this.selectedProfileIndex].Item4.Encoding));
                 this.cmbAudioEncoding.SelectedIndex = 0;
                 this.cmbAudioBitRate.DataSource = null;
                 this.cmbAudioBitRate.Items.Clear();
-                this.cmbAudioBitRate.Items.Add(Convert.ToString(this.egn[this.eha].Item4.Bitrate));
+                this.cmbAudioBitRate.Items.Add(Convert.ToString(this.profileConfigs[this.selectedProfileIndex].Item4.Bitrate));
                 this.cmbAudioBitRate.SelectedIndex = 0;
                 this.cmbAudioSampleRate.DataSource = null;
                 this.cmbAudioSampleRate.Items.Clear();
-                this.cmbAudioSampleRate.Items.Add(Convert.ToString(this.egn[this.eha].Item4.SampleRate));
+                this.cmbAudioSampleRate.Items.Add(Convert.ToString(this.profileConfigs[this.selectedProfileIndex].Item4.SampleRate));
                 this.cmbAudioSampleRate.SelectedIndex = 0;
                 // Each combo had one item added above, so these branches only run if Items.Add did
                 // not take effect.
@@ -138,7 +138,7 @@ namespace ONVIF_GETSET
         /// <summary>
         /// オーディオコンフィギュレーションの編集部分のソースをクリア
         /// </summary>
-        private void Bc()
+        private void ClearAudioEncoderToken()
         {
             this.cmbAudioEncoderToken.SelectedIndex = -1;
             // Clearing either audio part disables emt.
@@ -148,7 +148,7 @@ namespace ONVIF_GETSET
         /// <summary>
         /// オーディオコンフィギュレーションの編集部分のエンコーダをクリア
         /// </summary>
-        private void BD()
+        private void ClearAudioSourceToken()
         {
             this.cmbAudioSourceToken.SelectedIndex = -1;
             this.emt.Enabled = false;
@@ -157,34 +157,34 @@ namespace ONVIF_GETSET
         /// <summary>
         /// アンドオーディオコンフィギュレーションの編集部分の設定
         /// </summary>
-        private void Bd()
+        private void SelectProfileAudioSource()
         {
-            this.cmbAudioSource.SelectedItem = (object)this.egn[this.eha].Item3.Name;
-            this.cmbAudioSourceToken.SelectedItem = (object)this.egn[this.eha].Item3.Name;
+            this.cmbAudioSource.SelectedItem = (object)this.profileConfigs[this.selectedProfileIndex].Item3.Name;
+            this.cmbAudioSourceToken.SelectedItem = (object)this.profileConfigs[this.selectedProfileIndex].Item3.Name;
         }
 
         /// <summary>
         /// アンドオーディオコンフィギュレーションの編集部分の設定
         /// </summary>
-        private void BE()
+        private void ShowAudioEncoderSettings()
         {
-            this.cmbAudioEncoder.SelectedItem = (object)this.egn[this.eha].Item4.Name;
-            this.cmbAudioEncoderToken.SelectedItem = (object)this.egn[this.eha].Item4.Name;
-            if (this.egm[this.eha].Item1 != null)
+            this.cmbAudioEncoder.SelectedItem = (object)this.profileConfigs[this.selectedProfileIndex].Item4.Name;
+            this.cmbAudioEncoderToken.SelectedItem = (object)this.profileConfigs[this.selectedProfileIndex].Item4.Name;
+            if (this.audioEncoderOptions[this.selectedProfileIndex].Item1 != null)
             {
-                this.cmbAudioEncoding.DataSource = (object)this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>();
-                this.cmbAudioEncoding.SelectedIndex = this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>().IndexOf(this.egn[this.eha].Item4.Encoding);
+                this.cmbAudioEncoding.DataSource = (object)this.audioEncoderOptions[this.selectedProfileIndex].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>();
+                this.cmbAudioEncoding.SelectedIndex = this.audioEncoderOptions[this.selectedProfileIndex].Item1.Options.Select<AudioEncoderConfigurationOption, AudioEncoding>((Func<AudioEncoderConfigurationOption, AudioEncoding>)(option => option.Encoding)).ToList<AudioEncoding>().IndexOf(this.profileConfigs[this.selectedProfileIndex].Item4.Encoding);
                 // Same index dependency as the encoding list: the bitrate list belongs to the
                 // option whose encoding is selected, and a -1 selection throws here.
-                List<int> list1 = this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.BitrateList.Items)).ToList<int[]>()[this.cmbAudioEncoding.SelectedIndex].ToList<int>();
+                List<int> list1 = this.audioEncoderOptions[this.selectedProfileIndex].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.BitrateList.Items)).ToList<int[]>()[this.cmbAudioEncoding.SelectedIndex].ToList<int>();
                 this.cmbAudioBitRate.DataSource = (object)list1;
                 // IndexOf gives -1 when the current bitrate is not offered, which leaves the combo
                 // with no selection rather than failing.
-                this.cmbAudioBitRate.SelectedIndex = list1.IndexOf(this.egn[this.eha].Item4.Bitrate);
-                List<int> list2 = this.egm[this.eha].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.SampleRateList.Items)).ToList<int[]>()[this.cmbAudioEncoding.SelectedIndex].ToList<int>();
+                this.cmbAudioBitRate.SelectedIndex = list1.IndexOf(this.profileConfigs[this.selectedProfileIndex].Item4.Bitrate);
+                List<int> list2 = this.audioEncoderOptions[this.selectedProfileIndex].Item1.Options.Select<AudioEncoderConfigurationOption, int[]>((Func<AudioEncoderConfigurationOption, int[]>)(option => option.SampleRateList.Items)).ToList<int[]>()[this.cmbAudioEncoding.SelectedIndex].ToList<int>();
                 this.cmbAudioSampleRate.DataSource = (object)list2;
-                this.cmbAudioSampleRate.SelectedIndex = list2.IndexOf(this.egn[this.eha].Item4.SampleRate);
-                this.txbAudioMultiCast.Text = this.egn[this.eha].Item4.Multicast.Address.IPv4Address;
+                this.cmbAudioSampleRate.SelectedIndex = list2.IndexOf(this.profileConfigs[this.selectedProfileIndex].Item4.SampleRate);
+                this.txbAudioMultiCast.Text = this.profileConfigs[this.selectedProfileIndex].Item4.Multicast.Address.IPv4Address;
                 if (this.txbAudioMultiCast.Text != "0.0.0.0")
                 {
                     this.chkAudioMultiCast.Checked = true;
@@ -193,26 +193,26 @@ namespace ONVIF_GETSET
                 {
                     this.chkAudioMultiCast.Checked = false;
                 }
-                this.numAudioMultiCastPort.Value = (Decimal)this.egn[this.eha].Item4.Multicast.Port;
-                this.numAudioTtlMultiCast.Value = (Decimal)this.egn[this.eha].Item4.Multicast.TTL;
+                this.numAudioMultiCastPort.Value = (Decimal)this.profileConfigs[this.selectedProfileIndex].Item4.Multicast.Port;
+                this.numAudioTtlMultiCast.Value = (Decimal)this.profileConfigs[this.selectedProfileIndex].Item4.Multicast.TTL;
             }
             else
             {
                 // With no option list and no audio encoder configuration in the profile, the
                 // combos are left unchanged.
-                if (this.egn[this.eha].Item4 == null)
+                if (this.profileConfigs[this.selectedProfileIndex].Item4 == null)
                     return;
                 this.cmbAudioEncoding.DataSource = (object)new string[1]
                 {
-          this.egn[this.eha].Item4.Encoding.ToString()
+          this.profileConfigs[this.selectedProfileIndex].Item4.Encoding.ToString()
                 };
                 this.cmbAudioBitRate.DataSource = (object)new string[1]
                 {
-          this.egn[this.eha].Item4.Bitrate.ToString()
+          this.profileConfigs[this.selectedProfileIndex].Item4.Bitrate.ToString()
                 };
                 this.cmbAudioSampleRate.DataSource = (object)new string[1]
                 {
-          this.egn[this.eha].Item4.SampleRate.ToString()
+          this.profileConfigs[this.selectedProfileIndex].Item4.SampleRate.ToString()
                 };
             }
         }
@@ -220,11 +220,11 @@ namespace ONVIF_GETSET
         /// <summary>
         /// オーディオコンフィギュレーションの編集部分のソースにカメラ登録されていいるプロファイル名をセットする
         /// </summary>
-        private void Be()
+        private void SelectNoAudioEncoder()
         {
             // The source combo's first entry is selected only when the profile list has
             // configurations; otherwise nothing is selected.
-            if (this.ego.Item4 != null && this.ego.Item4.Configurations != null)
+            if (this.configResources.Item4 != null && this.configResources.Item4.Configurations != null)
             {
                 // "なし" means none; selecting it by value requires that exact string to be an item
                 // of the combo.
@@ -241,9 +241,9 @@ namespace ONVIF_GETSET
         /// <summary>
         /// オーディオコンフィギュレーションの編集部分のエンコーダにカメラ登録されていいるプロファイル名をセットする
         /// </summary>
-        private void BF()
+        private void SelectNoAudioSource()
         {
-            if (this.ego.Item3 != null)
+            if (this.configResources.Item3 != null)
             {
                 this.cmbAudioEncoder.SelectedItem = (object)"なし";
                 this.cmbAudioSourceToken.SelectedIndex = 0;
@@ -258,16 +258,16 @@ namespace ONVIF_GETSET
         /// <summary>
         /// アンドオーディオコンフィギュレーションの編集部分の設定
         /// </summary>
-        private void Bf()
+        private void SelectProfileAudioSource2()
         {
-            this.cmbAudioSource.SelectedItem = (object)this.egn[this.eha].Item3.Name;
-            this.cmbAudioSourceToken.SelectedItem = (object)this.egn[this.eha].Item3.Name;
+            this.cmbAudioSource.SelectedItem = (object)this.profileConfigs[this.selectedProfileIndex].Item3.Name;
+            this.cmbAudioSourceToken.SelectedItem = (object)this.profileConfigs[this.selectedProfileIndex].Item3.Name;
         }
 
         /// <summary>
         /// オーディオエンコーダコンフィギュレーションの編集部分をクリア
         /// </summary>
-        private void BG()
+        private void ClearAudioEncoderSelection()
         {
             this.cmbAudioEncoding.SelectedIndex = -1;
             this.cmbAudioBitRate.SelectedIndex = -1;
@@ -277,7 +277,7 @@ namespace ONVIF_GETSET
         /// <summary>
         /// カメラ登録テキストボックスにOPTから取得したカメラ名を自動セットする
         /// </summary>
-        private void Bg()
+        private void CopyPtzMakerToFact()
         {
             this.txbFact.Text = this.cmbPtzmlist.Text;
         }
@@ -285,7 +285,7 @@ namespace ONVIF_GETSET
         /// <summary>
         /// 実行ボタンを押したときONVIF設定以外にWEBを実行するとき
         /// </summary>
-        private void BH()
+        private void SetBackLightOn()
         {
             try
             {
@@ -295,7 +295,7 @@ namespace ONVIF_GETSET
                 try
                 {
                     address = string.Format("http://{0}/cgi-bin/{1}{2}", (object)this.txbIP.Text, (object)"Set?", (object)"Func=BackLight&Kind=1&Data=1");
-                    this.A(address, this.txbUSER.Text, this.txbPASS.Text);
+                    this.SendCameraCgi(address, this.txbUSER.Text, this.txbPASS.Text);
                     // Both flags are set on success and on failure so the progress display always
                     // ends.
                     Thread.Sleep(200);
@@ -329,7 +329,7 @@ namespace ONVIF_GETSET
                         MessageBoxIcon.Hand);
                 }));
 
-                this.Invoke(new Action(Bh));
+                this.Invoke(new Action(UnlockAfterBackLightError));
                 this.bolProgressEnd = true;
                 this.bolfp = true;
             }
@@ -338,22 +338,22 @@ namespace ONVIF_GETSET
         /// <summary>
         /// ONVIFカメラの設定null 以外の実行時の後の処理
         /// </summary>
-        private void Bh()
+        private void UnlockAfterBackLightError()
         {
-            this.D();
+            this.UnlockProfileControls();
         }
 
         /// <summary>
         /// IPアドレステキストボックスに検索で見つかったIPアドレスを自動セット
         /// </summary>
-        private void BI()
+        private void ShowProbeReplies()
         {
             // eee is incremented and recorded in eed on every call.
             ++this.eee;
             this.eed.Add(this.eee);
             //見つけたDeviceserviceアドレスを「//」「:」「/」で分割して取得したIPアドレスONVIFのIPアドレスに登録する
             DataGridViewRowCollection rows = this.dgvCameraList.Rows;
-            foreach (string[] strArray in this.ehc.Select<string, string[]>((Func<string, string[]>)(serviceAddress => Regex.Split(serviceAddress, "//\\:|:|/"))).ToArray<string[]>())
+            foreach (string[] strArray in this.probeReplies.Select<string, string[]>((Func<string, string[]>)(serviceAddress => Regex.Split(serviceAddress, "//\\:|:|/"))).ToArray<string[]>())
                 rows.Add((object)"", (object)strArray[0], (object)strArray[1]);
             // Clearing the current cell leaves no row highlighted after the grid is filled.
             this.dgvCameraList.CurrentCell = (DataGridViewCell)null;
@@ -362,7 +362,7 @@ namespace ONVIF_GETSET
         /// <summary>
         /// ONVIFカメラを検索できた後のデータグリッドビューを整える
         /// </summary>
-        private void Bi()
+        private void StartProbeListener()
         {
             this.Listener();
         }
@@ -370,7 +370,7 @@ namespace ONVIF_GETSET
         /// <summary>
         /// ONVIFカメラが見つからなかったときの通知
         /// </summary>
-        private void BJ()
+        private void ShowNoCameraFound()
         {
             // This call is not wrapped in Invoke, unlike the two below, so it must already run on
             // the UI thread.
@@ -380,14 +380,14 @@ namespace ONVIF_GETSET
                 "確認",
                 MessageBoxButtons.OK,
                 MessageBoxIcon.Asterisk);
-            this.Invoke(new Action(Bj));
-            this.Invoke(new Action(BK));
+            this.Invoke(new Action(ShowCameraCount));
+            this.Invoke(new Action(ResizeCameraColumns));
         }
 
         /// <summary>
         /// ONVIFカメラのグループ名に台数を表示する
         /// </summary>
-        private void Bj()
+        private void ShowCameraCount()
         {
             // Rows.Count includes the new-row placeholder when AllowUserToAddRows is on, so the
             // shown count can be one more than the cameras.
@@ -397,7 +397,7 @@ namespace ONVIF_GETSET
         /// <summary>
         /// データグリッドビューの列幅を整える
         /// </summary>
-        private void BK()
+        private void ResizeCameraColumns()
         {
             this.dgvCameraList.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
         }
@@ -405,7 +405,7 @@ namespace ONVIF_GETSET
         /// <summary>
         /// ONVIFカメラのグループ名に台数を表示する
         /// </summary>
-        private void Bk()
+        private void ShowCameraCount2()
         {
             this.groupBox7.Text = string.Format("●ONVIFカメラ（{0}）", (object)this.dgvCameraList.Rows.Count);
         }
@@ -413,7 +413,7 @@ namespace ONVIF_GETSET
         /// <summary>
         /// データグリッドビューの列幅を整える
         /// </summary>
-        private void BL()
+        private void ResizeCameraColumns2()
         {
             this.dgvCameraList.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
         }

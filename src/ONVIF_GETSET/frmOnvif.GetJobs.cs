@@ -10,10 +10,13 @@ namespace ONVIF_GETSET
     /// <summary>
     /// カメラ設定取得 (btnGetOnvif_0): the camera's information, profiles, resolutions and stream URIs.
     /// The reading is adapted from frmOnvif.DeviceInfoRead.cs's DoONVIF, split as
-    /// frmOnvif.CameraConnect.cs's L()/P() call it (a(eeb) connects, C() reads the profiles), with
+    /// frmOnvif.CameraConnect.cs's FindCameraAndRead()/FindCameraAndRead2() call it
+    /// (ConnectCamera(eeb) connects, ReadProfiles() reads the profiles), with
     /// its names adapted to the designer version's fields; what it reads is shown through the
-    /// designer version's own fills (frmOnvif.CameraConnect.cs t, T, U, ad, aa, ac, n). L()/P()
-    /// first look the camera up by WS-Discovery (a()); this button reads the camera at the
+    /// designer version's own fills (frmOnvif.CameraConnect.cs ShowManufacturer, ShowModel,
+    /// ShowDeviceUrl, SelectPtzMaker, FillProfileTab, SelectSavedProfileRow, UpdateDropDownWidths).
+    /// FindCameraAndRead()/FindCameraAndRead2() first look the camera up by WS-Discovery
+    /// (SearchDeviceUrls()); this button reads the camera at the
     /// device_service URL the dialog holds (deviceUrl, shown in txbonvifuri), which FrmMain hands
     /// over from the camera grid.
     /// </summary>
@@ -22,33 +25,35 @@ namespace ONVIF_GETSET
         private void btnGetOnvif_0_Click(object sender, EventArgs e)
         {
             ActiveControl = null;
-            edv = txbUSER.Text;
-            edw = txbPASS.Text;
+            cameraUserName = txbUSER.Text;
+            cameraPassword = txbPASS.Text;
             bolfp = false;
             bolProgressEnd = false;
             Task.Factory.StartNew(DoONVIF);
         }
 
         /// <summary>
-        /// ONVIFカメラから機器情報を取得. Runs off the UI thread; the end and the error as in L().
+        /// ONVIFカメラから機器情報を取得. Runs off the UI thread; the end and the error as in
+        /// FindCameraAndRead().
         /// </summary>
         private void DoONVIF()
         {
             try
             {
-                a(eeb);
-                C();
+                ConnectCamera(eeb);
+                ReadProfiles();
                 GetSnapshot();
-                // As in L(): with profiles the form is unlocked (m() -> D()), without them only N()'s two.
-                if (egn.Count > 0)
+                // As in FindCameraAndRead(): with profiles the form is unlocked (UnlockAfterGet()
+                // -> UnlockProfileControls()), without them only EnableNoProfileButtons()'s two.
+                if (profileConfigs.Count > 0)
                 {
-                    Invoke(new Action(m));
+                    Invoke(new Action(UnlockAfterGet));
                 }
                 else
                 {
-                    Invoke(new Action(N));
+                    Invoke(new Action(EnableNoProfileButtons));
                 }
-                Invoke(new Action(n));
+                Invoke(new Action(UpdateDropDownWidths));
                 bolProgressEnd = true;
             }
             catch (Exception ex)
@@ -58,11 +63,12 @@ namespace ONVIF_GETSET
 
                 Thread.Sleep(500);
 
-                // A camera that cannot be reached or logged in to (a(eeb) sets efk) gets O()'s
-                // message; any other failure is raised on the UI thread, as L() does.
-                if (efk == true)
+                // A camera that cannot be reached or logged in to (ConnectCamera(eeb) sets
+                // cameraConnectFailed) gets ShowCameraNetworkError()'s message; any other failure
+                // is raised on the UI thread, as FindCameraAndRead() does.
+                if (cameraConnectFailed == true)
                 {
-                    Invoke(new Action(O));
+                    Invoke(new Action(ShowCameraNetworkError));
                 }
                 else
                 {
@@ -75,40 +81,40 @@ namespace ONVIF_GETSET
         /// Capabilities 取得可否確認: logs in to the camera at deviceUrl, reads its information and
         /// its media address, and shows maker, model, URI and PTZ maker.
         /// </summary>
-        private void a(object eeb)
+        private void ConnectCamera(object eeb)
         {
-            efk = false;
+            cameraConnectFailed = false;
             try
             {
                 //通信先設定
-                efp = eef.CreateBinding();
+                onvifBinding = onvifConnector.CreateBinding();
 
                 // The first proxy is used only to read the camera clock. The proxy is built
-                // again after that time is handed to eef, so every call from here on
+                // again after that time is handed to onvifConnector, so every call from here on
                 // goes through a proxy created after that step.
-                efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
-                deviceDateTime = efn.GetSystemDateAndTime();
-                eef.DeviceDateTime = deviceDateTime;
-                efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
+                deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
+                deviceDateTime = deviceClient.GetSystemDateAndTime();
+                onvifConnector.DeviceDateTime = deviceDateTime;
+                deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
 
                 //機種やメーカー、ファームバージョン等の機器情報を取得
-                efo = efn.GetDeviceInformation(new GetDeviceInformationRequest());
+                deviceInfo = deviceClient.GetDeviceInformation(new GetDeviceInformationRequest());
 
-                efq = efn.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.Media.XAddr;
+                mediaXAddr = deviceClient.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.Media.XAddr;
 
                 //media機能のデバイスアドレスを取得
-                efs = eef.CreateMediaChannel(edv, edw, efp, efq);   //デバイス(Media)
+                mediaClient = onvifConnector.CreateMediaChannel(cameraUserName, cameraPassword, onvifBinding, mediaXAddr);   //デバイス(Media)
             }
             catch (Exception)
             {
-                efk = true;
+                cameraConnectFailed = true;
                 throw;
             }
 
-            Invoke(new Action(t));
-            Invoke(new Action(T));
-            Invoke(new Action(U));
-            Invoke(new Action(ad));
+            Invoke(new Action(ShowManufacturer));
+            Invoke(new Action(ShowModel));
+            Invoke(new Action(ShowDeviceUrl));
+            Invoke(new Action(SelectPtzMaker));
         }
 
         /// <summary>
@@ -116,11 +122,11 @@ namespace ONVIF_GETSET
         /// client and options, and the RTSP URIs of the H264 profiles for the two resolution lists;
         /// then the resolution lists and the profile list are shown and the first profile chosen.
         /// </summary>
-        private void C()
+        private void ReadProfiles()
         {
-            efu = efs.GetProfiles(new GetProfilesRequest());//プロファイル取得
+            profilesResponse = mediaClient.GetProfiles(new GetProfilesRequest());//プロファイル取得
 
-            ZENLAVEL.ServiceReference1.PTZCapabilities ptzCapabilities = efn.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.PTZ;
+            ZENLAVEL.ServiceReference1.PTZCapabilities ptzCapabilities = deviceClient.GetCapabilities(new GetCapabilitiesRequest()).Capabilities.PTZ;
 
             GetVideoSourceConfigurationsResponse alVideoSource;
             GetAudioSourceConfigurationsResponse alAudioSource;
@@ -132,16 +138,16 @@ namespace ONVIF_GETSET
             // later steps must test it before use.
             try
             {
-                efv = efs.GetVideoEncoderConfigurations(new GetVideoEncoderConfigurationsRequest());//EncoderConfigurations設
+                alVideoEncoders = mediaClient.GetVideoEncoderConfigurations(new GetVideoEncoderConfigurationsRequest());//EncoderConfigurations設
             }
             catch (Exception)
             {
-                efv = null;
+                alVideoEncoders = null;
             }
 
             try
             {
-                alVideoSource = efs.GetVideoSourceConfigurations(new GetVideoSourceConfigurationsRequest());    //VideoSourceConfigurations設定取得
+                alVideoSource = mediaClient.GetVideoSourceConfigurations(new GetVideoSourceConfigurationsRequest());    //VideoSourceConfigurations設定取得
             }
             catch (Exception)
             {
@@ -150,7 +156,7 @@ namespace ONVIF_GETSET
 
             try
             {
-                alAudioSource = efs.GetAudioSourceConfigurations(new GetAudioSourceConfigurationsRequest());    //AudioSourceConfigurations設定取得
+                alAudioSource = mediaClient.GetAudioSourceConfigurations(new GetAudioSourceConfigurationsRequest());    //AudioSourceConfigurations設定取得
             }
             catch (Exception)
             {
@@ -159,7 +165,7 @@ namespace ONVIF_GETSET
 
             try
             {
-                alAudioEncoders = efs.GetAudioEncoderConfigurations(new GetAudioEncoderConfigurationsRequest());//EncoderConfigurations設
+                alAudioEncoders = mediaClient.GetAudioEncoderConfigurations(new GetAudioEncoderConfigurationsRequest());//EncoderConfigurations設
             }
             catch (Exception)
             {
@@ -169,7 +175,7 @@ namespace ONVIF_GETSET
             try
             {
 
-                alMetadata = efs.GetMetadataConfigurations(new GetMetadataConfigurationsRequest());    //MetadataConfigurations設定取得
+                alMetadata = mediaClient.GetMetadataConfigurations(new GetMetadataConfigurationsRequest());    //MetadataConfigurations設定取得
             }
             catch (Exception)
             {
@@ -182,8 +188,8 @@ namespace ONVIF_GETSET
             {
                 if (ptzCapabilities != null)
                 {
-                    efw = eef.CreatePtzChannel(edv, edw, efp, ptzCapabilities.XAddr);   //デバイス(PTZ)
-                    ptzConfig = efw.GetConfigurations(new ZENLAVEL.ServiceReference4.GetConfigurationsRequest());
+                    ptzClient = onvifConnector.CreatePtzChannel(cameraUserName, cameraPassword, onvifBinding, ptzCapabilities.XAddr);   //デバイス(PTZ)
+                    ptzConfig = ptzClient.GetConfigurations(new ZENLAVEL.ServiceReference4.GetConfigurationsRequest());
                 }
             }
             catch (Exception)
@@ -202,18 +208,18 @@ namespace ONVIF_GETSET
             uniConfig.Transport = new ZENLAVEL.ServiceReference2.Transport();
             // Unicast streams use UDP for the one model named here and RTSP for every other
             // model. The two checks are mutually exclusive, so exactly one of them runs.
-            if (efo.Model == "IPD-BX110")
+            if (deviceInfo.Model == "IPD-BX110")
             {
                 uniConfig.Transport.Protocol = TransportProtocol.UDP;//for IPD-BX110?
             }
-            if (efo.Model != "IPD-BX110")
+            if (deviceInfo.Model != "IPD-BX110")
             {
                 uniConfig.Transport.Protocol = TransportProtocol.RTSP;//
             }
             uniConfig.Transport.Tunnel = null;
 
             //取得したデータを保存　PRAで使用
-            ego = new Tuple<
+            configResources = new Tuple<
                 GetVideoSourceConfigurationsResponse,
                 GetVideoEncoderConfigurationsResponse,
                 GetAudioSourceConfigurationsResponse,
@@ -223,21 +229,21 @@ namespace ONVIF_GETSET
                 >
                 (
                 alVideoSource,
-                efv,
+                alVideoEncoders,
                 alAudioSource,
                 alAudioEncoders,
                 ptzConfig,
                 alMetadata
                 );
             int profileint = 0;
-            egn.Clear();
+            profileConfigs.Clear();
             //オーディオエンコードのオプション設定
-            egm.Clear();
+            audioEncoderOptions.Clear();
             AudioEncoderConfigurationOptions ret2 = null;
             VideoEncoderConfigurationOptions ret1;
 
 
-            foreach (Profile profile in efu.Profiles)
+            foreach (Profile profile in profilesResponse.Profiles)
             {
                 if (profile.AudioEncoderConfiguration == null)
                 {
@@ -247,7 +253,7 @@ namespace ONVIF_GETSET
                 {
                     try
                     {
-                        ret2 = efs.GetAudioEncoderConfigurationOptions(profile.AudioEncoderConfiguration.token, profile.token);
+                        ret2 = mediaClient.GetAudioEncoderConfigurationOptions(profile.AudioEncoderConfiguration.token, profile.token);
                     }
                     catch (Exception ex)
                     {
@@ -267,14 +273,15 @@ namespace ONVIF_GETSET
 
                     // Unlike the audio options call, a failure here is not caught. It ends the
                     // reading through DoONVIF's catch.
-                    ret1 = efs.GetVideoEncoderConfigurationOptions(profile.VideoEncoderConfiguration.token, profile.token);
+                    ret1 = mediaClient.GetVideoEncoderConfigurationOptions(profile.VideoEncoderConfiguration.token, profile.token);
 
                 }
 
 
-                // egn and egm share the same key, the profile's position in efu.Profiles
+                // profileConfigs and audioEncoderOptions share the same key, the profile's position
+                // in profilesResponse.Profiles
                 // starting at 0. This lets both be read with one index.
-                egn.Add(profileint,
+                profileConfigs.Add(profileint,
                    Tuple.Create
                    (
                    profile.VideoSourceConfiguration,
@@ -286,7 +293,7 @@ namespace ONVIF_GETSET
                    ret1
                    )
                    );
-                egm.Add(profileint,
+                audioEncoderOptions.Add(profileint,
                    Tuple.Create
                    (
                    ret2
@@ -300,11 +307,11 @@ namespace ONVIF_GETSET
             resComboMultiCv1.Clear();
             resComboOne.Clear();
             resComboMulti.Clear();
-            eem.Clear();
-            eel.Clear();
+            resListOne.Clear();
+            resListMulti.Clear();
 
             //プロファイル情報を登録数分ループ
-            foreach (Profile profile in efu.Profiles)
+            foreach (Profile profile in profilesResponse.Profiles)
             {
                 //for 800
                 if (profile.VideoSourceConfiguration != null &&
@@ -327,7 +334,7 @@ namespace ONVIF_GETSET
                                 // These dictionaries are keyed by profile token.
                                 // Dictionary.Add throws on a duplicate key, so two profiles
                                 // sharing a token end the whole reading in DoONVIF's catch.
-                                resComboOneCv1.Add(profile.token, efs.GetStreamUri(streamConfig, profile.token).Uri);					//プロファイルIDにたいして映像受信URLを格納  H264実装してない映像サーバがあるため
+                                resComboOneCv1.Add(profile.token, mediaClient.GetStreamUri(streamConfig, profile.token).Uri);					//プロファイルIDにたいして映像受信URLを格納  H264実装してない映像サーバがあるため
                             }
                             catch (Exception)
                             {
@@ -338,9 +345,9 @@ namespace ONVIF_GETSET
                             }
                             try
                             {
-                                resComboOne.Add(profile.token, efs.GetStreamUri(uniConfig, profile.token).Uri);					//プロファイルIDにたいして映像受信URLを格納  H264実装してない映像サーバがあるため
+                                resComboOne.Add(profile.token, mediaClient.GetStreamUri(uniConfig, profile.token).Uri);					//プロファイルIDにたいして映像受信URLを格納  H264実装してない映像サーバがあるため
 
-                                eem.Add(profile.VideoEncoderConfiguration.Resolution.Width + "x" + profile.VideoEncoderConfiguration.Resolution.Height + "(" + profile.Name + ")");
+                                resListOne.Add(profile.VideoEncoderConfiguration.Resolution.Width + "x" + profile.VideoEncoderConfiguration.Resolution.Height + "(" + profile.Name + ")");
 
                             }
                             catch (Exception)
@@ -349,7 +356,7 @@ namespace ONVIF_GETSET
                                 // "0x0" marks a profile whose unicast address could not be
                                 // read, while its entry still keeps the same position as the
                                 // others.
-                                eem.Add("0x0"+"(" + profile.Name + ")");
+                                resListOne.Add("0x0"+"(" + profile.Name + ")");
                             }
                         }
                         //縦×横≦345600(VGA, PAL)
@@ -357,7 +364,7 @@ namespace ONVIF_GETSET
                         {
                             try
                             {
-                                resComboMultiCv1.Add(profile.token, efs.GetStreamUri(streamConfig, profile.token).Uri);					//プロファイルIDにたいして映像受信URLを格納  H264実装してない映像サーバがあるため
+                                resComboMultiCv1.Add(profile.token, mediaClient.GetStreamUri(streamConfig, profile.token).Uri);					//プロファイルIDにたいして映像受信URLを格納  H264実装してない映像サーバがあるため
                             }
                             catch (Exception)
                             {
@@ -365,14 +372,14 @@ namespace ONVIF_GETSET
                             }
                             try
                             {
-                                resComboMulti.Add(profile.token, efs.GetStreamUri(uniConfig, profile.token).Uri);
+                                resComboMulti.Add(profile.token, mediaClient.GetStreamUri(uniConfig, profile.token).Uri);
 
-                                eel.Add(profile.VideoEncoderConfiguration.Resolution.Width + "x" + profile.VideoEncoderConfiguration.Resolution.Height + "(" + profile.Name + ")");
+                                resListMulti.Add(profile.VideoEncoderConfiguration.Resolution.Width + "x" + profile.VideoEncoderConfiguration.Resolution.Height + "(" + profile.Name + ")");
                             }
                             catch (Exception)
                             {
                                 resComboMulti.Add(profile.token, "");
-                                eel.Add("0x0" + "(" + profile.Name + ")");
+                                resListMulti.Add("0x0" + "(" + profile.Name + ")");
                             }
 
                         }
@@ -390,24 +397,24 @@ namespace ONVIF_GETSET
 
 
 
-            if (ptzCapabilities != null && efu.Profiles.Length != 0)
+            if (ptzCapabilities != null && profilesResponse.Profiles.Length != 0)
             {
                 // The PTZ options are read from the first profile only. The speed vectors
                 // start at their default values and are filled later.
-                if (efu.Profiles[0].PTZConfiguration != null)
+                if (profilesResponse.Profiles[0].PTZConfiguration != null)
                 {
-                    egd = efw.GetConfigurationOptions(efu.Profiles[0].PTZConfiguration.token);
-                    egc = new ZENLAVEL.ServiceReference4.PTZSpeed();
-                    egc.PanTilt = new ZENLAVEL.ServiceReference4.Vector2D();
-                    egc.Zoom = new ZENLAVEL.ServiceReference4.Vector1D();
+                    ptzOptions = ptzClient.GetConfigurationOptions(profilesResponse.Profiles[0].PTZConfiguration.token);
+                    ptzVector = new ZENLAVEL.ServiceReference4.PTZSpeed();
+                    ptzVector.PanTilt = new ZENLAVEL.ServiceReference4.Vector2D();
+                    ptzVector.Zoom = new ZENLAVEL.ServiceReference4.Vector1D();
                 }
             }
 
             // The resolution combos' handlers pair the lists with their dictionaries.
-            inputArray = eel.ToArray();
-            outputArray = eem.ToArray();
-            Invoke(new Action(aa));
-            Invoke(new Action(ac));
+            inputArray = resListMulti.ToArray();
+            outputArray = resListOne.ToArray();
+            Invoke(new Action(FillProfileTab));
+            Invoke(new Action(SelectSavedProfileRow));
         }
     }
 }

@@ -27,13 +27,13 @@ namespace ONVIF_GETSET
     {
         // Designer handlers pointed at the bodies that do their job.
         private void btnGetCameraTitle_Click(object sender, EventArgs e) => Task.Factory.StartNew(frmOnvif_Load);
-        private void btnLocalTimeSync_Click(object sender, EventArgs e) => Task.Factory.StartNew(af);
+        private void btnLocalTimeSync_Click(object sender, EventArgs e) => Task.Factory.StartNew(SyncCameraTimeToLocal);
         private void btnSetICV_Click(object sender, EventArgs e) => Task.Factory.StartNew(SendSettings);
         private void btnOnvifPTZ_MouseUp(object sender, MouseEventArgs e) => Task.Factory.StartNew(WorkForm_FormClosing);
-        private void cmbPtzmlist_SelectedIndexChanged(object sender, EventArgs e) => Bg();
+        private void cmbPtzmlist_SelectedIndexChanged(object sender, EventArgs e) => CopyPtzMakerToFact();
         private void btnAddDgv_Click(object sender, EventArgs e) => DialogResult = DialogResult.OK;
-        private string A(string url, string user, string password) => Get2400(url, user, password);
-        private void ClearOnvifInfo() => K();
+        private string SendCameraCgi(string url, string user, string password) => Get2400(url, user, password);
+        private void ClearOnvifInfo() => ResetOnvifData();
         private void frmOnvif_Shown(object sender, EventArgs e) { if (bolCheckBoxManual) SetManualMode(); }
 
         // ---- adapted from frmOnvif.RtspSettings.cs (its other lines stay out of the build) ----
@@ -1213,11 +1213,11 @@ namespace ONVIF_GETSET
                 if ((string)cmbEncodingChange.SelectedItem == "H264")
                 {
                     //H264のプロファイルを選択できるようにする
-                    cmbH264Profile.DataSource = egn[eha].Item7.H264.H264ProfilesSupported;
+                    cmbH264Profile.DataSource = profileConfigs[selectedProfileIndex].Item7.H264.H264ProfilesSupported;
                     label21.Enabled = true;
                     cmbH264Profile.Enabled = true;
-                    cmbH264Profile.SelectedIndex = egn[eha].Item7.H264.H264ProfilesSupported.ToList()
-                        .IndexOf(ego.Item2.Configurations[cmbChangeEncToken.SelectedIndex].H264.H264Profile);
+                    cmbH264Profile.SelectedIndex = profileConfigs[selectedProfileIndex].Item7.H264.H264ProfilesSupported.ToList()
+                        .IndexOf(configResources.Item2.Configurations[cmbChangeEncToken.SelectedIndex].H264.H264Profile);
                 }
                 else
                 {

@@ -37,7 +37,7 @@ namespace ONVIF_GETSET
             }
             else
             {
-                A("変更中…");
+                ShowProgress("変更中…");
                 string textTokenName1 = tkName.Text;
                 // A new profile is rejected when its name matches a grid row (column 0) or its
                 // token matches that row's profile token (the grid shows names only). Either
@@ -45,7 +45,7 @@ namespace ONVIF_GETSET
                 for (int i = 0; i < dgvProfileList.Rows.Count; i++)
                 {
                     string grdTextName = dgvProfileList.Rows[i].Cells[0].Value.ToString();
-                    string grdTextName1 = efu.Profiles[i].token;
+                    string grdTextName1 = profilesResponse.Profiles[i].token;
                     if (pfName.Text == grdTextName || textTokenName1 == grdTextName1)
                     {
                         this.Invoke(new Action(delegate ()
@@ -69,35 +69,35 @@ namespace ONVIF_GETSET
                     {
                         try
                         {
-                            egq = false;
-                            eef = new global::A.OnvifServiceFactory();
+                            reconnectFailed = false;
+                            onvifConnector = new global::A.OnvifServiceFactory();
                             // The camera clock is read and checked first. The device client is
                             // then created again, so the client used afterwards is built after
-                            // the clock is handed to eef.
-                            efp = eef.CreateBinding();
-                            efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
-                            deviceDateTime = efn.GetSystemDateAndTime();
-                            eef.DeviceDateTime = deviceDateTime;
+                            // the clock is handed to onvifConnector.
+                            onvifBinding = onvifConnector.CreateBinding();
+                            deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
+                            deviceDateTime = deviceClient.GetSystemDateAndTime();
+                            onvifConnector.DeviceDateTime = deviceDateTime;
 
                             //check time difference and update
-                            efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
+                            deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
                         }
                         catch (Exception)
                         {
-                            // If connecting or checking the clock fails, egq stays true and
-                            // efs is not rebuilt. The later calls then use whatever
+                            // If connecting or checking the clock fails, reconnectFailed stays true
+                            // and mediaClient is not rebuilt. The later calls then use whatever
                             // binding was created earlier.
-                            egq = true;
-                            g();
+                            reconnectFailed = true;
+                            StopProgressShowError();
                         }
-                        if (!egq)
+                        if (!reconnectFailed)
                         {
-                            efs = eef.CreateMediaChannel(edv, edw, efp, efq);
+                            mediaClient = onvifConnector.CreateMediaChannel(cameraUserName, cameraPassword, onvifBinding, mediaXAddr);
                         }
 
                         string textTokenName = pfName.Text;
                         textTokenName1 = tkName.Text;
-                        efs.CreateProfile(textTokenName, textTokenName1);
+                        mediaClient.CreateProfile(textTokenName, textTokenName1);
 
                         int cbbVidSelectIndex = 0, cbbVidEncSelectIndex = 0, cbbAudSelectIndex = 0, cbbAudEncSelectIndex = 0, cbbPTZSelectIndex = 0, cbbMetaSelectIndex = 0;
                         // The selected indices are copied on the UI thread. If the Invoke does not
@@ -122,7 +122,7 @@ namespace ONVIF_GETSET
                         {
                             // The video source and video encoder combo boxes have no leading none
                             // entry, so the selected index is used directly.
-                            efs.AddVideoSourceConfiguration(textTokenName1, ego.Item1.Configurations[cbbVidSelectIndex].token);
+                            mediaClient.AddVideoSourceConfiguration(textTokenName1, configResources.Item1.Configurations[cbbVidSelectIndex].token);
                         }
                         catch (Exception ex)
                         {
@@ -131,7 +131,7 @@ namespace ONVIF_GETSET
 
                         try
                         {
-                            efs.AddVideoEncoderConfiguration(textTokenName1, ego.Item2.Configurations[cbbVidEncSelectIndex].token);
+                            mediaClient.AddVideoEncoderConfiguration(textTokenName1, configResources.Item2.Configurations[cbbVidEncSelectIndex].token);
                         }
                         catch (Exception ex)
                         {
@@ -146,13 +146,13 @@ namespace ONVIF_GETSET
                             // leaves the profile as it is.
                             if (cbbAudSelectIndex != -1 && cbbAudSelectIndex != 0)
                             {
-                                efs.AddAudioSourceConfiguration(textTokenName1, ego.Item3.Configurations[cbbAudSelectIndex - 1].token);
+                                mediaClient.AddAudioSourceConfiguration(textTokenName1, configResources.Item3.Configurations[cbbAudSelectIndex - 1].token);
                             }
                             else if (cbbAudSelectIndex == 0)
                             {
                                 try
                                 {
-                                    efs.RemoveAudioSourceConfiguration(textTokenName1);
+                                    mediaClient.RemoveAudioSourceConfiguration(textTokenName1);
                                 }
                                 catch (Exception ex)
                                 {
@@ -168,13 +168,13 @@ namespace ONVIF_GETSET
                         {
                             if (cbbAudEncSelectIndex != -1 && cbbAudEncSelectIndex != 0)
                             {
-                                efs.AddAudioEncoderConfiguration(textTokenName1, ego.Item4.Configurations[cbbAudEncSelectIndex - 1].token);
+                                mediaClient.AddAudioEncoderConfiguration(textTokenName1, configResources.Item4.Configurations[cbbAudEncSelectIndex - 1].token);
                             }
                             else if (cbbAudEncSelectIndex == 0)
                             {
                                 try
                                 {
-                                    efs.RemoveAudioEncoderConfiguration(textTokenName1);
+                                    mediaClient.RemoveAudioEncoderConfiguration(textTokenName1);
                                 }
                                 catch (Exception ex)
                                 {
@@ -190,7 +190,7 @@ namespace ONVIF_GETSET
                         {
                             if (cbbMetaSelectIndex != -1 && cbbMetaSelectIndex != 0)
                             {
-                                efs.AddMetadataConfiguration(textTokenName1, ego.Item6.Configurations[cbbMetaSelectIndex - 1].token);
+                                mediaClient.AddMetadataConfiguration(textTokenName1, configResources.Item6.Configurations[cbbMetaSelectIndex - 1].token);
                             }
 
                         }
@@ -202,11 +202,11 @@ namespace ONVIF_GETSET
                         {
                             // A PTZ configuration is only attached when PTZ resources were loaded
                             // for this camera.
-                            if (ego.Item5 != null)
+                            if (configResources.Item5 != null)
                             {
                                 if (cbbPTZSelectIndex > 0)
                                 {
-                                    efs.AddPTZConfiguration(textTokenName1, ego.Item5.PTZConfiguration[cbbPTZSelectIndex - 1].token);
+                                    mediaClient.AddPTZConfiguration(textTokenName1, configResources.Item5.PTZConfiguration[cbbPTZSelectIndex - 1].token);
                                 }
 
                             }
@@ -233,12 +233,12 @@ namespace ONVIF_GETSET
                         System.Threading.Thread.Sleep(1000);
                         // The new profile is expected at the end of the list, so the position to
                         // reselect is the current row count.
-                        eeg = dgvProfileList.Rows.Count;
+                        editCellsIndex = dgvProfileList.Rows.Count;
                         if (dgvProfileList.Rows.Count <= 0)
                         {
-                            eha = 0;
+                            selectedProfileIndex = 0;
                         }
-                        this.e(sender, e);
+                        this.ReloadSettings(sender, e);
                         if (msg != "")
                         {
                             this.Invoke(new Action(() =>
@@ -275,7 +275,8 @@ namespace ONVIF_GETSET
         #endregion
         #region"Top button-> Update the selected token"
         /// <summary>
-        /// An update targets the profile at eha in efu, not the token typed in
+        /// An update targets the profile at selectedProfileIndex in profilesResponse, not the token
+        /// typed in
         /// tkName. Both text boxes must still be filled in.
         /// </summary>
         private void btnUpdateProfile_Click(object sender, EventArgs e)
@@ -287,7 +288,7 @@ namespace ONVIF_GETSET
             else
             {
                 string textTokenName1;
-                A("変更中…");
+                ShowProgress("変更中…");
 
                 new Thread(delegate ()
                 {
@@ -295,24 +296,24 @@ namespace ONVIF_GETSET
                     {
                         try
                         {
-                            egq = false;
-                            eef = new global::A.OnvifServiceFactory();
-                            efp = eef.CreateBinding();
-                            efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
-                            deviceDateTime = efn.GetSystemDateAndTime();
-                            eef.DeviceDateTime = deviceDateTime;
+                            reconnectFailed = false;
+                            onvifConnector = new global::A.OnvifServiceFactory();
+                            onvifBinding = onvifConnector.CreateBinding();
+                            deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
+                            deviceDateTime = deviceClient.GetSystemDateAndTime();
+                            onvifConnector.DeviceDateTime = deviceDateTime;
 
                             //check time difference and update
-                            efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
+                            deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
                         }
                         catch (Exception)
                         {
-                            egq = true;
-                            g();
+                            reconnectFailed = true;
+                            StopProgressShowError();
                         }
-                        if (!egq)
+                        if (!reconnectFailed)
                         {
-                            efs = eef.CreateMediaChannel(edv, edw, efp, efq);
+                            mediaClient = onvifConnector.CreateMediaChannel(cameraUserName, cameraPassword, onvifBinding, mediaXAddr);
                         }
 
                         string textTokenName = pfName.Text;
@@ -335,24 +336,24 @@ namespace ONVIF_GETSET
 
                         try
                         {
-                            efs.AddVideoSourceConfiguration(efu.Profiles[eha].token, ego.Item1.Configurations[cbbVidSelectIndex].token);
+                            mediaClient.AddVideoSourceConfiguration(profilesResponse.Profiles[selectedProfileIndex].token, configResources.Item1.Configurations[cbbVidSelectIndex].token);
                         }
                         catch (Exception ex)
                         {
                             // If attaching the configuration to the profile fails, the
                             // configuration itself is written to the camera instead. The error
                             // message is still collected.
-                            efs.SetVideoSourceConfiguration(ego.Item1.Configurations[cbbVidSelectIndex], true);
+                            mediaClient.SetVideoSourceConfiguration(configResources.Item1.Configurations[cbbVidSelectIndex], true);
                             msg += ex.Message + "\r\n";
                         }
 
                         try
                         {
-                            efs.AddVideoEncoderConfiguration(efu.Profiles[eha].token, ego.Item2.Configurations[cbbVidEncSelectIndex].token);
+                            mediaClient.AddVideoEncoderConfiguration(profilesResponse.Profiles[selectedProfileIndex].token, configResources.Item2.Configurations[cbbVidEncSelectIndex].token);
                         }
                         catch (Exception ex)
                         {
-                            efs.SetVideoEncoderConfiguration(ego.Item2.Configurations[cbbVidEncSelectIndex], true);
+                            mediaClient.SetVideoEncoderConfiguration(configResources.Item2.Configurations[cbbVidEncSelectIndex], true);
                             msg += ex.Message + "\r\n";
                         }
 
@@ -360,13 +361,13 @@ namespace ONVIF_GETSET
                         {
                             if (cbbAudSelectIndex != -1 && cbbAudSelectIndex != 0)
                             {
-                                efs.AddAudioSourceConfiguration(efu.Profiles[eha].token, ego.Item3.Configurations[cbbAudSelectIndex - 1].token);
+                                mediaClient.AddAudioSourceConfiguration(profilesResponse.Profiles[selectedProfileIndex].token, configResources.Item3.Configurations[cbbAudSelectIndex - 1].token);
                             }
                             else if (cbbAudSelectIndex == 0)
                             {
                                 try
                                 {
-                                    efs.RemoveAudioSourceConfiguration(efu.Profiles[eha].token);
+                                    mediaClient.RemoveAudioSourceConfiguration(profilesResponse.Profiles[selectedProfileIndex].token);
                                 }
                                 catch (Exception ex)
                                 {
@@ -376,7 +377,7 @@ namespace ONVIF_GETSET
                         }
                         catch (Exception ex)
                         {
-                            efs.SetAudioSourceConfiguration(ego.Item3.Configurations[cbbAudSelectIndex - 1], true);
+                            mediaClient.SetAudioSourceConfiguration(configResources.Item3.Configurations[cbbAudSelectIndex - 1], true);
                             msg += ex.Message + "\r\n";
                         }
 
@@ -384,13 +385,13 @@ namespace ONVIF_GETSET
                         {
                             if (cbbAudEncSelectIndex != -1 && cbbAudEncSelectIndex != 0)
                             {
-                                efs.AddAudioEncoderConfiguration(efu.Profiles[eha].token, ego.Item4.Configurations[cbbAudEncSelectIndex - 1].token);
+                                mediaClient.AddAudioEncoderConfiguration(profilesResponse.Profiles[selectedProfileIndex].token, configResources.Item4.Configurations[cbbAudEncSelectIndex - 1].token);
                             }
                             else if (cbbAudEncSelectIndex == 0)
                             {
                                 try
                                 {
-                                    efs.RemoveAudioEncoderConfiguration(efu.Profiles[eha].token);
+                                    mediaClient.RemoveAudioEncoderConfiguration(profilesResponse.Profiles[selectedProfileIndex].token);
                                 }
                                 catch (Exception ex)
                                 {
@@ -400,7 +401,7 @@ namespace ONVIF_GETSET
                         }
                         catch (Exception ex)
                         {
-                            efs.SetAudioEncoderConfiguration(ego.Item4.Configurations[cbbAudEncSelectIndex - 1], true);
+                            mediaClient.SetAudioEncoderConfiguration(configResources.Item4.Configurations[cbbAudEncSelectIndex - 1], true);
                             msg += ex.Message + "\r\n";
                         }
 
@@ -408,7 +409,7 @@ namespace ONVIF_GETSET
                         {
                             if (cbbMetaSelectIndex != -1 && cbbMetaSelectIndex != 0)
                             {
-                                efs.AddMetadataConfiguration(efu.Profiles[eha].token, ego.Item6.Configurations[cbbMetaSelectIndex - 1].token);
+                                mediaClient.AddMetadataConfiguration(profilesResponse.Profiles[selectedProfileIndex].token, configResources.Item6.Configurations[cbbMetaSelectIndex - 1].token);
                             }
                             else if (cbbMetaSelectIndex == 0)
                             {
@@ -417,9 +418,9 @@ namespace ONVIF_GETSET
                                     // Metadata is only removed when the profile currently has a
                                     // metadata configuration, so that a remove on a profile
                                     // without one is avoided.
-                                    if (efu.Profiles[eha].MetadataConfiguration != null)
+                                    if (profilesResponse.Profiles[selectedProfileIndex].MetadataConfiguration != null)
                                     {
-                                        efs.RemoveMetadataConfiguration(efu.Profiles[eha].token);
+                                        mediaClient.RemoveMetadataConfiguration(profilesResponse.Profiles[selectedProfileIndex].token);
                                     }
                                 }
                                 catch (Exception ex)
@@ -430,23 +431,23 @@ namespace ONVIF_GETSET
                         }
                         catch (Exception ex)
                         {
-                            efs.SetMetadataConfiguration(ego.Item6.Configurations[cbbMetaSelectIndex - 1], true);
+                            mediaClient.SetMetadataConfiguration(configResources.Item6.Configurations[cbbMetaSelectIndex - 1], true);
                             msg += ex.Message + "\r\n";
                         }
 
                         try
                         {
-                            if (ego.Item5 != null)
+                            if (configResources.Item5 != null)
                             {
                                 // PTZ index 0 detaches the PTZ configuration; a later index
                                 // attaches that configuration.
                                 if (cbbPTZSelectIndex == 0)
                                 {
-                                    efs.RemovePTZConfiguration(efu.Profiles[eha].token);
+                                    mediaClient.RemovePTZConfiguration(profilesResponse.Profiles[selectedProfileIndex].token);
                                 }
                                 else if (cbbPTZSelectIndex > 0)
                                 {
-                                    efs.AddPTZConfiguration(efu.Profiles[eha].token, ego.Item5.PTZConfiguration[cbbPTZSelectIndex - 1].token);
+                                    mediaClient.AddPTZConfiguration(profilesResponse.Profiles[selectedProfileIndex].token, configResources.Item5.PTZConfiguration[cbbPTZSelectIndex - 1].token);
                                 }
                             }
                         }
@@ -467,12 +468,12 @@ namespace ONVIF_GETSET
 
                         System.Threading.Thread.Sleep(1000);
                         // An update keeps the same profile selected after the refresh.
-                        eeg = eha;
+                        editCellsIndex = selectedProfileIndex;
                         if (dgvProfileList.Rows.Count <= 0)
                         {
-                            eha = 0;
+                            selectedProfileIndex = 0;
                         }
-                        this.e(sender, e);
+                        this.ReloadSettings(sender, e);
                         if (msg != "")
                         {
                             this.Invoke(new Action(() =>
@@ -510,31 +511,31 @@ namespace ONVIF_GETSET
             {
                 // On the first save, the currently selected grid row is recorded as the
                 // position to return to.
-                if (eeh)
+                if (bolEditRowPending)
                 {
-                    eeh = false;
+                    bolEditRowPending = false;
                     this.Invoke(new Action(delegate ()
                     {
-                        eeg = dgvProfileList.CurrentCell.RowIndex;
+                        editCellsIndex = dgvProfileList.CurrentCell.RowIndex;
                     }));
                 }
-                d();
+                LockProfileControls();
                 try
                 {
-                    egq = false;
-                    eef = new global::A.OnvifServiceFactory();
-                    efp = eef.CreateBinding();
-                    efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
-                    deviceDateTime = efn.GetSystemDateAndTime();
-                    eef.DeviceDateTime = deviceDateTime;
+                    reconnectFailed = false;
+                    onvifConnector = new global::A.OnvifServiceFactory();
+                    onvifBinding = onvifConnector.CreateBinding();
+                    deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
+                    deviceDateTime = deviceClient.GetSystemDateAndTime();
+                    onvifConnector.DeviceDateTime = deviceDateTime;
 
                     //check time difference and update
-                    efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
+                    deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
                 }
                 catch (Exception)
                 {
-                    egq = true;
-                    g();
+                    reconnectFailed = true;
+                    StopProgressShowError();
                 }
                 int iccbVideoSourceSelectIndex = 0;
                 this.Invoke(new Action(delegate ()
@@ -547,32 +548,32 @@ namespace ONVIF_GETSET
                     iccbVideoEncSelectIndex = cmbChangeEncToken.SelectedIndex;
                 }));
 
-                if (!egq)
+                if (!reconnectFailed)
                 {
-                    efs = eef.CreateMediaChannel(edv, edw, efp, efq);
+                    mediaClient = onvifConnector.CreateMediaChannel(cameraUserName, cameraPassword, onvifBinding, mediaXAddr);
                 }
 
                 try
                 {
                     // Only video source and video encoder are applied here. On failure the
                     // configuration is written directly, and the error is not reported.
-                    efs.AddVideoSourceConfiguration(efu.Profiles[eha].token, ego.Item1.Configurations[iccbVideoSourceSelectIndex].token);
+                    mediaClient.AddVideoSourceConfiguration(profilesResponse.Profiles[selectedProfileIndex].token, configResources.Item1.Configurations[iccbVideoSourceSelectIndex].token);
                 }
                 catch (Exception)
                 {
-                    efs.SetVideoSourceConfiguration(ego.Item1.Configurations[iccbVideoSourceSelectIndex], true);
+                    mediaClient.SetVideoSourceConfiguration(configResources.Item1.Configurations[iccbVideoSourceSelectIndex], true);
                 }
 
                 try
                 {
-                    efs.AddVideoEncoderConfiguration(efu.Profiles[eha].token, ego.Item2.Configurations[iccbVideoEncSelectIndex].token);
+                    mediaClient.AddVideoEncoderConfiguration(profilesResponse.Profiles[selectedProfileIndex].token, configResources.Item2.Configurations[iccbVideoEncSelectIndex].token);
                 }
                 catch (Exception)
                 {
-                    efs.SetVideoEncoderConfiguration(ego.Item2.Configurations[iccbVideoEncSelectIndex], true);
+                    mediaClient.SetVideoEncoderConfiguration(configResources.Item2.Configurations[iccbVideoEncSelectIndex], true);
                 }
 
-                this.e(btnSetOnvif_1, EventArgs.Empty);
+                this.ReloadSettings(btnSetOnvif_1, EventArgs.Empty);
             }
             catch (Exception a)
             {
@@ -599,32 +600,32 @@ namespace ONVIF_GETSET
         {
             try
             {
-                if (eeh)
+                if (bolEditRowPending)
                 {
-                    eeh = false;
-                    this.Invoke((Action)(() => eeg = this.dgvProfileList.CurrentCell.RowIndex));
+                    bolEditRowPending = false;
+                    this.Invoke((Action)(() => editCellsIndex = this.dgvProfileList.CurrentCell.RowIndex));
                 }
-                d();
+                LockProfileControls();
 
                 try
                 {
-                    egq = false;
-                    eef = new global::A.OnvifServiceFactory();
-                    efp = eef.CreateBinding();
-                    efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
-                    deviceDateTime = efn.GetSystemDateAndTime();
-                    eef.DeviceDateTime = deviceDateTime;
-                    efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
+                    reconnectFailed = false;
+                    onvifConnector = new global::A.OnvifServiceFactory();
+                    onvifBinding = onvifConnector.CreateBinding();
+                    deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
+                    deviceDateTime = deviceClient.GetSystemDateAndTime();
+                    onvifConnector.DeviceDateTime = deviceDateTime;
+                    deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
                 }
                 catch (Exception)
                 {
-                    egq = true;
-                    g();
+                    reconnectFailed = true;
+                    StopProgressShowError();
                 }
-                if (!egq)
+                if (!reconnectFailed)
                 {
                     // Media用通信バインディング、エンドポイント
-                    efs = eef.CreateMediaChannel(edv, edw, efp, efq);
+                    mediaClient = onvifConnector.CreateMediaChannel(cameraUserName, cameraPassword, onvifBinding, mediaXAddr);
                 }
 
 
@@ -667,11 +668,11 @@ namespace ONVIF_GETSET
                 this.Invoke((Action)(() => bitrate = this.cmbAudioBitRate.SelectedItem.ToString()));
                 this.Invoke((Action)(() => samprate = this.cmbAudioSampleRate.SelectedItem.ToString()));
 
-                ego.Item4.Configurations[iPrfNo].Encoding = enc;
+                configResources.Item4.Configurations[iPrfNo].Encoding = enc;
                 // int.Parse throws on a non-numeric item, and the outer handler turns that
                 // into an error dialog.
-                ego.Item4.Configurations[iPrfNo].Bitrate = int.Parse(bitrate);
-                ego.Item4.Configurations[iPrfNo].SampleRate = int.Parse(samprate);
+                configResources.Item4.Configurations[iPrfNo].Bitrate = int.Parse(bitrate);
+                configResources.Item4.Configurations[iPrfNo].SampleRate = int.Parse(samprate);
 
 
                 // The checkbox is read directly on the worker thread here, not through Invoke
@@ -680,31 +681,31 @@ namespace ONVIF_GETSET
                 {
                     // Port and TTL are parsed from the text boxes. Non-numeric text throws
                     // before anything is sent.
-                    ego.Item4.Configurations[iPrfNo].Multicast.Address.Type = ZENLAVEL.ServiceReference2.IPType.IPv4;
-                    ego.Item4.Configurations[iPrfNo].Multicast.Address.IPv4Address = this.txbAudioMultiCast.Text;
-                    ego.Item4.Configurations[iPrfNo].Multicast.Port = Int32.Parse(this.numAudioMultiCastPort.Text);
-                    ego.Item4.Configurations[iPrfNo].Multicast.TTL = Int32.Parse(this.numAudioTtlMultiCast.Text);
+                    configResources.Item4.Configurations[iPrfNo].Multicast.Address.Type = ZENLAVEL.ServiceReference2.IPType.IPv4;
+                    configResources.Item4.Configurations[iPrfNo].Multicast.Address.IPv4Address = this.txbAudioMultiCast.Text;
+                    configResources.Item4.Configurations[iPrfNo].Multicast.Port = Int32.Parse(this.numAudioMultiCastPort.Text);
+                    configResources.Item4.Configurations[iPrfNo].Multicast.TTL = Int32.Parse(this.numAudioTtlMultiCast.Text);
                 }
                 else
                 {
                     // Only the address is reset when the box is unchecked. Port and TTL keep
                     // the values the camera reported.
-                    ego.Item4.Configurations[iPrfNo].Multicast.Address.IPv4Address = "0.0.0.0";
+                    configResources.Item4.Configurations[iPrfNo].Multicast.Address.IPv4Address = "0.0.0.0";
                 }
 
                 try
                 {
                     // If Set fails, the code tries to add the configuration to the profile
                     // instead.
-                    efs.SetAudioEncoderConfiguration(ego.Item4.Configurations[iPrfNo], true);
+                    mediaClient.SetAudioEncoderConfiguration(configResources.Item4.Configurations[iPrfNo], true);
 
                 }
                 catch (Exception)
                 {
-                    efs.AddAudioEncoderConfiguration(efu.Profiles[eha].token, ego.Item4.Configurations[iPrfNo].token);
+                    mediaClient.AddAudioEncoderConfiguration(profilesResponse.Profiles[selectedProfileIndex].token, configResources.Item4.Configurations[iPrfNo].token);
 
                 }
-                this.e(btnpfAudioset, EventArgs.Empty);
+                this.ReloadSettings(btnpfAudioset, EventArgs.Empty);
             }
             catch (Exception ex)
             {
@@ -716,39 +717,40 @@ namespace ONVIF_GETSET
                     CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 }));
-                D();
+                UnlockProfileControls();
             }
         }
 
         // ---- what the profiles tab shows of the profile chosen in dgvProfileList ----
 
         /// <summary>
-        /// A profile row chosen (also ac()'s synthetic right click after each read): eha is its
-        /// profile; the lists of the create/update group are filled (y()) and every list is set to
+        /// A profile row chosen (also SelectSavedProfileRow()'s synthetic right click after each
+        /// read): selectedProfileIndex is its profile; the lists of the create/update group are
+        /// filled (FillProfileConfigLists()) and every list is set to
         /// the configurations the profile holds ("なし" for none); the encoder and audio settings
         /// follow (BtnCancelConf_Click).
         /// </summary>
         private void dgvProfileList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.RowIndex < 0 || efu == null || e.RowIndex >= efu.Profiles.Length)
+            if (e.RowIndex < 0 || profilesResponse == null || e.RowIndex >= profilesResponse.Profiles.Length)
             {
                 return;
             }
-            eha = e.RowIndex;
-            ServiceReference2.Profile profile = efu.Profiles[eha];
-            y();
+            selectedProfileIndex = e.RowIndex;
+            ServiceReference2.Profile profile = profilesResponse.Profiles[selectedProfileIndex];
+            FillProfileConfigLists();
             pfName.Text = profile.Name;
             tkName.Text = profile.token;
-            int videoSource = IndexOfToken(ego.Item1?.Configurations?.Select(c => c.token), profile.VideoSourceConfiguration?.token);
-            int videoEncoder = IndexOfToken(ego.Item2?.Configurations?.Select(c => c.token), profile.VideoEncoderConfiguration?.token);
-            int audioSource = IndexOfToken(ego.Item3?.Configurations?.Select(c => c.token), profile.AudioSourceConfiguration?.token);
-            int audioEncoder = IndexOfToken(ego.Item4?.Configurations?.Select(c => c.token), profile.AudioEncoderConfiguration?.token);
+            int videoSource = IndexOfToken(configResources.Item1?.Configurations?.Select(c => c.token), profile.VideoSourceConfiguration?.token);
+            int videoEncoder = IndexOfToken(configResources.Item2?.Configurations?.Select(c => c.token), profile.VideoEncoderConfiguration?.token);
+            int audioSource = IndexOfToken(configResources.Item3?.Configurations?.Select(c => c.token), profile.AudioSourceConfiguration?.token);
+            int audioEncoder = IndexOfToken(configResources.Item4?.Configurations?.Select(c => c.token), profile.AudioEncoderConfiguration?.token);
             cmbVideoSource.SelectedIndex = videoSource;
             cmbEncToken.SelectedIndex = videoEncoder;
             SelectWithNone(cmbAudioSource, audioSource);
             SelectWithNone(cmbAudioEncoder, audioEncoder);
-            SelectWithNone(cmbPTZconf, IndexOfToken(ego.Item5?.PTZConfiguration?.Select(c => c.token), profile.PTZConfiguration?.token));
-            SelectWithNone(cmbMetadata, IndexOfToken(ego.Item6?.Configurations?.Select(c => c.token), profile.MetadataConfiguration?.token));
+            SelectWithNone(cmbPTZconf, IndexOfToken(configResources.Item5?.PTZConfiguration?.Select(c => c.token), profile.PTZConfiguration?.token));
+            SelectWithNone(cmbMetadata, IndexOfToken(configResources.Item6?.Configurations?.Select(c => c.token), profile.MetadataConfiguration?.token));
             cmbUseVideoSource.SelectedIndex = videoSource < cmbUseVideoSource.Items.Count ? videoSource : -1;
             cmbChangeEncToken.SelectedIndex = videoEncoder < cmbChangeEncToken.Items.Count ? videoEncoder : -1;
             SelectWithNone(cmbAudioSourceToken, audioSource);
@@ -765,9 +767,9 @@ namespace ONVIF_GETSET
         private void BtnCancelConf_Click(object sender, EventArgs e)
         {
             cmbChangeEncToken_SelectedIndexChanged(cmbChangeEncToken, EventArgs.Empty);
-            if (efu.Profiles[eha].AudioEncoderConfiguration != null)
+            if (profilesResponse.Profiles[selectedProfileIndex].AudioEncoderConfiguration != null)
             {
-                BE();
+                ShowAudioEncoderSettings();
             }
             else
             {
@@ -800,11 +802,11 @@ namespace ONVIF_GETSET
         {
             try
             {
-                if (cmbChangeEncToken.SelectedIndex < 0 || !egn.ContainsKey(eha) || egn[eha].Item7 == null)
+                if (cmbChangeEncToken.SelectedIndex < 0 || !profileConfigs.ContainsKey(selectedProfileIndex) || profileConfigs[selectedProfileIndex].Item7 == null)
                     return;
 
-                ServiceReference2.VideoEncoderConfiguration conf = ego.Item2.Configurations[cmbChangeEncToken.SelectedIndex];
-                ServiceReference2.VideoEncoderConfigurationOptions options = egn[eha].Item7;
+                ServiceReference2.VideoEncoderConfiguration conf = configResources.Item2.Configurations[cmbChangeEncToken.SelectedIndex];
+                ServiceReference2.VideoEncoderConfigurationOptions options = profileConfigs[selectedProfileIndex].Item7;
                 ServiceReference2.VideoResolution[] sizes = conf.Encoding == ServiceReference2.VideoEncoding.JPEG ? options.JPEG?.ResolutionsAvailable : options.H264?.ResolutionsAvailable;
                 cmbSetRes_0.DataSource = (sizes ?? new ServiceReference2.VideoResolution[0]).Select(r => r.Width + "x" + r.Height).ToList();
                 cmbSetRes_0.SelectedItem = conf.Resolution.Width + "x" + conf.Resolution.Height;
@@ -844,17 +846,18 @@ namespace ONVIF_GETSET
 
         /// <summary>
         /// The controls that act on the camera's profiles: disabled in the designer until the
-        /// profiles are read, locked by d() while a change runs, unlocked by D().
+        /// profiles are read, locked by LockProfileControls() while a change runs, unlocked by
+        /// UnlockProfileControls().
         /// </summary>
         Control[] ProfileControls => new Control[] { groupBox1, groupBox4, slideQuality, numericBitrate, numericGOV, numericEncInterval, numericFramerate,
             btnPfSet, btnSetOnvif_1, gbAudioSetting, btnpfAudioset, btnSetAudioConf, btnCreateProfile, btnUpdateProfile, btnDeleteProfile, gpOnvifPtz };
 
         /// <summary>Before each change and search: locks the profile controls (from any thread).</summary>
-        private void d()
+        private void LockProfileControls()
         {
             if (InvokeRequired)
             {
-                Invoke(new Action(d));
+                Invoke(new Action(LockProfileControls));
                 return;
             }
             foreach (Control control in ProfileControls)
@@ -864,11 +867,11 @@ namespace ONVIF_GETSET
         }
 
         /// <summary>After each change and search: unlocks the profile controls.</summary>
-        private void D()
+        private void UnlockProfileControls()
         {
             if (InvokeRequired)
             {
-                Invoke(new Action(D));
+                Invoke(new Action(UnlockProfileControls));
                 return;
             }
             foreach (Control control in ProfileControls)
@@ -881,12 +884,12 @@ namespace ONVIF_GETSET
         /// Start of a set that shows nothing before it (btnPfSet_Click, btnSetAudioConf_Click,
         /// btnSET_2_*): locks the controls and shows the progress, from any thread.
         /// </summary>
-        private void A()
+        private void LockAndShowProgress()
         {
             Invoke(new Action(() =>
             {
-                d();
-                A("変更中…");
+                LockProfileControls();
+                ShowProgress("変更中…");
             }));
         }
 
@@ -894,7 +897,7 @@ namespace ONVIF_GETSET
         /// Shows the progress window with this title. It closes itself once bolProgressEnd is set,
         /// so the flags are cleared before it starts watching them.
         /// </summary>
-        private void A(string text)
+        private void ShowProgress(string text)
         {
             bolfp = false;
             bolProgressEnd = false;
@@ -908,7 +911,7 @@ namespace ONVIF_GETSET
         /// After each set: the camera's settings are read again (btnGetSettings_Click), with the
         /// button that made the change as sender.
         /// </summary>
-        private void e(object sender, EventArgs e)
+        private void ReloadSettings(object sender, EventArgs e)
         {
             btnGetSettings_Click(sender, e);
         }
@@ -917,18 +920,18 @@ namespace ONVIF_GETSET
         /// When the device client cannot be built: the progress ends and the error is shown; the
         /// caller goes on with the clients it already has.
         /// </summary>
-        private void g()
+        private void StopProgressShowError()
         {
             bolProgressEnd = true;
             bolfp = true;
             Thread.Sleep(500);
-            Invoke(new Action(O));
+            Invoke(new Action(ShowCameraNetworkError));
         }
 
         /// <summary>Before a set started after the warning: restarts the stopwatch the camera operations are timed with.</summary>
         private void SetTimer()
         {
-            efj.Restart();
+            operationStopwatch.Restart();
         }
     }
 }

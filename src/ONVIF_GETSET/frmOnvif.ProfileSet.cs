@@ -26,11 +26,12 @@ namespace ONVIF_GETSET
             try
             {
                 Thread.Sleep(500);
-                // bolProgressEnd stays false while settings load and C() runs. It turns true only
+                // bolProgressEnd stays false while settings load and ReadProfiles() runs. It turns
+                // true only
                 // after the drop-down widths are refreshed.
                 this.bolProgressEnd = false;
                 this.SetScheduledDelay(this.eeb);
-                this.C();
+                this.ReadProfiles();
                 Invoke(new Action(() =>
                 {
                     this.cmbAudioEncoder.UpdateDropDownWidth();
@@ -48,31 +49,33 @@ namespace ONVIF_GETSET
                 }));
                 this.bolProgressEnd = true;
 
-                // After a profile is created or deleted, the grid row saved in eeg is selected
+                // After a profile is created or deleted, the grid row saved in editCellsIndex is
+                // selected
                 // again. This only happens when the grid has rows.
                 if (button.Name == "btnCreateProfile" || button.Name == "btnDeleteProfile")
                 {
                     if (this.dgvProfileList.Rows.Count != 0)
                     {
-                        if (this.eeg != 0)
+                        if (this.editCellsIndex != 0)
                         {
-                            Invoke(new Action(() => this.dgvProfileList[0, this.eeg].Selected = true));
+                            Invoke(new Action(() => this.dgvProfileList[0, this.editCellsIndex].Selected = true));
                         }
                         else
                         {
-                            Invoke(new Action(() => this.dgvProfileList[0, this.eeg].Selected = true));
+                            Invoke(new Action(() => this.dgvProfileList[0, this.editCellsIndex].Selected = true));
                         }
                     }
                 }
 
-                // eeh lets the next btnPfSet_Click or btnMulUpdate_Click capture the current grid
-                // row into eeg once.
-                this.eeh = true;
-                // Which controls get enabled depends on whether egn has entries. With entries, the
+                // bolEditRowPending lets the next btnPfSet_Click or btnMulUpdate_Click capture the
+                // current grid row into editCellsIndex once.
+                this.bolEditRowPending = true;
+                // Which controls get enabled depends on whether profileConfigs has entries. With
+                // entries, the
                 // enabled set also depends on the button that was pressed.
-                if (this.egn.Count > 0)
+                if (this.profileConfigs.Count > 0)
                 {
-                    Invoke(new Action(() => this.D()));
+                    Invoke(new Action(() => this.UnlockProfileControls()));
                     if (button == this.eiz)
                     {
                         Invoke(new Action(() =>
@@ -106,7 +109,7 @@ namespace ONVIF_GETSET
                 // a failure. The follow-up step runs and the error box is skipped.
                 if (ex.Message == "Optional Action Not Implemented")
                 {
-                    this.e(sender, e);
+                    this.ReloadSettings(sender, e);
                     return;
                 }
                 // Both progress flags are set before the message box. The pause gives anything
@@ -127,36 +130,36 @@ namespace ONVIF_GETSET
         /// </summary>
         private void btnDeleteProfile_Click(object sender, EventArgs e)
         {
-            A("変更中…");
+            ShowProgress("変更中…");
             new Thread(delegate ()
             {
             try
             {
                 try
                 {
-                    egq = false;
-                    eef = new global::A.OnvifServiceFactory();
-                    efp = eef.CreateBinding();
-                    efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
-                    deviceDateTime = efn.GetSystemDateAndTime();
-                    eef.DeviceDateTime = deviceDateTime;
+                    reconnectFailed = false;
+                    onvifConnector = new global::A.OnvifServiceFactory();
+                    onvifBinding = onvifConnector.CreateBinding();
+                    deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
+                    deviceDateTime = deviceClient.GetSystemDateAndTime();
+                    onvifConnector.DeviceDateTime = deviceDateTime;
 
                     //check time difference and update
-                    efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
+                    deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
                 }
                 catch (Exception)
                 {
-                    egq = true;
-                    g();
+                    reconnectFailed = true;
+                    StopProgressShowError();
                 }
-                if (!egq)
+                if (!reconnectFailed)
                 {
-                    efs = eef.CreateMediaChannel(edv, edw, efp, efq);
+                    mediaClient = onvifConnector.CreateMediaChannel(cameraUserName, cameraPassword, onvifBinding, mediaXAddr);
                 }
                 // Profiles flagged as fixed cannot be deleted, so the request ends here with
                 // an error dialog and nothing is sent to the camera. The row index is read
                 // from the grid on the worker thread, not through Invoke.
-                if (efu.Profiles[dgvProfileList.CurrentCell.RowIndex].@fixed)
+                if (profilesResponse.Profiles[dgvProfileList.CurrentCell.RowIndex].@fixed)
                 {
                     bolProgressEnd = true;
                     bolfp = true;
@@ -164,23 +167,24 @@ namespace ONVIF_GETSET
                     Invoke(new Action(() => CenterMessageBox.Show(this, "削除できないプロファイルです。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1)));
                     return;
                 }
-                efs.DeleteProfile(efu.Profiles[dgvProfileList.CurrentCell.RowIndex].token);
-                // There is a pause after the delete before e() reads the list again.
+                mediaClient.DeleteProfile(profilesResponse.Profiles[dgvProfileList.CurrentCell.RowIndex].token);
+                // There is a pause after the delete before ReloadSettings() reads the list again.
                 System.Threading.Thread.Sleep(1000);
                 // When the deleted row was the last one, the selection moves up one row. For
-                // example, with 5 rows and row 4 deleted, eeg becomes 3 and
-                // eha drops by one. Otherwise the next row slides into the same index,
+                // example, with 5 rows and row 4 deleted, editCellsIndex becomes 3 and
+                // selectedProfileIndex drops by one. Otherwise the next row slides into the same
+                // index,
                 // so that index is kept.
                 if (dgvProfileList.CurrentCell.RowIndex == dgvProfileList.RowCount - 1)
                 {
-                    eeg = dgvProfileList.Rows.Count - 2;
-                    eha = eha - 1;
+                    editCellsIndex = dgvProfileList.Rows.Count - 2;
+                    selectedProfileIndex = selectedProfileIndex - 1;
                 }
                 else
                 {
-                    eeg = dgvProfileList.CurrentCell.RowIndex;
+                    editCellsIndex = dgvProfileList.CurrentCell.RowIndex;
                 }
-                this.e(sender, e);
+                this.ReloadSettings(sender, e);
             }
             catch (Exception ex)
             {
@@ -194,7 +198,7 @@ namespace ONVIF_GETSET
 
         /// <summary>
         /// Writes the selected encoder configuration back to the camera, then runs the shared
-        /// follow-up e().
+        /// follow-up ReloadSettings().
         /// </summary>
         private void btnPfSet_Click(object sender, EventArgs e)
         {
@@ -205,41 +209,42 @@ namespace ONVIF_GETSET
             try
             {
                 // The selected row is captured only on the first call after a settings load. Later
-                // calls keep using the same eeg.
-                if (this.eeh == true)
+                // calls keep using the same editCellsIndex.
+                if (this.bolEditRowPending == true)
                 {
-                    this.eeh = false;
-                    Invoke(new Action(() => this.eeg = this.dgvProfileList.CurrentCell.RowIndex));
+                    this.bolEditRowPending = false;
+                    Invoke(new Action(() => this.editCellsIndex = this.dgvProfileList.CurrentCell.RowIndex));
                 }
-                this.A();
+                this.LockAndShowProgress();
 
 
                 try
                 {
-                    // The client is built once, the device clock is read and passed to eef, and
-                    // then the client is built again. If any of these steps throws, egq stays
-                    // true, g() runs, and efs is not recreated, so the previous efs is used.
-                    this.egq = false;
-                    this.eef = new global::A.OnvifServiceFactory();
-                    this.efp = eef.CreateBinding();
-                    this.efn = eef.CreateDeviceClient(this.deviceUrl, this.edv, this.edw, this.efp);
-                    this.deviceDateTime = this.efn.GetSystemDateAndTime();
-                    this.eef.DeviceDateTime = this.deviceDateTime;
-                    this.efn = eef.CreateDeviceClient(this.deviceUrl, this.edv, this.edw, this.efp);
+                    // The client is built once, the device clock is read and passed to
+                    // onvifConnector, and then the client is built again. If any of these steps
+                    // throws, reconnectFailed stays true, StopProgressShowError() runs, and
+                    // mediaClient is not recreated, so the previous mediaClient is used.
+                    this.reconnectFailed = false;
+                    this.onvifConnector = new global::A.OnvifServiceFactory();
+                    this.onvifBinding = onvifConnector.CreateBinding();
+                    this.deviceClient = onvifConnector.CreateDeviceClient(this.deviceUrl, this.cameraUserName, this.cameraPassword, this.onvifBinding);
+                    this.deviceDateTime = this.deviceClient.GetSystemDateAndTime();
+                    this.onvifConnector.DeviceDateTime = this.deviceDateTime;
+                    this.deviceClient = onvifConnector.CreateDeviceClient(this.deviceUrl, this.cameraUserName, this.cameraPassword, this.onvifBinding);
                 }
                 catch (Exception)
                 {
-                    this.egq = true;
-                    this.g();
+                    this.reconnectFailed = true;
+                    this.StopProgressShowError();
                 }
 
-                if (this.egq == false)
+                if (this.reconnectFailed == false)
                 {
-                    this.efs = eef.CreateMediaChannel(this.edv, this.edw, this.efp, this.efq);
+                    this.mediaClient = onvifConnector.CreateMediaChannel(this.cameraUserName, this.cameraPassword, this.onvifBinding, this.mediaXAddr);
                 }
 
                 // Profile is the drop-down index, and it is used directly as an index into
-                // ego.Item2.Configurations.
+                // configResources.Item2.Configurations.
                 int Profile = 0;
                 Invoke(new Action(() => Profile = this.cmbChangeEncToken.SelectedIndex));
                 ZENLAVEL.ServiceReference2.VideoEncoding Encoding = ZENLAVEL.ServiceReference2.VideoEncoding.H264;
@@ -256,78 +261,79 @@ namespace ONVIF_GETSET
                 // Resolution text is split at the first "x". For example, "1920x1080" has the "x"
                 // at index 4. Width is the text before it (1920), and height is the 4 characters
                 // after it (9 - 5 = 4, giving 1080).
-                this.ego.Item2.Configurations[Profile].Resolution.Width = int.Parse(Resolution.Substring(0, Resolution.IndexOf("x")));
-                this.ego.Item2.Configurations[Profile].Resolution.Height = int.Parse(Resolution.Substring(Resolution.IndexOf("x") + 1, Resolution.Length - (Resolution.IndexOf("x") + 1)));
+                this.configResources.Item2.Configurations[Profile].Resolution.Width = int.Parse(Resolution.Substring(0, Resolution.IndexOf("x")));
+                this.configResources.Item2.Configurations[Profile].Resolution.Height = int.Parse(Resolution.Substring(Resolution.IndexOf("x") + 1, Resolution.Length - (Resolution.IndexOf("x") + 1)));
                 if (Encoding == ZENLAVEL.ServiceReference2.VideoEncoding.H264)
                 {
                     // A new H264Configuration is created before GovLength and H264Profile are set
                     // on it. Any H264 values read from the camera are not carried over.
-                    this.ego.Item2.Configurations[Profile].H264 = new ZENLAVEL.ServiceReference2.H264Configuration();
-                    this.ego.Item2.Configurations[Profile].Encoding = ZENLAVEL.ServiceReference2.VideoEncoding.H264;
+                    this.configResources.Item2.Configurations[Profile].H264 = new ZENLAVEL.ServiceReference2.H264Configuration();
+                    this.configResources.Item2.Configurations[Profile].Encoding = ZENLAVEL.ServiceReference2.VideoEncoding.H264;
 
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].Quality = this.slideQuality.Value));
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.FrameRateLimit = (int)this.numericFramerate.Value));
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.BitrateLimit = (int)this.numericBitrate.Value));
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].H264.GovLength = (int)this.numericGOV.Value));
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.EncodingInterval = (int)this.numericEncInterval.Value));
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].H264.H264Profile = (ZENLAVEL.ServiceReference2.H264Profile)this.cmbH264Profile.SelectedValue));
+                    Invoke(new Action(() => this.configResources.Item2.Configurations[Profile].Quality = this.slideQuality.Value));
+                    Invoke(new Action(() => this.configResources.Item2.Configurations[Profile].RateControl.FrameRateLimit = (int)this.numericFramerate.Value));
+                    Invoke(new Action(() => this.configResources.Item2.Configurations[Profile].RateControl.BitrateLimit = (int)this.numericBitrate.Value));
+                    Invoke(new Action(() => this.configResources.Item2.Configurations[Profile].H264.GovLength = (int)this.numericGOV.Value));
+                    Invoke(new Action(() => this.configResources.Item2.Configurations[Profile].RateControl.EncodingInterval = (int)this.numericEncInterval.Value));
+                    Invoke(new Action(() => this.configResources.Item2.Configurations[Profile].H264.H264Profile = (ZENLAVEL.ServiceReference2.H264Profile)this.cmbH264Profile.SelectedValue));
 
                     if (this.chkMulticast.Checked == true)
                     {
-                        this.ego.Item2.Configurations[Profile].Multicast.Address.Type = ZENLAVEL.ServiceReference2.IPType.IPv4;
-                        this.ego.Item2.Configurations[Profile].Multicast.Address.IPv4Address = this.txbMcastIP.Text;
-                        this.ego.Item2.Configurations[Profile].Multicast.Port = int.Parse(this.numericMulticastPort.Text);
-                        this.ego.Item2.Configurations[Profile].Multicast.TTL = int.Parse(this.numericMcastTTL.Text);
+                        this.configResources.Item2.Configurations[Profile].Multicast.Address.Type = ZENLAVEL.ServiceReference2.IPType.IPv4;
+                        this.configResources.Item2.Configurations[Profile].Multicast.Address.IPv4Address = this.txbMcastIP.Text;
+                        this.configResources.Item2.Configurations[Profile].Multicast.Port = int.Parse(this.numericMulticastPort.Text);
+                        this.configResources.Item2.Configurations[Profile].Multicast.TTL = int.Parse(this.numericMcastTTL.Text);
                     }
                     else
                     {
-                        this.ego.Item2.Configurations[Profile].Multicast.Address.IPv4Address = "0.0.0.0";
+                        this.configResources.Item2.Configurations[Profile].Multicast.Address.IPv4Address = "0.0.0.0";
                     }
 
-                    // If the set call throws, the configuration token is added to profile eha
+                    // If the set call throws, the configuration token is added to profile
+                    // selectedProfileIndex
                     // instead. An exception from the add call reaches the outer handler.
                     try
                     {
-                        this.efs.SetVideoEncoderConfiguration(this.ego.Item2.Configurations[Profile], true);
+                        this.mediaClient.SetVideoEncoderConfiguration(this.configResources.Item2.Configurations[Profile], true);
                     }
                     catch (Exception)
                     {
-                        this.efs.AddVideoEncoderConfiguration(this.efu.Profiles[this.eha].token, this.ego.Item2.Configurations[Profile].token);
+                        this.mediaClient.AddVideoEncoderConfiguration(this.profilesResponse.Profiles[this.selectedProfileIndex].token, this.configResources.Item2.Configurations[Profile].token);
                     }
                 }
                 else
                 {
-                    this.ego.Item2.Configurations[Profile].Encoding = ZENLAVEL.ServiceReference2.VideoEncoding.JPEG;
+                    this.configResources.Item2.Configurations[Profile].Encoding = ZENLAVEL.ServiceReference2.VideoEncoding.JPEG;
 
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].Quality = this.slideQuality.Value));
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.FrameRateLimit = (int)this.numericFramerate.Value));
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.BitrateLimit = (int)this.numericBitrate.Value));
-                    Invoke(new Action(() => this.ego.Item2.Configurations[Profile].RateControl.EncodingInterval = (int)this.numericEncInterval.Value));
+                    Invoke(new Action(() => this.configResources.Item2.Configurations[Profile].Quality = this.slideQuality.Value));
+                    Invoke(new Action(() => this.configResources.Item2.Configurations[Profile].RateControl.FrameRateLimit = (int)this.numericFramerate.Value));
+                    Invoke(new Action(() => this.configResources.Item2.Configurations[Profile].RateControl.BitrateLimit = (int)this.numericBitrate.Value));
+                    Invoke(new Action(() => this.configResources.Item2.Configurations[Profile].RateControl.EncodingInterval = (int)this.numericEncInterval.Value));
 
 
                     // H264 is cleared for JPEG so no H264 block is sent with the configuration.
-                    this.ego.Item2.Configurations[Profile].H264 = null;
+                    this.configResources.Item2.Configurations[Profile].H264 = null;
                     if (this.chkMulticast.Checked == true)
                     {
-                        this.ego.Item2.Configurations[Profile].Multicast.Address.Type = ZENLAVEL.ServiceReference2.IPType.IPv4;
-                        this.ego.Item2.Configurations[Profile].Multicast.Address.IPv4Address = this.txbMcastIP.Text;
-                        this.ego.Item2.Configurations[Profile].Multicast.Port = int.Parse(this.numericMulticastPort.Text);
-                        this.ego.Item2.Configurations[Profile].Multicast.TTL = int.Parse(this.numericMcastTTL.Text);
+                        this.configResources.Item2.Configurations[Profile].Multicast.Address.Type = ZENLAVEL.ServiceReference2.IPType.IPv4;
+                        this.configResources.Item2.Configurations[Profile].Multicast.Address.IPv4Address = this.txbMcastIP.Text;
+                        this.configResources.Item2.Configurations[Profile].Multicast.Port = int.Parse(this.numericMulticastPort.Text);
+                        this.configResources.Item2.Configurations[Profile].Multicast.TTL = int.Parse(this.numericMcastTTL.Text);
                     }
                     else
                     {
-                        this.ego.Item2.Configurations[Profile].Multicast.Address.IPv4Address = "0.0.0.0";
+                        this.configResources.Item2.Configurations[Profile].Multicast.Address.IPv4Address = "0.0.0.0";
                     }
                     try
                     {
-                        this.efs.SetVideoEncoderConfiguration(this.ego.Item2.Configurations[Profile], true);
+                        this.mediaClient.SetVideoEncoderConfiguration(this.configResources.Item2.Configurations[Profile], true);
                     }
                     catch (Exception)
                     {
-                        this.efs.AddVideoEncoderConfiguration(this.efu.Profiles[this.eha].token, this.ego.Item2.Configurations[Profile].token);
+                        this.mediaClient.AddVideoEncoderConfiguration(this.profilesResponse.Profiles[this.selectedProfileIndex].token, this.configResources.Item2.Configurations[Profile].token);
                     }
                 }
-                this.e(sender, e);
+                this.ReloadSettings(sender, e);
             }
             catch (Exception ex)
             {
@@ -348,44 +354,45 @@ namespace ONVIF_GETSET
         {
             try
             {
-                if (this.eeh == true)
+                if (this.bolEditRowPending == true)
                 {
-                    this.eeh = false;
-                    Invoke(new Action(() => this.eeg = this.dgvProfileList.CurrentCell.RowIndex));
+                    this.bolEditRowPending = false;
+                    Invoke(new Action(() => this.editCellsIndex = this.dgvProfileList.CurrentCell.RowIndex));
                 }
-                this.A();
+                this.LockAndShowProgress();
 
                 // The same clock-sync sequence as btnPfSet_Click, but without a fallback. A failure
                 // here goes straight to the error message.
-                this.efp = eef.CreateBinding();
-                this.efn = eef.CreateDeviceClient(this.deviceUrl, this.edv, this.edw, this.efp);
-                this.deviceDateTime = this.efn.GetSystemDateAndTime();
-                this.eef.DeviceDateTime = this.deviceDateTime;
+                this.onvifBinding = onvifConnector.CreateBinding();
+                this.deviceClient = onvifConnector.CreateDeviceClient(this.deviceUrl, this.cameraUserName, this.cameraPassword, this.onvifBinding);
+                this.deviceDateTime = this.deviceClient.GetSystemDateAndTime();
+                this.onvifConnector.DeviceDateTime = this.deviceDateTime;
 
-                this.efn = eef.CreateDeviceClient(this.deviceUrl, this.edv, this.edw, this.efp);
+                this.deviceClient = onvifConnector.CreateDeviceClient(this.deviceUrl, this.cameraUserName, this.cameraPassword, this.onvifBinding);
 
-                this.efs = eef.CreateMediaChannel(this.edv, this.edw,this.efp , this.efq);
+                this.mediaClient = onvifConnector.CreateMediaChannel(this.cameraUserName, this.cameraPassword,this.onvifBinding , this.mediaXAddr);
 
                 List<string> Conf_Tokens = new List<string>();
                 List<int> MaxProfileNoList = new List<int>();
                 int ProfileNo = 0;
-                foreach (ZENLAVEL.ServiceReference2.VideoEncoderConfiguration Conf in this.efv.Configurations)
+                foreach (ZENLAVEL.ServiceReference2.VideoEncoderConfiguration Conf in this.alVideoEncoders.Configurations)
                 {
                     MaxProfileNoList.Add(ProfileNo);
                     Conf_Tokens.Add(Conf.token);
                     ProfileNo++;
                 }
 
-                // The grid row index is mapped to a key of edo by position. This relies on the
+                // The grid row index is mapped to a key of profileTokenMap by position. This relies
+                // on the
                 // dictionary's key order matching the grid's row order.
-                string ProToken = this.edo.Keys.ToList()[dgvProfileList.CurrentCell.RowIndex];
-                string Conf_Token = this.efs.GetProfile(ProToken).VideoEncoderConfiguration.token;
-                string PROF_Token = this.efs.GetProfile(ProToken).token;
+                string ProToken = this.profileTokenMap.Keys.ToList()[dgvProfileList.CurrentCell.RowIndex];
+                string Conf_Token = this.mediaClient.GetProfile(ProToken).VideoEncoderConfiguration.token;
+                string PROF_Token = this.mediaClient.GetProfile(ProToken).token;
 
                 for (int j = 0; j < MaxProfileNoList.Count; j++)
                 {
-                    string Token = this.efv.Configurations[j].token;
-                    ZENLAVEL.ServiceReference2.VideoEncoderConfiguration model = this.efv.Configurations[j];
+                    string Token = this.alVideoEncoders.Configurations[j].token;
+                    ZENLAVEL.ServiceReference2.VideoEncoderConfiguration model = this.alVideoEncoders.Configurations[j];
                     // Only the configuration whose token matches the profile's encoder
                     // configuration is changed and sent. If no token matches, nothing is written.
                     if (Token == Conf_Token)
@@ -395,11 +402,11 @@ namespace ONVIF_GETSET
                         Invoke(new Action(() => model.Multicast.Port = int.Parse(this.numericMulticastPort.Text)));
                         Invoke(new Action(() => model.Multicast.TTL = int.Parse(this.numericMcastTTL.Text)));
 
-                        this.efs.SetVideoEncoderConfiguration(this.efv.Configurations[j], true);
+                        this.mediaClient.SetVideoEncoderConfiguration(this.alVideoEncoders.Configurations[j], true);
                     }
                 }                
 
-                this.e(sender, e);
+                this.ReloadSettings(sender, e);
 
                 // These controls are disabled only after a successful update.
                 Invoke(new Action(() => this.eis.Enabled = false));
@@ -439,12 +446,12 @@ namespace ONVIF_GETSET
                     Ratio = "16_9";
                 }
                 // The 1.3m image-mode command is tried first. The first command that succeeds runs
-                // e() and returns without trying the other.
+                // ReloadSettings() and returns without trying the other.
                 try
                 {
                     URL = string.Format("http://{0}/cgi-bin/{1}={2}&img_fps=30", this.txbIP.Text, cmd[0], Ratio);
-                    this.A(URL, (string)this.txbUSER.Text, (string)this.txbPASS.Text);
-                    this.e(sender, e);
+                    this.SendCameraCgi(URL, (string)this.txbUSER.Text, (string)this.txbPASS.Text);
+                    this.ReloadSettings(sender, e);
                     return;
                 }
                 catch (Exception)
@@ -455,8 +462,8 @@ namespace ONVIF_GETSET
                 try
                 {
                     URL = string.Format("http://{0}/cgi-bin/{1}={2}&img_fps=30", this.txbIP.Text, cmd[1], Ratio);
-                    this.A(URL, (string)this.txbUSER.Text, (string)this.txbPASS.Text);
-                    this.e(sender, e);
+                    this.SendCameraCgi(URL, (string)this.txbUSER.Text, (string)this.txbPASS.Text);
+                    this.ReloadSettings(sender, e);
                     return;
                 }
                 catch (Exception ex)
@@ -469,13 +476,13 @@ namespace ONVIF_GETSET
             catch (Exception ex)
             {
                 // The progress flags are set between two short pauses before the message is shown.
-                // D() runs after the operator closes the dialog.
+                // UnlockProfileControls() runs after the operator closes the dialog.
                 Thread.Sleep(200);
                 this.bolProgressEnd = true;
                 this.bolfp = true;
                 Thread.Sleep(300);
                 Invoke(new Action(() => CenterMessageBox.Show(this, ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error)));
-                Invoke(new Action(() => this.D()));
+                Invoke(new Action(() => this.UnlockProfileControls()));
                 this.bolProgressEnd = true;
                 this.bolfp = true;
             }

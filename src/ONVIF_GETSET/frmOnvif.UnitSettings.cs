@@ -243,16 +243,16 @@ namespace ONVIF_GETSET
                 // is dropped when Second is read below.
                 System.DateTime UTCNow = TimeZoneInfo.ConvertTimeToUtc(_dt);
                 UTCNow = UTCNow.AddSeconds(0.5);
-                efp = eef.CreateBinding();
+                onvifBinding = onvifConnector.CreateBinding();
                 //--デバイスから現時刻の取得
-                efn = eef.CreateDeviceClient(deviceUrl, txbUSER.Text, txbPASS.Text, efp);
-                deviceDateTime = efn.GetSystemDateAndTime();
+                deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, txbUSER.Text, txbPASS.Text, onvifBinding);
+                deviceDateTime = deviceClient.GetSystemDateAndTime();
                 //--カメラとONVIFの飛ばされる時間を計算する(秒単位)
-                eef.DeviceDateTime = deviceDateTime;
+                onvifConnector.DeviceDateTime = deviceDateTime;
 
                 // Keep this order: the set call uses a client created after the clock was handed to
-                // eef.
-                efn = eef.CreateDeviceClient(deviceUrl, txbUSER.Text, txbPASS.Text, efp);
+                // onvifConnector.
+                deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, txbUSER.Text, txbPASS.Text, onvifBinding);
 
                 ZENLAVEL.ServiceReference1.TimeZone tm = new ZENLAVEL.ServiceReference1.TimeZone();
                 // This is a POSIX TZ string, where the sign is inverted, so it means nine hours
@@ -275,7 +275,7 @@ namespace ONVIF_GETSET
 
                 // Manual mode with daylight saving off. The date and time sent are the UTC values
                 // computed above.
-                efn.SetSystemDateAndTime(ZENLAVEL.ServiceReference1.SetDateTimeType.Manual, false, tm, _DateTime);
+                deviceClient.SetSystemDateAndTime(ZENLAVEL.ServiceReference1.SetDateTimeType.Manual, false, tm, _DateTime);
                 this.Invoke(new Action(this.Ok));
                 return;
 
@@ -357,7 +357,8 @@ namespace ONVIF_GETSET
 
         #region 本体設定送信
         /// <summary>
-        /// Order matters: connect, check the model, send each setting, then apply. egu goes up
+        /// Order matters: connect, check the model, send each setting, then apply. commandSerial
+        /// goes up
         /// after every write, and a rejected reply throws. Any failure closes both tcpStream and tcpClient.
         /// </summary>
         private void SendSettings()
@@ -381,7 +382,7 @@ namespace ONVIF_GETSET
                 // Substring throw.
                 string model = recarr[recarr.Length - 1].Substring(0, recarr[recarr.Length - 1].Length - 1);
                 // Incremented by hand because this write does not go through SendCommand.
-                egu++;
+                commandSerial++;
 
                 if (model.Length < 7 || model.Substring(0, 7) != "ICV-400")
                 {
@@ -398,7 +399,7 @@ namespace ONVIF_GETSET
                 int camNo = (int)this.Invoke(new Func<int>(GetCameraNo));
 
                 // Counts the streams that have an RTSP URL, from 0 to 2.
-                eej = 0;
+                rtspStreamCount = 0;
 
                 //--マルチストリーム
                 string resmulti = (string)this.Invoke(new Func<string>(GetResMulti));
@@ -428,7 +429,7 @@ namespace ONVIF_GETSET
                 }
                 else
                 {
-                    eej++;
+                    rtspStreamCount++;
                 }
 
                 //--シングルストリーム
@@ -454,60 +455,61 @@ namespace ONVIF_GETSET
                 }
                 else
                 {
-                    eej++;
+                    rtspStreamCount++;
                 }
 
-                // Manual mode always sends both streams' values with a count of 2, whatever eej
+                // Manual mode always sends both streams' values with a count of 2, whatever
+                // rtspStreamCount
                 // holds.
                 if (chkManual.Checked)
                 {
-                    SendCommand(egt.rtsp(NextSerial(), camNo, 2, multiwidth, multiheight, multirtsp, multirate, onewidth, oneheight, onertsp, onerate));
+                    SendCommand(setCommandSettings.rtsp(NextSerial(), camNo, 2, multiwidth, multiheight, multirtsp, multirate, onewidth, oneheight, onertsp, onerate));
                 }
-                else if (eej == 1)
+                else if (rtspStreamCount == 1)
                 {
-                    SendCommand(egt.rtsp(NextSerial(), camNo, eej, onewidth, oneheight, onertsp, onerate));
+                    SendCommand(setCommandSettings.rtsp(NextSerial(), camNo, rtspStreamCount, onewidth, oneheight, onertsp, onerate));
                 }
-                else if (eej == 2)
+                else if (rtspStreamCount == 2)
                 {
-                    SendCommand(egt.rtsp(NextSerial(), camNo, eej, multiwidth, multiheight, multirtsp, multirate, onewidth, oneheight, onertsp, onerate));
+                    SendCommand(setCommandSettings.rtsp(NextSerial(), camNo, rtspStreamCount, multiwidth, multiheight, multirtsp, multirate, onewidth, oneheight, onertsp, onerate));
                 }
                 else
                 {
                     deviceUrl = "";
-                    SendCommand(egt.rtsp(NextSerial(), camNo, eej));
+                    SendCommand(setCommandSettings.rtsp(NextSerial(), camNo, rtspStreamCount));
                 }
 
-                if (eej == 1)
+                if (rtspStreamCount == 1)
                 {
-                    SendCommand(egt.vgaindex(NextSerial(), camNo, chkManual.Checked ? 0 : -1));
+                    SendCommand(setCommandSettings.vgaindex(NextSerial(), camNo, chkManual.Checked ? 0 : -1));
                 }
                 else
                 {
-                    SendCommand(egt.vgaindex(NextSerial(), camNo, 0));
+                    SendCommand(setCommandSettings.vgaindex(NextSerial(), camNo, 0));
                 }
 
-                if (eej == 2 && multirtsp != onertsp)
+                if (rtspStreamCount == 2 && multirtsp != onertsp)
                 {
-                    SendCommand(egt.hdindex(NextSerial(), camNo, 1));
+                    SendCommand(setCommandSettings.hdindex(NextSerial(), camNo, 1));
                 }
                 else
                 {
-                    SendCommand(egt.hdindex(NextSerial(), camNo, chkManual.Checked ? 1 : 0));
+                    SendCommand(setCommandSettings.hdindex(NextSerial(), camNo, chkManual.Checked ? 1 : 0));
                 }
 
                 // Title, manufacturer and model can be non-ASCII. Encoding.ASCII would turn such
                 // characters into '?', so these go through the UTF-8 sender.
-                SendCommandUtf8(egt.name(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetTitle))));
-                SendCommand(egt.ipAddress(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetIP))));
+                SendCommandUtf8(setCommandSettings.name(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetTitle))));
+                SendCommand(setCommandSettings.ipAddress(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetIP))));
                 // These values were formatted with the current culture and parse back with the
                 // same culture.
-                SendCommand(egt.PTZstartSpeed(NextSerial(), camNo, int.Parse((string)this.Invoke(new Func<string>(GetShosoku)))));
-                SendCommand(egt.PTZaccel(NextSerial(), camNo, double.Parse((string)this.Invoke(new Func<string>(GetKasokudo)))));
-                SendCommand(egt.user(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetUser))));
-                SendCommand(egt.pass(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetPass))));
-                SendCommandUtf8(egt.manufacturer(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetFact))));
-                SendCommandUtf8(egt.model(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetModel))));
-                SendCommand(egt.onvifUrl(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetOnvifUri))));
+                SendCommand(setCommandSettings.PTZstartSpeed(NextSerial(), camNo, int.Parse((string)this.Invoke(new Func<string>(GetShosoku)))));
+                SendCommand(setCommandSettings.PTZaccel(NextSerial(), camNo, double.Parse((string)this.Invoke(new Func<string>(GetKasokudo)))));
+                SendCommand(setCommandSettings.user(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetUser))));
+                SendCommand(setCommandSettings.pass(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetPass))));
+                SendCommandUtf8(setCommandSettings.manufacturer(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetFact))));
+                SendCommandUtf8(setCommandSettings.model(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetModel))));
+                SendCommand(setCommandSettings.onvifUrl(NextSerial(), camNo, (string)this.Invoke(new Func<string>(GetOnvifUri))));
 
                 //--手動設定
                 string value = (string)this.Invoke(new Func<string>(GetManual));
@@ -520,7 +522,7 @@ namespace ONVIF_GETSET
                 {
                     value = "0";
                 }
-                SendCommand(egt.isManualURL(NextSerial(), camNo, Convert.ToInt32(value)));
+                SendCommand(setCommandSettings.isManualURL(NextSerial(), camNo, Convert.ToInt32(value)));
 
                 //--通信方式
                 value = (string)this.Invoke(new Func<string>(GetTCPUDP));
@@ -538,22 +540,22 @@ namespace ONVIF_GETSET
                 {
                     value = "2";
                 }
-                SendCommand(egt.isTCP(NextSerial(), camNo, value));
+                SendCommand(setCommandSettings.isTCP(NextSerial(), camNo, value));
 
                 //--表示位置
                 string serial = NextSerial();
                 // Each entry is "x,y", and both parts must parse as integers.
                 string[] position = ((FrmMain)this.Owner).listNamePosition[camNo - 1].Split(',');
-                SendCommand(egt.nameposition(serial, camNo, Convert.ToInt32(position[0]), Convert.ToInt32(position[1])));
+                SendCommand(setCommandSettings.nameposition(serial, camNo, Convert.ToInt32(position[0]), Convert.ToInt32(position[1])));
 
                 //--適用
-                if (egu == 9999)
+                if (commandSerial == 9999)
                 {
-                    egu = 0;
+                    commandSerial = 0;
                 }
-                byte[] applybytes = Encoding.ASCII.GetBytes("\u0002" + egu.ToString("000") + ",apply" + "\u0003");
+                byte[] applybytes = Encoding.ASCII.GetBytes("\u0002" + commandSerial.ToString("000") + ",apply" + "\u0003");
                 tcpStream.Write(applybytes, 0, applybytes.Length);
-                egu++;
+                commandSerial++;
                 if (!ReceiveTcpWait())
                 {
                     throw new Exception();
@@ -581,24 +583,25 @@ namespace ONVIF_GETSET
         }
 
         /// <summary>
-        /// Does not advance the counter. Callers increment egu after writing, so two calls without
+        /// Does not advance the counter. Callers increment commandSerial after writing, so two
+        /// calls without
         /// a send return the same serial. Resetting before formatting keeps serials between 0000
         /// and 9998.
         /// </summary>
         private string NextSerial()
         {
-            if (egu == 9999)
+            if (commandSerial == 9999)
             {
-                egu = 0;
+                commandSerial = 0;
             }
-            return egu.ToString("0000");
+            return commandSerial.ToString("0000");
         }
 
         private void SendCommand(string command)
         {
             byte[] sendbytes = Encoding.ASCII.GetBytes("\u0002" + command + "\u0003");
             tcpStream.Write(sendbytes, 0, sendbytes.Length);
-            egu++;
+            commandSerial++;
             if (!ReceiveTcp())
             {
                 throw new Exception();
@@ -609,7 +612,7 @@ namespace ONVIF_GETSET
         {
             // Sent as given, with no STX or ETX added, so the list must already be framed.
             tcpStream.Write(command.ToArray(), 0, command.ToArray().Length);
-            egu++;
+            commandSerial++;
             if (!ReceiveTcp())
             {
                 throw new Exception();
@@ -634,7 +637,7 @@ namespace ONVIF_GETSET
 
             byte[] sendarr = sendlist.ToArray();
             tcpStream.Write(sendarr, 0, sendarr.Length);
-            egu++;
+            commandSerial++;
             if (!ReceiveTcp())
             {
                 throw new Exception();
@@ -789,15 +792,16 @@ namespace ONVIF_GETSET
             {
                 this.ChangeNetPara();
                 //デバイスURI
-                efp = eef.CreateBinding();
-                // Uses edv and edw as credentials rather than the text boxes. The client is
-                // created again after the clock was handed to eef, as in the date setting.
-                efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
-                this.deviceDateTime = efn.GetSystemDateAndTime();
-                eef.DeviceDateTime = this.deviceDateTime;
-                efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
+                onvifBinding = onvifConnector.CreateBinding();
+                // Uses cameraUserName and cameraPassword as credentials rather than the text boxes.
+                // The client is created again after the clock was handed to onvifConnector, as in
+                // the date setting.
+                deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
+                this.deviceDateTime = deviceClient.GetSystemDateAndTime();
+                onvifConnector.DeviceDateTime = this.deviceDateTime;
+                deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
 
-                var rec = efn.SystemReboot();
+                var rec = deviceClient.SystemReboot();
 
                 this.Invoke((MethodInvoker)(() => Rebootcom(rec)));
 
@@ -826,14 +830,14 @@ namespace ONVIF_GETSET
             {
                 this.ChangeNetPara();
                 //デバイスURI
-                efp = eef.CreateBinding();
-                efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
-                this.deviceDateTime = efn.GetSystemDateAndTime();
-                eef.DeviceDateTime = this.deviceDateTime;
-                efn = eef.CreateDeviceClient(deviceUrl, edv, edw, efp);
+                onvifBinding = onvifConnector.CreateBinding();
+                deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
+                this.deviceDateTime = deviceClient.GetSystemDateAndTime();
+                onvifConnector.DeviceDateTime = this.deviceDateTime;
+                deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
 
                 // No success message is shown after the reset.
-                efn.SetSystemFactoryDefault(ZENLAVEL.ServiceReference1.FactoryDefaultType.Soft);
+                deviceClient.SetSystemFactoryDefault(ZENLAVEL.ServiceReference1.FactoryDefaultType.Soft);
             }
             catch (Exception ex)
             {
@@ -849,8 +853,8 @@ namespace ONVIF_GETSET
             {
                 // Only the first profile's token is used. Any failure, including an empty profile
                 // list, is ignored.
-                efw.Stop(efu.Profiles[0].token, true, true);
-                Console.WriteLine("ok" + Convert.ToString(egw++));
+                ptzClient.Stop(profilesResponse.Profiles[0].token, true, true);
+                Console.WriteLine("ok" + Convert.ToString(ptzStopLogCount++));
             }
             catch (Exception)
             {
