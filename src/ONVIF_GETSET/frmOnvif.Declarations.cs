@@ -43,13 +43,13 @@ namespace ONVIF_GETSET {
 		// The name the bodies adapted from frmOnvif.RtspSettings use for the ONVIF get button.
 		Button btnBtnCameraInfo => btnGetOnvif_0;
 
-		// Obfuscated names whose controls the designer does not show.
+		// Controls the designer does not show, under their scrambled names (no use shows what they are).
 		Button ehz = new Button(), ejl = new Button(), ejr = new Button(), eln = new Button(), elv = new Button(), emt = new Button(),
 			eim = new Button(), eis = new Button(), emj = new Button(), enk = new Button(), eiz = new Button(), eno = new Button();
 		DataGridView ejo = new DataGridView();
 		CheckBox epb = new CheckBox();
 
-		// The ONVIF state the obfuscated pieces share.
+		// The ONVIF state the pieces share; the scrambled names left are those whose use shows no meaning.
 		string cameraUserName, cameraPassword, discoveryStatus, mediaXAddr, probeMessage;
 		int eee, editCellsIndex, rtspStreamCount, commandSerial, ptzStopLogCount, selectedProfileIndex, doubleClickedCameraRow;
 		bool bolEditRowPending, eek, een, cameraConnectFailed, getEnded, reconnectFailed, egz, cameraRowDoubleClicked;
