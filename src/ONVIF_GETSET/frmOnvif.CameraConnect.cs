@@ -29,7 +29,7 @@ namespace ONVIF_GETSET
             eed.Add(eee);
         }
 
-        private void ResetOnvifData()
+        private void ClearOnvifInfo()
         {
             // メモリ開放
             try
@@ -812,7 +812,7 @@ namespace ONVIF_GETSET
 
                         // Selects row 0 and raises the row-click handler with a synthetic right
                         // click, so the first profile's details load.
-                        ClickProfileRow(new object(), new DataGridViewCellMouseEventArgs(0, dgvProfileList.CurrentCell.RowIndex, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                        dgvProfileList_CellMouseDown(new object(), new DataGridViewCellMouseEventArgs(0, dgvProfileList.CurrentCell.RowIndex, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
                     }
                     else
                     {
@@ -825,7 +825,7 @@ namespace ONVIF_GETSET
 
                         dgvProfileList.CurrentCell = dgvProfileList[0, editCellsIndex];
 
-                        ClickProfileRow(new object(), new DataGridViewCellMouseEventArgs(0, editCellsIndex, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                        dgvProfileList_CellMouseDown(new object(), new DataGridViewCellMouseEventArgs(0, editCellsIndex, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
                     }
                 }
             }

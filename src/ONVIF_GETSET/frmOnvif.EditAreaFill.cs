@@ -295,7 +295,7 @@ namespace ONVIF_GETSET
                 try
                 {
                     address = string.Format("http://{0}/cgi-bin/{1}{2}", (object)this.txbIP.Text, (object)"Set?", (object)"Func=BackLight&Kind=1&Data=1");
-                    this.SendCameraCgi(address, this.txbUSER.Text, this.txbPASS.Text);
+                    this.Get2400(address, this.txbUSER.Text, this.txbPASS.Text);
                     // Both flags are set on success and on failure so the progress display always
                     // ends.
                     Thread.Sleep(200);

@@ -398,21 +398,21 @@ namespace ONVIF_GETSET
                         // is ignored, so a camera with fewer streams still gets the rest.
                         httpMaster_url = String.Format(@"http://{0}/cgi-bin/{1}{2}", txbIP.Text, "setdata?", "ENCODE_TYPE=1");
                         uri_name = httpMaster_url;
-                        SendCameraCgi(uri_name, txbUSER.Text, txbPASS.Text);
+                        Get2400(uri_name, txbUSER.Text, txbPASS.Text);
                     }
                     catch (Exception) { }
                     try
                     {
                         httpMaster_url = String.Format(@"http://{0}/cgi-bin/{1}{2}", txbIP.Text, "setdata?", "ENCODE_TYPE_2=1");
                         uri_name = httpMaster_url;
-                        SendCameraCgi(uri_name, txbUSER.Text, txbPASS.Text);
+                        Get2400(uri_name, txbUSER.Text, txbPASS.Text);
                     }
                     catch (Exception) { }
                     try
                     {
                         httpMaster_url = String.Format(@"http://{0}/cgi-bin/{1}{2}", txbIP.Text, "setdata?", "ENCODE_TYPE_3=1");
                         uri_name = httpMaster_url;
-                        SendCameraCgi(uri_name, txbUSER.Text, txbPASS.Text);
+                        Get2400(uri_name, txbUSER.Text, txbPASS.Text);
                     }
                     catch (Exception ms) { }
                     try
@@ -421,7 +421,7 @@ namespace ONVIF_GETSET
                         // runs either way before the error is thrown again to the outer catch.
                         httpMaster_url = String.Format(@"http://{0}/cgi-bin/{1}{2}", txbIP.Text, "setdata?", "ENCODE_TYPE_4=1");
                         uri_name = httpMaster_url;
-                        SendCameraCgi(uri_name, txbUSER.Text, txbPASS.Text);
+                        Get2400(uri_name, txbUSER.Text, txbPASS.Text);
                         this.ReloadSettings(sender, e);
                     }
                     catch (Exception msg)
@@ -467,21 +467,21 @@ namespace ONVIF_GETSET
                         // first three streams is ignored and only the fourth is reported.
                         httpMaster_url = String.Format(@"http://{0}/cgi-bin/{1}{2}", txbIP.Text, "setdata?", "ENCODE_TYPE=2");
                         uri_name = httpMaster_url;
-                        SendCameraCgi(uri_name, txbUSER.Text, txbPASS.Text);
+                        Get2400(uri_name, txbUSER.Text, txbPASS.Text);
                     }
                     catch (Exception) { }
                     try
                     {
                         httpMaster_url = String.Format(@"http://{0}/cgi-bin/{1}{2}", txbIP.Text, "setdata?", "ENCODE_TYPE_2=2");
                         uri_name = httpMaster_url;
-                        SendCameraCgi(uri_name, txbUSER.Text, txbPASS.Text);
+                        Get2400(uri_name, txbUSER.Text, txbPASS.Text);
                     }
                     catch (Exception) { }
                     try
                     {
                         httpMaster_url = String.Format(@"http://{0}/cgi-bin/{1}{2}", txbIP.Text, "setdata?", "ENCODE_TYPE_3=2");
                         uri_name = httpMaster_url;
-                        SendCameraCgi(uri_name, txbUSER.Text, txbPASS.Text);
+                        Get2400(uri_name, txbUSER.Text, txbPASS.Text);
                     }
                     catch (Exception ms) { }
                     try
@@ -490,7 +490,7 @@ namespace ONVIF_GETSET
                         // runs either way before the error is thrown again to the outer catch.
                         httpMaster_url = String.Format(@"http://{0}/cgi-bin/{1}{2}", txbIP.Text, "setdata?", "ENCODE_TYPE_4=2");
                         uri_name = httpMaster_url;
-                        SendCameraCgi(uri_name, txbUSER.Text, txbPASS.Text);
+                        Get2400(uri_name, txbUSER.Text, txbPASS.Text);
                         this.ReloadSettings(sender, e);
                     }
                     catch (Exception msg)

@@ -32,8 +32,6 @@ namespace ONVIF_GETSET
         private void btnOnvifPTZ_MouseUp(object sender, MouseEventArgs e) => Task.Factory.StartNew(WorkForm_FormClosing);
         private void cmbPtzmlist_SelectedIndexChanged(object sender, EventArgs e) => CopyPtzMakerToFact();
         private void btnAddDgv_Click(object sender, EventArgs e) => DialogResult = DialogResult.OK;
-        private string SendCameraCgi(string url, string user, string password) => Get2400(url, user, password);
-        private void ClearOnvifInfo() => ResetOnvifData();
         private void frmOnvif_Shown(object sender, EventArgs e) { if (bolCheckBoxManual) SetManualMode(); }
 
         // ---- adapted from frmOnvif.RtspSettings.cs (its other lines stay out of the build) ----

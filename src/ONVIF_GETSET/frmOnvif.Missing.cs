@@ -42,7 +42,6 @@ namespace ONVIF_GETSET
         // Called by frmOnvif.Discovery/.CameraConnect/.EditAreaFill/.ProfileSet/.EncoderSet (the
         // designer's version).
         private void A(int mode) { }                           // ah(), ai()
-        private void ClickProfileRow(object sender, DataGridViewCellMouseEventArgs e) => dgvProfileList_CellMouseDown(sender, e); // SelectSavedProfileRow(): the profile row click
         private void SearchDeviceUrls() { }                                   // FindCameraAndRead(), FindCameraAndRead2(): camera search that fills discoveredDeviceUrls and sets discoveryStatus to "完了"
         private void SetScheduledDelay(object eeb) { }         // btnGetSettings_Click
         private void b() { }                                   // k(), o()

@@ -450,7 +450,7 @@ namespace ONVIF_GETSET
                 try
                 {
                     URL = string.Format("http://{0}/cgi-bin/{1}={2}&img_fps=30", this.txbIP.Text, cmd[0], Ratio);
-                    this.SendCameraCgi(URL, (string)this.txbUSER.Text, (string)this.txbPASS.Text);
+                    this.Get2400(URL, (string)this.txbUSER.Text, (string)this.txbPASS.Text);
                     this.ReloadSettings(sender, e);
                     return;
                 }
@@ -462,7 +462,7 @@ namespace ONVIF_GETSET
                 try
                 {
                     URL = string.Format("http://{0}/cgi-bin/{1}={2}&img_fps=30", this.txbIP.Text, cmd[1], Ratio);
-                    this.SendCameraCgi(URL, (string)this.txbUSER.Text, (string)this.txbPASS.Text);
+                    this.Get2400(URL, (string)this.txbUSER.Text, (string)this.txbPASS.Text);
                     this.ReloadSettings(sender, e);
                     return;
                 }
