@@ -234,9 +234,8 @@ namespace ONVIF_GETSET
                     SearchDeviceUrls();
 
                     // Busy-waits until the discovery started by SearchDeviceUrls() sets the status
-                    // string to
-                    // "完了". If that value is never written, this loop never exits and the worker
-                    // thread spins at full CPU.
+                    // string to "完了". If that value is never written, this loop never exits and the
+                    // worker thread spins at full CPU.
                     do
                     {
                     } while (this.discoveryStatus != "完了");
@@ -957,8 +956,7 @@ namespace ONVIF_GETSET
 
                 deviceDateTime = deviceClient.GetSystemDateAndTime();
                 // The camera's clock is read and handed to onvifConnector before a new client is
-                // built, so
-                // that client uses the new data.
+                // built, so that client uses the new data.
                 onvifConnector.DeviceDateTime = deviceDateTime;
 
                 deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, txbUSER.Text, txbPASS.Text, onvifBinding);

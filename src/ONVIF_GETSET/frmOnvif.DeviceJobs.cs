@@ -24,9 +24,9 @@ namespace ONVIF_GETSET
 
         /// <summary>
         /// HonRe() and Hdr() build their device client from deviceUrl, cameraUserName and
-        /// cameraPassword right after this
-        /// call: it takes the camera's user name and password from the form (through Invoke, as
-        /// SendSettings reads them, because both run on a worker thread).
+        /// cameraPassword right after this call: it takes the camera's user name and password from
+        /// the form (through Invoke, as SendSettings reads them, because both run on a worker
+        /// thread).
         /// </summary>
         private void ChangeNetPara()
         {
@@ -44,8 +44,7 @@ namespace ONVIF_GETSET
 
         /// <summary>
         /// Runs after the get's ReadProfiles() on its worker thread (DoONVIF): the snapshot
-        /// addresses of the
-        /// profiles, then the snapshot, shown as a click on the picture shows it.
+        /// addresses of the profiles, then the snapshot, shown as a click on the picture shows it.
         /// </summary>
         private void GetSnapshot()
         {
@@ -142,8 +141,8 @@ namespace ONVIF_GETSET
 
         /// <summary>
         /// Moves the camera to the preset named in column 1 of the clicked row. It reuses
-        /// onvifConnector, the
-        /// user and password and the profiles the get read, so the get must already have run.
+        /// onvifConnector, the user and password and the profiles the get read, so the get must
+        /// already have run.
         /// </summary>
         private async void dgvPtzPreset_CellClick(object sender, DataGridViewCellEventArgs e)
         {

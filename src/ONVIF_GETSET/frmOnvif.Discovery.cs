@@ -498,8 +498,7 @@ namespace ONVIF_GETSET {
                                 }));
                             }
                             // Added even when already present, so discoveredCameraKeys can hold
-                            // duplicates. The
-                            // Contains check above only gates the Invoke.
+                            // duplicates. The Contains check above only gates the Invoke.
                             discoveredCameraKeys.Add(vendorModel);
                         }
                     }
@@ -576,8 +575,7 @@ namespace ONVIF_GETSET {
             }
             if (e.ColumnIndex == 0) {
                 // The row index and cameraRowDoubleClicked are stored before PerformClick, so the
-                // ejr click handler
-                // sees them.
+                // ejr click handler sees them.
                 doubleClickedCameraRow = e.RowIndex;
                 cameraRowDoubleClicked = true;
                 ejr.PerformClick();

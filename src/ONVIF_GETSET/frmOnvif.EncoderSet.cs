@@ -41,16 +41,14 @@ namespace ONVIF_GETSET
 
                     // The camera clock is read first, and the device client is built again after
                     // the time is applied to onvifConnector, so later requests are made against the
-                    // device's
-                    // time rather than the PC's.
+                    // device's time rather than the PC's.
                     this.deviceDateTime = deviceClient.GetSystemDateAndTime();
 
                     this.onvifConnector.DeviceDateTime = deviceDateTime;
 
                     // Created again after onvifConnector.DeviceDateTime is set so that this client
-                    // is built
-                    // after the device time has been applied; the client above was created before
-                    // it.
+                    // is built after the device time has been applied; the client above was created
+                    // before it.
                     this.deviceClient = onvifConnector.CreateDeviceClient(deviceUrl, cameraUserName, cameraPassword, onvifBinding);
 
                     this.mediaClient = onvifConnector.CreateMediaChannel(cameraUserName, cameraPassword, onvifBinding, mediaXAddr);
@@ -244,8 +242,7 @@ namespace ONVIF_GETSET
 
                                 this.Invoke(new Action(() => alVideoEncoders.Configurations[j].Quality = (float)slideQuality.Value));
                                 // This stream reads its frame rate and GOV length from
-                                // streamFrameRates at
-                                // index 1.
+                                // streamFrameRates at index 1.
                                 this.Invoke(new Action(() => alVideoEncoders.Configurations[j].RateControl.FrameRateLimit = streamFrameRates[streamIndex]));
                                 this.Invoke(new Action(() => alVideoEncoders.Configurations[j].RateControl.BitrateLimit = 1024));
                                 this.Invoke(new Action(() => alVideoEncoders.Configurations[j].H264.GovLength = streamFrameRates[streamIndex]));

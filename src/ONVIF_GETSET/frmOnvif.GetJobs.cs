@@ -279,8 +279,8 @@ namespace ONVIF_GETSET
 
 
                 // profileConfigs and audioEncoderOptions share the same key, the profile's position
-                // in profilesResponse.Profiles
-                // starting at 0. This lets both be read with one index.
+                // in profilesResponse.Profiles starting at 0. This lets both be read with one
+                // index.
                 profileConfigs.Add(profileint,
                    Tuple.Create
                    (

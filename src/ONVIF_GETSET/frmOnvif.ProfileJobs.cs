@@ -276,8 +276,7 @@ namespace ONVIF_GETSET
         #region"Top button-> Update the selected token"
         /// <summary>
         /// An update targets the profile at selectedProfileIndex in profilesResponse, not the token
-        /// typed in
-        /// tkName. Both text boxes must still be filled in.
+        /// typed in tkName. Both text boxes must still be filled in.
         /// </summary>
         private void btnUpdateProfile_Click(object sender, EventArgs e)
         {

@@ -27,8 +27,7 @@ namespace ONVIF_GETSET
             {
                 Thread.Sleep(500);
                 // bolProgressEnd stays false while settings load and ReadProfiles() runs. It turns
-                // true only
-                // after the drop-down widths are refreshed.
+                // true only after the drop-down widths are refreshed.
                 this.bolProgressEnd = false;
                 this.SetScheduledDelay(this.eeb);
                 this.ReadProfiles();
@@ -50,8 +49,7 @@ namespace ONVIF_GETSET
                 this.bolProgressEnd = true;
 
                 // After a profile is created or deleted, the grid row saved in editCellsIndex is
-                // selected
-                // again. This only happens when the grid has rows.
+                // selected again. This only happens when the grid has rows.
                 if (button.Name == "btnCreateProfile" || button.Name == "btnDeleteProfile")
                 {
                     if (this.dgvProfileList.Rows.Count != 0)
@@ -71,8 +69,7 @@ namespace ONVIF_GETSET
                 // current grid row into editCellsIndex once.
                 this.bolEditRowPending = true;
                 // Which controls get enabled depends on whether profileConfigs has entries. With
-                // entries, the
-                // enabled set also depends on the button that was pressed.
+                // entries, the enabled set also depends on the button that was pressed.
                 if (this.profileConfigs.Count > 0)
                 {
                     Invoke(new Action(() => this.UnlockProfileControls()));

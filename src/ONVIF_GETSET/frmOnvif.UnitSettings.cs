@@ -358,8 +358,8 @@ namespace ONVIF_GETSET
         #region 本体設定送信
         /// <summary>
         /// Order matters: connect, check the model, send each setting, then apply. commandSerial
-        /// goes up
-        /// after every write, and a rejected reply throws. Any failure closes both tcpStream and tcpClient.
+        /// goes up after every write, and a rejected reply throws. Any failure closes both
+        /// tcpStream and tcpClient.
         /// </summary>
         private void SendSettings()
         {
@@ -459,8 +459,7 @@ namespace ONVIF_GETSET
                 }
 
                 // Manual mode always sends both streams' values with a count of 2, whatever
-                // rtspStreamCount
-                // holds.
+                // rtspStreamCount holds.
                 if (chkManual.Checked)
                 {
                     SendCommand(setCommandSettings.rtsp(NextSerial(), camNo, 2, multiwidth, multiheight, multirtsp, multirate, onewidth, oneheight, onertsp, onerate));
@@ -584,9 +583,8 @@ namespace ONVIF_GETSET
 
         /// <summary>
         /// Does not advance the counter. Callers increment commandSerial after writing, so two
-        /// calls without
-        /// a send return the same serial. Resetting before formatting keeps serials between 0000
-        /// and 9998.
+        /// calls without a send return the same serial. Resetting before formatting keeps serials
+        /// between 0000 and 9998.
         /// </summary>
         private string NextSerial()
         {
