@@ -101,7 +101,8 @@ namespace ICV_400
                             }
                         }
                         // These are compared with the parsed version, the lower bound as a float
-                        // literal widened to double. The two tokens are read from array columns 20 and 21.
+                        // literal widened to double. The two tokens are read from array columns 20
+                        // and 21.
                         if (version == 1.32 || version >= 2.02f)
                         {
                             cameraItems.Add(new string[] { "プロファイルトークン", arrayCameraSettings[cam, 20] });

@@ -46,7 +46,7 @@ namespace ICV_400
         private string MakeWSSEHeader(string userName, string password)
         {
             //現在の時刻をTicksで取得する
-            var created = new DateTime(DateTime.UtcNow.Ticks, DateTimeKind.Utc);
+            var created = DateTime.UtcNow;
 
             //ナンスを作る
             string nonce = GenNounce(40);

@@ -599,7 +599,7 @@ namespace ICV_400
         }
 
         /// <summary>
-        /// While the button is held down, TitleMove is repeated every 150 ms from a worker task. 
+        /// While the button is held down, TitleMove is repeated every 150 ms from a worker task.
         /// btn_MouseUp or a new press stops the loop.
         /// </summary>
         private void btn_MouseDown(object sender, MouseEventArgs e)
