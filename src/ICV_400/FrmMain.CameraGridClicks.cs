@@ -397,6 +397,7 @@ namespace ICV_400
                     using (CryptoStream cryptoStream = new CryptoStream(fileSteam, decryptor, CryptoStreamMode.Read))
                     {
                         BinaryFormatter f = new BinaryFormatter();
+                        f.Binder = new SettingsBinder();
                         sc = (Settings)f.Deserialize(cryptoStream);
                     }
                 }

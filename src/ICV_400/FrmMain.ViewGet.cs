@@ -709,6 +709,7 @@ namespace ICV_400
 
                     }
                 }
+                listNamePosition = listNamePositionSource;
                 //接続終了
                 if (ns != null) ns.Close();
                 // The connection closes after the last camera query. The progress dialog closes

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
 
 namespace ICV_400
 {
@@ -24,5 +26,21 @@ namespace ICV_400
         public string StrAlarmDispList = "";
         public string StrAlarmInput = "";
         public string Strprotoname = "";
+    }
+
+    /// <summary>
+    /// FileDecrypt's binder: a settings file is read back only as the types FileEncrypt writes
+    /// (Settings and its lists of strings); any other type in the file is refused.
+    /// </summary>
+    public sealed class SettingsBinder : SerializationBinder
+    {
+        static readonly Type[] allowed = { typeof(Settings), typeof(List<string>), typeof(List<string[]>), typeof(List<List<string[]>>), typeof(List<List<List<string[]>>>) };
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = allowed.FirstOrDefault(t => t.FullName == typeName);
+            if (type == null) throw new SerializationException("Not a settings file type: " + typeName);
+            return type;
+        }
     }
 }

@@ -510,6 +510,7 @@ namespace LORVEVEL
                         using (CryptoStream CStream = new CryptoStream(fileStream, transform, CryptoStreamMode.Read))
                         {
                             BinaryFormatter binaryFormatter = new BinaryFormatter();
+                            binaryFormatter.Binder = new SettingsBinder();
                             sc = (Settings)binaryFormatter.Deserialize(CStream);
                         }
                     }

@@ -257,12 +257,12 @@ namespace LORVEVEL
                     ar_sRec = gettcprec().Split(',');
                     sRec = ar_sRec[ar_sRec.Length - 1].Substring(0, ar_sRec[ar_sRec.Length - 1].Length - 1);
 
-                    // Unlike the first reading, this one has no "TURN_OFF" check, so that reply
-                    // makes Convert.ToInt32 throw.
+                    // As in the first reading, "TURN_OFF" leaves columns 7 and 9 as they were.
+                    if (sRec != "TURN_OFF")
+                    {
                     var RGBU2Position = list[Convert.ToInt32(sRec)][0] + "," + list[Convert.ToInt32(sRec)][1] + ',' + list[Convert.ToInt32(sRec)][3] + "도";
                     if (RGBU2Position == "Rotation angle_2700" || RGBU2Position == "Rotation angle_900" || RGBU2Position == "Rotation angle_1800") RGBU2Position = "N/A";
                     var RGBU2k = list[Convert.ToInt32(sRec)][2];
-                    cnt++;
                     temparrayCameraSettings[i - 1, 7] = RGBU2Position;
                     temparrayCameraSettings[i - 1, 9] = RGBU2k;
                     // On VIO-6002-R the second set of values also overwrites columns 6 and 8, so
@@ -272,6 +272,8 @@ namespace LORVEVEL
                         temparrayCameraSettings[i - 1, 6] = RGBU2Position;
                         temparrayCameraSettings[i - 1, 8] = RGBU2k;
                     }
+                    }
+                    cnt++;
 
                 }
                 for (int i = 1; i <= addCameraMaxValue; i++)
@@ -721,9 +723,9 @@ namespace LORVEVEL
 
 
 
-                // The property list depends on the model. For any model not listed, ar2 stays null
-                // and the foreach below throws.
-                string[] ar2 = null;
+                // The property list depends on the model. For any model not listed (VIO-6002-R,
+                // VIO-7001), ar2 stays empty and no property is requested.
+                string[] ar2 = new string[0];
                 if (strModelName == "VIO-6001-W")
                 {
                     ar2 = new string[] { "Flicker5060", "ManualShutterPriority" };

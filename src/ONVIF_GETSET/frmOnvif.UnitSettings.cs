@@ -552,7 +552,7 @@ namespace ONVIF_GETSET
                 {
                     commandSerial = 0;
                 }
-                byte[] applybytes = Encoding.ASCII.GetBytes("\u0002" + commandSerial.ToString("000") + ",apply" + "\u0003");
+                byte[] applybytes = Encoding.ASCII.GetBytes("\u0002" + commandSerial.ToString("0000") + ",apply" + "\u0003");
                 tcpStream.Write(applybytes, 0, applybytes.Length);
                 commandSerial++;
                 if (!ReceiveTcpWait())

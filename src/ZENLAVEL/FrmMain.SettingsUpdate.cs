@@ -1212,7 +1212,6 @@ namespace ZENLAVEL
 
 
             // The apply command is sent only if no loop broke out early through bolinputend.
-            // Unlike the other commands, its sequence number is formatted with three digits.
             if (bolinputend == false)
             {
                 if (ptcpIndex == 9999)
@@ -1220,8 +1219,8 @@ namespace ZENLAVEL
                     ptcpIndex = 0;
                 }
 
-                // For example, sequence 42 gives "042,apply" inside the STX/ETX frame.
-                string aa = string.Format("{0},{1}", ptcpIndex.ToString("000"), "apply");
+                // For example, sequence 42 gives "0042,apply" inside the STX/ETX frame.
+                string aa = string.Format("{0},{1}", ptcpIndex.ToString("0000"), "apply");
                 byte[] sendbytes = ASCII.GetBytes("\u0002" + aa + "\u0003");
                 pCmdNetworkStream.Write(sendbytes, 0, sendbytes.Length);
 

@@ -567,6 +567,7 @@ namespace ZENLAVEL
                                 CryptoStreamMode.Read))
                             {
                             BinaryFormatter formatter = new BinaryFormatter();
+                            formatter.Binder = new SettingsBinder();
 
                             //設定クラスの復元
                             sc = (Settings)formatter.Deserialize(decryptedFs);

@@ -149,6 +149,7 @@ namespace ICV_400.Tests
 
                     Assert.Empty(ui.Messages);
                     Assert.Equal(1, unit.Applied);
+                    Assert.Matches("^[0-9]{4},apply$", unit.Requests.Last());
                     Assert.Equal("入口カメラ", unit.Settings["camera.1.name"]);
                     Assert.Equal("127.0.0.1:" + camera.Port, unit.Settings["camera.1.ipAddress"]);
                     Assert.Equal(camera.Model, unit.Settings["camera.1.model"]);

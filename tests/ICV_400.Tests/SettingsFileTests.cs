@@ -213,6 +213,35 @@ namespace ICV_400.Tests
             });
         }
 
+        /// <summary>A type a settings file written elsewhere may hold; it notes when a load builds it.</summary>
+        [Serializable]
+        public class OtherSettings : Settings
+        {
+            public static bool Built;
+            [System.Runtime.Serialization.OnDeserialized]
+            void OnBuilt(System.Runtime.Serialization.StreamingContext context) { Built = true; }
+        }
+
+        [Fact]
+        public void AFileHoldingAnotherTypeIsNotBuiltOnLoad()
+        {
+            Ui.Run(ui =>
+            {
+                var main = Ui.OpenMain();
+                Directory.CreateDirectory("Settings4");
+                var other = new OtherSettings();
+                other.StrCameraSettings.Add(new List<string[]>());
+                main.FileEncrypt(Path.Combine("Settings4", "other.config"), "pw", other);
+                Save(main, "site1", "pw");
+                main.txbSettingPass.Text = "pw";
+
+                ClickFile(main, 0, "other");
+
+                Assert.False(OtherSettings.Built);
+                Assert.Equal(WrongPassword, ui.Messages.Last());
+            });
+        }
+
         [Fact]
         public void ResetBringsBackWhatTheStartSets()
         {

@@ -129,6 +129,9 @@ namespace MyApp.Controlls.UserControlls
                     string err;
                     GLib.GException gerr;
                     args.Message.ParseError(out gerr, out err);
+                    Console.WriteLine("[ERROR] " + gerr.Message);
+                    // Playback has stopped, as at the end of the stream.
+                    stateEOS = true;
                     break;
                 case MessageType.Eos:
                     Console.WriteLine("[EOS] IS OCCUR");
