@@ -229,11 +229,8 @@ namespace ICV_400.Tests
             {
                 var main = Ui.OpenMain();
                 Directory.CreateDirectory("Settings4");
-                var other = new OtherSettings();
-                other.StrCameraSettings.Add(new List<string[]>());
-                main.FileEncrypt(Path.Combine("Settings4", "other.config"), "pw", other);
+                main.FileEncrypt(Path.Combine("Settings4", "other.config"), "pw", new OtherSettings());
                 Save(main, "site1", "pw");
-                main.txbSettingPass.Text = "pw";
 
                 ClickFile(main, 0, "other");
 
